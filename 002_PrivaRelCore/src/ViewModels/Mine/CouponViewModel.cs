@@ -1,0 +1,19 @@
+using PrivaRel.Core.Messages;
+using PrivaRel.Core.Models;
+
+using Cynovio.YanZhi.AppModel;
+
+using Newtonsoft.Json.Linq;
+
+using MvvmCross.Core.ViewModels;
+using APIs = Cynovio.YanZhi.AppModel.API.Obsoletes;
+
+namespace PrivaRel.Core.ViewModels.Mine
+{
+    /// <summary>
+    /// Adds nothing to PagerViewModel. It only fixes the item type to CouponDetailResponse.
+    /// </summary>
+    public class CouponViewModel : PagerViewModel<CouponDetailResponse>
+    {
+    }
+}

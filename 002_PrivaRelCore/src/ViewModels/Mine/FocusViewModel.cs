@@ -1,0 +1,11 @@
+using APIs = Cynovio.YanZhi.AppModel.API;
+
+namespace PrivaRel.Core.ViewModels.Mine
+{
+    /// <summary>
+    /// Adds nothing to PagerViewModel. Shares RelationListItemModel with FansViewModel.
+    /// </summary>
+    public class FocusViewModel : PagerViewModel<PrivaRel.Core.Models.RelationListItemModel>
+    {
+    }
+}

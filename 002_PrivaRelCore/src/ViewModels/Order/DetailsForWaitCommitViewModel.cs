@@ -1,0 +1,80 @@
+using System;
+using Cynovio.YanZhi.AppModel;
+using Cynovio.YanZhi.AppModel.DataModel;
+using PrivaRel.Core.Models;
+using PrivaRel.Core.Models.RequestModel;
+using Cynovio.YanZhi.AppModel.RequestModel;
+using MvvmCross.FieldBinding;
+using MvvmCross.Core.ViewModels;
+using MvvmCross.Platform.Diagnostics;
+
+namespace PrivaRel.Core.ViewModels.Order
+{
+    /// <summary>
+    /// Detail view model for the commit stage, adding report, live-info and activity-requirement
+    /// commands to the shared fields.
+    /// </summary>
+    public class DetailsForWaitCommitViewModel : BaseViewModel
+    {
+        #region INCView
+        public INC<string> Status = new NCString();
+        public INC<string> Description = new NCString();
+        public INC<string> LiveTimes = new NCString();
+        public INC<string> ConsigneeName = new NCString();
+        public INC<string> ConsigneePhone = new NCString();
+        public INC<string> ConsigneeAddress = new NCString();
+        public TimeSpan RemainTime { get; set; }
+
+        private KuaidiResponse _LogisticsFirstOrDefault = new KuaidiResponse();
+        public KuaidiResponse LogisticsFirstOrDefault
+        {
+            get { return _LogisticsFirstOrDefault; }
+            set { SetProperty(ref  _LogisticsFirstOrDefault, value); }
+        }
+        public INC<string> UserWord = new NCString();
+        public INC<string> ProductImg = new NCString();
+        public INC<string> ProductName = new NCString();
+        /// <summary>
+        /// ProductPrice is the only numeric amount; the commission and income fields are strings,
+        /// so formatting falls to whoever fills them.
+        /// </summary>
+        public INC<double> ProductPrice = new NC<double>();
+        public INC<string> GuaranteePrice = new NCString();
+        public INC<string> ShotCommission = new NCString();
+        public INC<string> ShareCommission = new NCString();
+        public INC<string> SubsidyCommission = new NCString();
+        public INC<string> SumIncome = new NCString();
+        public INC<string> ActivityType = new NCString();
+        public INC<string> OrderId = new NCString();
+
+        public INCDictionary<string, string> OtherInfos = new NCDictionary<string, string>();
+
+        public IMvxCommand EnterLogisticsViewCommand { get; set; }
+        public IMvxCommand EnterActivityDetails { get; set; }
+        public IMvxCommand WriteReportCommand { get; set; }
+        public IMvxCommand LiveInfoEditCommand { get; set; }
+        public IMvxCommand ActivityRequirement { get; set; }
+        /// <summary>
+        /// A binding must use this name exactly as spelled. Nothing in this class changes its
+        /// value.
+        /// </summary>
+        public INC<bool> ActivityRequirementVisbility = new NC<bool>();
+        #endregion
+        private OrderResponse _OriginOrderDetails;
+        public OrderResponse OriginOrderDetails
+        {
+            get { return _OriginOrderDetails; }
+            set { SetProperty(ref _OriginOrderDetails, value); }
+        }
+
+        /// <summary>
+        /// order must not be null; only OrderId is read from it.
+        /// </summary>
+        public void Init(OrderResponse order)
+        {
+            OrderId.Value = order.OrderId;
+
+        }
+
+    }
+}

@@ -1,0 +1,10 @@
+using PrivaRel.Core.Models;
+using PrivaRel.Core.Utility;
+
+namespace PrivaRel.Core.ViewModels.User
+{
+	public class FocusViewModel : PagerViewModel<RelationListItemModel>
+	{
+		public ButtonModel FocusAllButton = new ButtonModel("全部关注", true);
+	}
+}

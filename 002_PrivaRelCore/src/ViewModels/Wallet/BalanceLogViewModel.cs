@@ -1,0 +1,14 @@
+using PrivaRel.Core.Services;
+using PrivaRel.Core.Utility;
+using MvvmCross.FieldBinding;
+using Cynovio.YanZhi.AppModel;
+
+namespace PrivaRel.Core.ViewModels.Wallet
+{
+    /// <summary>
+    /// 担保金收支明细
+    /// </summary>
+    public class BalanceLogViewModel : PagerViewModel<CashDetailResponse>
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using PrivaRel.Core.Services;
+using PrivaRel.Core.Utility;
+using MvvmCross.Core.ViewModels;
+
+namespace PrivaRel.Core.ViewModels.Wallet
+{
+	public class WithdrawSuccessViewModel : BaseViewModel
+	{
+		/// <summary>
+		/// Assigned from outside. This page has no state of its own.
+		/// </summary>
+		public IMvxCommand BackToWalletCommand { get; set; }
+	}
+}

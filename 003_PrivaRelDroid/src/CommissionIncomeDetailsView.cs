@@ -1,0 +1,20 @@
+using Android.App;
+using Android.OS;
+using PrivaRel.Core.ViewModels.Wallet;
+using PrivaRel.Droid.Views;
+
+namespace PrivaRel.Droid
+{
+    [Activity(Label = "CommissionIncomeDetailsView")]
+
+    public class CommissionIncomeDetailsView : BaseActivity<CommissionIncomeDetailsViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            // Android requires the base OnCreate call, and it must come before content is set.
+            base.OnCreate(bundle);
+            // These are literal resource ids, so they must match the generated layout ids.
+            SetContentWithHeader(2130968843, 2130969017);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using MvvmCross.Platform.Converters;
+using Cynovio.YanZhi.AppModel;
+using System;
+using System.Globalization;
+
+namespace PrivaRel.Droid.Converters {
+    public class ZanComment_MeToOtherConverter : MvxValueConverter<EnumCommunity, Android.Views.ViewStates> {
+        protected override Android.Views.ViewStates Convert(EnumCommunity value, Type targetType, object parameter, CultureInfo culture) {
+            return value != EnumCommunity.ZanComment_To_Other ? Android.Views.ViewStates.Gone : Android.Views.ViewStates.Visible;
+        }
+    }
+}

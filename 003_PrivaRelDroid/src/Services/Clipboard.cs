@@ -1,0 +1,7 @@
+using PrivaRel.Core.Services;
+
+namespace PrivaRel.Droid.Services {
+    public class Clipboard : IClipboard {
+      
+    }
+}
