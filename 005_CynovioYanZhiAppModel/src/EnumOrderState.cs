@@ -48,7 +48,12 @@ namespace Cynovio.YanZhi.AppModel
         [System.ComponentModel.Description("申请重启订单中")]
         CLOSED_TIMEOUT_APPLYRRSTART = 3072,
         [System.ComponentModel.Description("订单关闭")]
-        CLOSED = 4096
+        CLOSED = 4096,
+        /// <summary>
+        /// 申诉已处理完毕
+        /// </summary>
+        [System.ComponentModel.Description("申诉已处理")]
+        Apealed = 8192
     }
 
 }

@@ -16,6 +16,8 @@ namespace Cynovio.YanZhi.AppModel
         [System.ComponentModel.Description("Android")]
         Android = 1,
         [System.ComponentModel.Description("iOS")]
-        iOS = 2
+        iOS = 2,
+        [System.ComponentModel.Description("Android Tablet")]
+        Android_Tablet = 3
     }
 }

@@ -14,6 +14,11 @@ namespace Cynovio.YanZhi.AppModel
         [System.ComponentModel.Description("未认证"),Extension("未认证")]
         Unauthorized = 0,
         /// <summary>
+        /// 用户已删除；低于所有等级
+        /// </summary>
+        [System.ComponentModel.Description("已删除")]
+        BeDelete = -1,
+        /// <summary>
         /// Extension takes a display title first and then a badge image URL.
         /// </summary>
         [System.ComponentModel.Description("达人"), Extension("颜值达人", "https://images.example/img3/M04/B4/59/CgAPEFgANkD5-iD_AAAH2Q9ptLU367-5a4407cb.PNG")]

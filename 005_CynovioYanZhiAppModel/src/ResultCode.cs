@@ -19,6 +19,10 @@ namespace Cynovio.YanZhi.AppModel
         //达人信息未完善
         ERROR_DATA_NO_BIND = 23,
         //无操作权限
-        ERROR_NORIGHT = 31
+        ERROR_NORIGHT = 31,
+        //第三方账号未绑定
+        ErrorAccessToken = 32,
+        //通告已下架
+        ActivityOutOnSale = 41
     }
 }
