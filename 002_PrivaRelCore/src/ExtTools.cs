@@ -222,6 +222,14 @@ namespace PrivaRel.Core
 
 
 		/// <summary>
+		/// string.Format 的简写
+		/// </summary>
+		public static string Fmt(this string format, params object[] args)
+		{
+			return string.Format(format, args);
+		}
+
+		/// <summary>
 		/// Avoid Warning For Fire And Forget Task. You can use this extension,if you do not care about the result of your task.
 		/// </summary>
 		/// <param name="task">your task</param>

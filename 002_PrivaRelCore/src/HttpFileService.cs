@@ -20,7 +20,7 @@ namespace PrivaRel.Core
 		{
             if (!AppGlobal.Connectivity.IsConnected)
             {
-                return new ResultBase<string> { Success = false, Code = ResultCode.NetworkDisable, Message = "网络已断开" };
+                return new ResultBase<string> { Success = false, Code = ResultCode.ERROR_SYSTEM, Message = "网络已断开" };
             }
 
             string json = string.Empty;

@@ -9,7 +9,7 @@ namespace PrivaRel.Core
 {
 	public class SignTools
 	{
-        private static readonly string KEY = AppGlobal.User.AppSecret;
+        private static string KEY => AppGlobal.User.AppSecret;
         private static readonly ISecurityService SecurityService = Mvx.Resolve<ISecurityService>();
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace PrivaRel.Droid {
 	
 	public partial class Resource {
 		
-		public class Animation {
+		public partial class Animation {
 			
 			// aapt resource value: 0x7f050000
 			public const int abc_fade_in = 2131034112;

@@ -7,7 +7,7 @@ namespace PrivaRel.Droid
 	/// </summary>
 	public partial class Resource
 	{
-		public class Color
+		public partial class Color
 		{
 			
 			public const int abc_background_cache_hint_selector_material_dark = 2131624217;

@@ -18,7 +18,7 @@ namespace PrivaRel.Droid
 			}
 		}
 		
-		public class Layout
+		public partial class Layout
 		{
 			
 			static Layout()

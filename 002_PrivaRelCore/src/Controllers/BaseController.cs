@@ -132,13 +132,13 @@ namespace PrivaRel.Core.Controllers
                 return false;
             }
 
-            if (result.Code == ResultCode.UserNotAuthenticated)
+            if (result.Code == ResultCode.ERROR_USERNOLOGIN)
             {
                 this.ShowViewModel<LoginViewModel>();
                 return false;
             }
 
-            if (result.Code == ResultCode.AppVersionLow)
+            if (result.Code == ResultCode.ERROR_UPGRADE)
             {
                 Dialog.Alert(new AlertConfig()
                 {

@@ -9,8 +9,8 @@ namespace PrivaRel.Core.Converters
     {
         protected override MvxColor Convert(EnumOrderState value, object parameter, System.Globalization.CultureInfo culture)
         {
-            // Green only for PaySuccess; every other state uses the dark text colour.
-            if(value == EnumOrderState.PaySuccess)
+            // Green only for WAIT_SUPPLIER_SEND_GOODS; every other state uses the dark text colour.
+            if(value == EnumOrderState.WAIT_SUPPLIER_SEND_GOODS)
             {
                 return new MvxColor(55, 205, 129);
             }

@@ -11,7 +11,7 @@ namespace PrivaRel.Core.Converters
         {
             switch (value)
             {
-                case EnumUserLevel.Expert:
+                case EnumUserLevel.DaRen:
                     return parameter+"daren.png";
                 case EnumUserLevel.LargeV:
                     return parameter + "largev.png";

@@ -12,7 +12,7 @@ namespace PrivaRel.Core.Converters
         {
             switch (value)
             {
-                case EnumUserLevel.Expert:
+                case EnumUserLevel.DaRen:
                     return new MvxColor(245, 175, 26);
                 case EnumUserLevel.LargeV:
                     return new MvxColor(254, 81, 81);

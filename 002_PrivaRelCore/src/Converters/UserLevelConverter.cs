@@ -11,7 +11,7 @@ namespace PrivaRel.Core.Converters
         {
             switch (value)
             {
-                case EnumUserLevel.Expert:
+                case EnumUserLevel.DaRen:
                     return "\ue669";
                 case EnumUserLevel.LargeV:
                     return "\ue66b";

@@ -11,7 +11,7 @@ namespace PrivaRel.Core.Converters
         {
             switch (value)
             {
-                case EnumUserLevel.Expert:
+                case EnumUserLevel.DaRen:
                     return "颜值达人";
                 case EnumUserLevel.LargeV:
                     return "大V红人";

@@ -81,23 +81,23 @@ namespace PrivaRel.Core.Models
 
             // Subscribed before the first RemainTime assignment so that value already produces a
             // label. The label is recomputed only when RemainTime changes. Live orders show a
-            // scheduling countdown only while WaitningPostGoods. Other orders show a payment
-            // countdown while WaitningConsumerAccept and a report countdown while
-            // WaitningPostReport or WaitningAdminAccept. Every other case clears the label.
+            // scheduling countdown only while WAIT_USER_CONFIRM_GOODS. Other orders show a payment
+            // countdown while WAIT_USER_PAY and a report countdown while
+            // WAIT_USER_INIT_REPORT or WAIT_SUPPLIER_CHECK_REPORT. Every other case clears the label.
             RemainTime.Changed += (sender, e) =>
             {
                 if (this.ArticleType == EnumArticleType.Live)
                 {
-                    if (State.Value == EnumOrderState.WaitningPostGoods)
+                    if (State.Value == EnumOrderState.WAIT_USER_CONFIRM_GOODS)
                         RemainTimeDescription.Value = "排期倒计时: " + RemainTime.Value.ToDescription();
                     else
                         RemainTimeDescription.Value = "";
                 }
                 else
                 {
-                    if (State.Value == EnumOrderState.WaitningConsumerAccept)
+                    if (State.Value == EnumOrderState.WAIT_USER_PAY)
                         RemainTimeDescription.Value = "付款倒计时: " + RemainTime.Value.ToDescription();
-                    else if ((State.Value == EnumOrderState.WaitningPostReport || State.Value == EnumOrderState.WaitningAdminAccept) && this.ArticleType != EnumArticleType.Live)
+                    else if ((State.Value == EnumOrderState.WAIT_USER_INIT_REPORT || State.Value == EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT) && this.ArticleType != EnumArticleType.Live)
                         RemainTimeDescription.Value = "报告提交倒计时: " + RemainTime.Value.ToDescription();
                     else
                         RemainTimeDescription.Value = "";
@@ -114,7 +114,7 @@ namespace PrivaRel.Core.Models
                 InitButtons();
             };
             // With IsStopCountDown set, the remaining time is computed once, never ticks, and the
-            // order never moves to TimeoutClose from here.
+            // order never moves to CLOSED_TIMEOUT from here.
             if (!orderResponse.IsStopCountDown)
             {
                 InitCountDown();
@@ -125,11 +125,11 @@ namespace PrivaRel.Core.Models
         /// <summary>
         /// Only the four waiting states count down. The loop runs on the thread pool and subtracts
         /// before each delay, so the first tick is immediate. Starting at 2.5 seconds it shows 1.5,
-        /// 0.5 and -0.5, then sets TimeoutClose about three seconds later.
+        /// 0.5 and -0.5, then sets CLOSED_TIMEOUT about three seconds later.
         /// </summary>
         private void InitCountDown()
         {
-            if (new List<EnumOrderState>() { EnumOrderState.WaitningConsumerAccept, EnumOrderState.WaitningAdminAccept, EnumOrderState.WaitningPostReport, EnumOrderState.WaitningPostGoods }.Contains(State.Value))
+            if (new List<EnumOrderState>() { EnumOrderState.WAIT_USER_PAY, EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT, EnumOrderState.WAIT_USER_INIT_REPORT, EnumOrderState.WAIT_USER_CONFIRM_GOODS }.Contains(State.Value))
             {
                 Task.Run(async () =>
                 {
@@ -139,7 +139,7 @@ namespace PrivaRel.Core.Models
                         await Task.Delay(1000);
                     }
                     //付款，寄件，提交报告超时，订单关闭
-                    State.Value = EnumOrderState.TimeoutClose;
+                    State.Value = EnumOrderState.CLOSED_TIMEOUT;
                 });
             }
         }
@@ -154,7 +154,7 @@ namespace PrivaRel.Core.Models
             Buttons = new List<OrderItemButton>();
             switch (State.Value)
             {
-                case EnumOrderState.WaitningConsumerAccept:
+                case EnumOrderState.WAIT_USER_PAY:
                     // A Live order waiting for acceptance gets no button. Other orders get the pay
                     // button.
                     if (this.ArticleType == EnumArticleType.Live)
@@ -163,7 +163,7 @@ namespace PrivaRel.Core.Models
                     }
                     Buttons.Add(new OrderItemButton() { Text = "去支付", Command = PayCommand, ButtonType = Theme.ButtonType.LittleButton });
                     break;
-                case EnumOrderState.WaitningPostGoods:
+                case EnumOrderState.WAIT_USER_CONFIRM_GOODS:
                     if (this.ArticleType == EnumArticleType.Live)
                     {
                         Buttons.Add(new OrderItemButton() { Text = "查看物流", Command = LogisticsInfoCommand, ButtonType = Theme.ButtonType.CancelButton });
@@ -175,7 +175,7 @@ namespace PrivaRel.Core.Models
                         Buttons.Add(new OrderItemButton() { Text = "写报告", Command = EditReportCommand, ButtonType = Theme.ButtonType.LittleButton });
                     }
                     break;
-                case EnumOrderState.WaitningPostReport://未提交报告
+                case EnumOrderState.WAIT_USER_INIT_REPORT://未提交报告
                     if (this.ArticleType == EnumArticleType.Live)
                     {
                         Buttons.Add(new OrderItemButton() { Text = "回填信息", Command = LiveTimeEditCommand, ButtonType = Theme.ButtonType.LittleButton });
@@ -185,7 +185,7 @@ namespace PrivaRel.Core.Models
                         Buttons.Add(new OrderItemButton() { Text = "写报告", Command = EditReportCommand, ButtonType = Theme.ButtonType.LittleButton });
                     }
                     break;
-                case EnumOrderState.ReportRejected://报告打回
+                case EnumOrderState.WAIT_USER_UPDATE_REPORT://报告打回
                     if (this.ArticleType == EnumArticleType.Live)
                     {
                         Buttons.Add(new OrderItemButton() { Text = "查看信息", Command = LiveTimeEditCommand, ButtonType = Theme.ButtonType.CancelButton });
@@ -196,7 +196,7 @@ namespace PrivaRel.Core.Models
                         Buttons.Add(new OrderItemButton() { Text = "编辑报告", Command = EditReportCommand, ButtonType = Theme.ButtonType.LittleButton });
                     }
                     break;
-                case EnumOrderState.WaitningAdminAccept://报告可编辑
+                case EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT://报告可编辑
                     if (this.ArticleType == EnumArticleType.Live)
                     {
                         Buttons.Add(new OrderItemButton() { Text = "查看信息", Command = LiveTimeEditCommand, ButtonType = Theme.ButtonType.CancelButton });
@@ -206,7 +206,7 @@ namespace PrivaRel.Core.Models
                         Buttons.Add(new OrderItemButton() { Text = "编辑报告", Command = EditReportCommand, ButtonType = Theme.ButtonType.LittleButton });
                     }
                     break;
-                case EnumOrderState.AdminAcceptReportConsumerNorepost://不回寄
+                case EnumOrderState.WAIT_REFUND://不回寄
                     if (this.ArticleType == EnumArticleType.Live)
                     {
                         Buttons.Add(new OrderItemButton() { Text = "查看信息", Command = LiveTimeEditCommand, ButtonType = Theme.ButtonType.CancelButton });
@@ -216,7 +216,7 @@ namespace PrivaRel.Core.Models
                         Buttons.Add(new OrderItemButton() { Text = "查看报告", Command = ReportInfoCommand, ButtonType = Theme.ButtonType.CancelButton });
                     }
                     break;
-                case EnumOrderState.TimeoutClose:
+                case EnumOrderState.CLOSED_TIMEOUT:
                     // A Live order gets no restart button after timing out.
                     if (this.ArticleType == EnumArticleType.Live)
                     {
@@ -224,7 +224,7 @@ namespace PrivaRel.Core.Models
                     }
                     Buttons.Add(new OrderItemButton() { Text = "重启订单", Command = ResetOrderCommand, ButtonType = Theme.ButtonType.CancelButton});
                     break;
-                case EnumOrderState.WaitningConsumerRepost:
+                case EnumOrderState.WAIT_USER_SEND_GOODS:
                     if (this.ArticleType == EnumArticleType.Live)
                     {
                         break;
@@ -235,20 +235,20 @@ namespace PrivaRel.Core.Models
                         Buttons.Add(new OrderItemButton() { Text = "查看报告", Command = ReportInfoCommand, ButtonType = Theme.ButtonType.CancelButton });
                     }
                     break;
-                case EnumOrderState.AdminAccepting:
+                case EnumOrderState.WAIT_SUPPLIER_SEND_GOODS:
                     if (this.ArticleType != EnumArticleType.Live)
                     {
                         // A status label styled as a disabled button. Its command does nothing.
                         Buttons.Add(new OrderItemButton() { Text = "商家处理中", Command = new MvxCommand(() => { }), ButtonType=Theme.ButtonType.LongButtonDisable });
                     }
                     break;
-                case EnumOrderState.Accomplish:
+                case EnumOrderState.FINISHED:
                     if (this.ArticleType == EnumArticleType.Live)
                     {
                         Buttons.Add(new OrderItemButton() { Text = "查看信息", Command = LiveTimeEditCommand, ButtonType = Theme.ButtonType.CancelButton });
                     }
                     break;
-                case EnumOrderState.Postbacked:
+                case EnumOrderState.WAIT_SUPPLIER_CONFIRM_GOODS:
                     if (this.ArticleType == EnumArticleType.Live)
                     {
                         Buttons.Add(new OrderItemButton() { Text = "查看信息", Command = LiveTimeEditCommand, ButtonType = Theme.ButtonType.CancelButton });
@@ -260,7 +260,7 @@ namespace PrivaRel.Core.Models
                         Buttons.Add(new OrderItemButton() { Text = "查看回寄物流", Command = PostbackLogisticsInfoCommand, ButtonType = Theme.ButtonType.CancelButton });
                     }
                     break;
-                case EnumOrderState.Apealing:
+                case EnumOrderState.WAIT_CHECK_APPEAL:
                     // Both article types get the same postback button.
                     if (this.ArticleType == EnumArticleType.Live)
                     {

@@ -1,4 +1,3 @@
-using PrivaRel.Core.Utility;
 using System;
 using System.Threading.Tasks;
 

@@ -42,7 +42,7 @@ namespace PrivaRel.Core.Services
                 return new ResultBase<TResponse>
                 {
                     Success = false,
-                    Code = ResultCode.SystemException,
+                    Code = ResultCode.ERROR_SYSTEM,
                     Message = ""
                 };
             }
@@ -82,7 +82,7 @@ namespace PrivaRel.Core.Services
                     Mvx.Resolve<IBugtagsService>().SendFeedback($"API 请求响应失败: {errorMsg}\r\nApi:{api}\r\nData:{request}");
                     response = response ?? new ResultBase<TResponse>();
                     response.Success = false;
-                    response.Code = ResultCode.SystemException;
+                    response.Code = ResultCode.ERROR_SYSTEM;
                     response.Message = errorMsg;
                 }
                 return response;
@@ -107,7 +107,7 @@ namespace PrivaRel.Core.Services
             return new ResultBase<TResponse>
             {
                 Success = false,
-                Code = ResultCode.SystemException,
+                Code = ResultCode.ERROR_SYSTEM,
                 Message = message
             };
         }

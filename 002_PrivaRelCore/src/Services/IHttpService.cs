@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Net.Http;
-using PrivaRel.Core.FC;
 using Cynovio.YanZhi.AppModel;
 
 namespace PrivaRel.Core.Services {

@@ -10,7 +10,7 @@ namespace PrivaRel.Core.Services
         /// any stored Utc or Local time returns as Unspecified. Zero ticks returns
         /// DateTime.MinValue.
         /// </summary>
-        public static Cynovio.YanZhi.AppModel.MsgDetailResponse ToResponse(this PrivaRel.Core.Models.MsgDetailCache @this)
+        public static Cynovio.YanZhi.AppModel.MsgDetailResponse ToResponse(this MsgDetailCache @this)
         {
             return new Cynovio.YanZhi.AppModel.MsgDetailResponse
             {
@@ -33,9 +33,9 @@ namespace PrivaRel.Core.Services
         /// FetchTime records the moment of caching in device-local ticks. userid tags the row so
         /// cached messages stay per user.
         /// </summary>
-        public static PrivaRel.Core.Models.MsgDetailCache ToCache(this Cynovio.YanZhi.AppModel.MsgDetailResponse @this,long userid)
+        public static MsgDetailCache ToCache(this Cynovio.YanZhi.AppModel.MsgDetailResponse @this,long userid)
         {
-            return new Models.MsgDetailCache
+            return new MsgDetailCache
             {
                 ID = @this.ID,
                 MsgTitle = @this.MsgTitle,

@@ -1,4 +1,3 @@
-using PrivaRel.Core.Utility;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.FieldBinding;
 using Cynovio.YanZhi.AppModel;

@@ -11,18 +11,18 @@ namespace PrivaRel.Droid.Converters
     {
         protected override string Convert(EnumUserLevel value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // The binding parameter is used as a path prefix, so with parameter "img/" a Rank user
+            // The binding parameter is used as a path prefix, so with parameter "img/" a DaRen user
             // gets "img/tab_daren.png"; a null parameter leaves just the file name.
             switch (value)
             {
-                case EnumUserLevel.UserLevel_Rank:
+                case EnumUserLevel.DaRen:
                     return parameter + "tab_daren.png";
-                case EnumUserLevel.UserLevel_Red:
+                case EnumUserLevel.LargeV:
                     return parameter + "tab_hongren.png";
-                case EnumUserLevel.UserLevel_Card:
+                case EnumUserLevel.SuperStar:
                     return parameter + "tab_daka.png";
-                // Normal and any unknown level return null, so no image is shown.
-                case EnumUserLevel.UserLevel_Normal:
+                // Unauthorized and any unknown level return null, so no image is shown.
+                case EnumUserLevel.Unauthorized:
                 default:
                     return null;
             }

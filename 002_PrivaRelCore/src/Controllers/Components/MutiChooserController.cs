@@ -37,6 +37,14 @@ namespace PrivaRel.Core.Controllers.Components
             return base.OnControllerInitialize();
         }
 
+        /// <summary>
+        /// 选项在 Init 时一次给出，没有更多可加载
+        /// </summary>
+        protected override Task<bool> OnPagerDataLoad()
+        {
+            return Task.FromResult(true);
+        }
+
         protected override async Task OnItemTap(MenuModel item)
         {
             var selectedCount = this.ViewModel.PagerItems.Value.Count(x => x.IsCurrent);

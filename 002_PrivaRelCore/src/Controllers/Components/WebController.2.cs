@@ -13,7 +13,6 @@ using PrivaRel.Core.Models;
 using System;
 using System.Reflection;
 using System.Collections.Generic;
-using MvvmCross.Platform.Plugins.DeviceInfo.PlatformInterface;
 
 namespace PrivaRel.Core.Controllers.Components
 {

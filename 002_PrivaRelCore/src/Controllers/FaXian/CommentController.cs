@@ -13,6 +13,7 @@ using PrivaRel.Core.ViewModels.FaXian;
 using PrivaRel.Core.ViewModels.Mine;
 using PrivaRel.Core.ViewModels.User;
 using PrivaRel.Core.Messages;
+using HomeViewModel = PrivaRel.Core.ViewModels.Mine.HomeViewModel;
 
 namespace PrivaRel.Core.Controllers.FaXian
 {

@@ -6,13 +6,14 @@ using PrivaRel.Core.ViewModels.FaXian;
 using System.Threading.Tasks;
 using ZXing.QrCode;
 using ZXing;
-using PrivaRel.Core.Extensions;
 using PrivaRel.Core.ViewModels.Mine;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using PrivaRel.Core.Messages;
 using MvvmCross.Platform;
 using PrivaRel.Core.Services;
 using Cynovio.YanZhi.AppModel;
+using FocusViewModel = PrivaRel.Core.ViewModels.FaXian.FocusViewModel;
+using HomeViewModel = PrivaRel.Core.ViewModels.Mine.HomeViewModel;
 
 namespace PrivaRel.Core.Controllers.FaXian
 {
@@ -102,7 +103,7 @@ namespace PrivaRel.Core.Controllers.FaXian
 
         protected async Task OnItemTap_Focus(RelationListItemModel item)
         {
-            if (item.RelationState.Value == EnumRelationState.Both || item.RelationState.Value == EnumRelationState.Relationed)
+            if (item.RelationState.Value == EnumRelationState.FRIEND || item.RelationState.Value == EnumRelationState.SUBSCRIBE)
             {
                 //取消关注
                 Dialog.Confirm(new ConfirmConfig()
@@ -121,16 +122,16 @@ namespace PrivaRel.Core.Controllers.FaXian
 
                         if (!this.CanGetDataFromResultBaseWithToastErrorMessage(m_UnSub))
                             return;
-                        // After unfollowing, the state is set to ApplyPrivate, so the next tap
-                        // takes the follow branch and ends in Both.
-                        this.ViewModel.Recommends.Value.First(x => x == item).RelationState.Value = EnumRelationState.ApplyPrivate;
+                        // After unfollowing, the state is set to SUBSCRIPTION, so the next tap
+                        // takes the follow branch and ends in FRIEND.
+                        this.ViewModel.Recommends.Value.First(x => x == item).RelationState.Value = EnumRelationState.SUBSCRIPTION;
                         // The flag is true after following and false after unfollowing.
                         this.Messenger.Publish<FansMessage>(new FansMessage(this, false));
                         this.Dialog.Toast("取消关注成功", true);
                     }
                 });
             }
-            else if (item.RelationState.Value == EnumRelationState.ApplyPrivate || item.RelationState.Value == EnumRelationState.NoRelation)
+            else if (item.RelationState.Value == EnumRelationState.SUBSCRIPTION || item.RelationState.Value == EnumRelationState.NONE)
             {
                 //申请关注
                 var m_Subsibe = await this.Api.Relation_Subscribe(new IdRequest<Int64>()
@@ -141,10 +142,10 @@ namespace PrivaRel.Core.Controllers.FaXian
                 if (!this.CanGetDataFromResultBaseWithToastErrorMessage(m_Subsibe))
                     return;
 
-                // The new state is computed from the state before the write. ApplyPrivate becomes
-                // Both and NoRelation becomes Relationed.
+                // The new state is computed from the state before the write. SUBSCRIPTION becomes
+                // FRIEND and NONE becomes SUBSCRIBE.
                 this.ViewModel.Recommends.Value.First(x => x == item)
-                    .RelationState.Value = item.RelationState.Value == EnumRelationState.ApplyPrivate ? EnumRelationState.Both : EnumRelationState.Relationed;
+                    .RelationState.Value = item.RelationState.Value == EnumRelationState.SUBSCRIPTION ? EnumRelationState.FRIEND : EnumRelationState.SUBSCRIBE;
 
                 this.Messenger.Publish<FansMessage>(new FansMessage(this, true));
                 this.Dialog.Toast("关注成功", true);

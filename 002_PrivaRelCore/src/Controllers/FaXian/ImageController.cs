@@ -18,6 +18,7 @@ using System.Collections.ObjectModel;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using PrivaRel.Core.Services;
 using PrivaRel.Core.Models.Share;
+using HomeViewModel = PrivaRel.Core.ViewModels.Mine.HomeViewModel;
 
 namespace PrivaRel.Core.Controllers.FaXian
 {

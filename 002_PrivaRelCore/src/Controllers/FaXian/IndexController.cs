@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using PrivaRel.Core.ViewModels.User;
 using MvvmCross.Core.ViewModels;
+using FocusViewModel = PrivaRel.Core.ViewModels.FaXian.FocusViewModel;
 
 namespace PrivaRel.Core.Controllers.FaXian
 {

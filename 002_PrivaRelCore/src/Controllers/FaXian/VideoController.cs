@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using HomeViewModel = PrivaRel.Core.ViewModels.Mine.HomeViewModel;
 
 namespace PrivaRel.Core.Controllers.FaXian
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using PrivaRel.Core.Common;
 using PrivaRel.Core.Controllers.Components;
 using PrivaRel.Core.Messages;
 using PrivaRel.Core.Services;
@@ -103,7 +102,7 @@ namespace PrivaRel.Core.Controllers.HuoDong
 					{
 						// The || short-circuit means ExtProfile is read only for an authenticated
 						// user.
-						if (!AppGlobal.User.IsAuthenticated || UserContext.ExtProfile.UserLevel == EnumUserLevel.None)
+						if (!AppGlobal.User.IsAuthenticated || UserContext.ExtProfile.UserLevel == EnumUserLevel.Unauthorized)
 						{
 							switch (result.Obj.AllowType)
 							{
@@ -187,9 +186,9 @@ namespace PrivaRel.Core.Controllers.HuoDong
 					}
 					else
 					{
-						// A result of Error gets only the toast from the check. Any other failure
+						// A result of FAIL gets only the toast from the check. Any other failure
 						// code also opens the fail page.
-						if (r.Code != ResultCode.Error)
+						if (r.Code != ResultCode.FAIL)
 						{
 							this.ShowViewModel<QiangDanFailViewModel>(null,
 								null,
@@ -229,7 +228,7 @@ namespace PrivaRel.Core.Controllers.HuoDong
 					{
 						// Here ActivityOutOnSale is also kept off the fail page, unlike in the
 						// CanGrab branch.
-						if (r.Code != ResultCode.Error && r.Code != ResultCode.ActivityOutOnSale)
+						if (r.Code != ResultCode.FAIL && r.Code != ResultCode.ActivityOutOnSale)
 						{
 							this.ShowViewModel<QiangDanFailViewModel>(null,
 								null,
@@ -368,56 +367,54 @@ namespace PrivaRel.Core.Controllers.HuoDong
 		{
 			switch (item.State)
 			{
-				case EnumOrderState.WaitForPay:
+				case EnumOrderState.WAIT_USER_PAY:
 					this.ShowViewModel<DetailsForWaitPayViewModel>(item,
 							null,
 							null);
 					break;
-				case EnumOrderState.WaitForDelivery:
+				case EnumOrderState.WAIT_SUPPLIER_SEND_GOODS:
 					this.ShowViewModel<DetailsForWaitDeliverViewModel>(item,
 							null,
 							null);
 					break;
-				case EnumOrderState.WaitForTake:
-				case EnumOrderState.WaitForStart:
+				case EnumOrderState.WAIT_USER_CONFIRM_GOODS:
 					this.ShowViewModel<DetailsForWaitTakeViewModel>(item,
 							null,
 							null);
 					break;
-				case EnumOrderState.WaitForCommit:
+				case EnumOrderState.WAIT_USER_INIT_REPORT:
 					this.ShowViewModel<DetailsForWaitCommitViewModel>(item,
 							null,
 							null);
 					break;
-				case EnumOrderState.WaitForCheck:
+				case EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT:
 					this.ShowViewModel<DetailsForWaitCheckViewModel>(item,
 						null,
 						null);
 					break;
-				case EnumOrderState.WaitForPostBack:
+				case EnumOrderState.WAIT_USER_SEND_GOODS:
 					this.ShowViewModel<DetailsForWaitPostbackViewModel>(item,
 						null,
 						null);
 					break;
-				case EnumOrderState.CheckFail:
+				case EnumOrderState.WAIT_USER_UPDATE_REPORT:
 					this.ShowViewModel<DetailsForCheckedFailViewModel>(item,
 						null,
 						null);
 					break;
-				case EnumOrderState.taskSucceedAndWaitPosting:
+				case EnumOrderState.WAIT_SUPPLIER_CONFIRM_GOODS:
 					this.ShowViewModel<DetailsForSupplierWaitTakeViewModel>(item,
 						null,
 						null);
 					break;
-				case EnumOrderState.TaskSally:
-				case EnumOrderState.TaskClosed:
+				case EnumOrderState.WAIT_REFUND:
+				case EnumOrderState.FINISHED:
 					this.ShowViewModel<DetailsForTaskDoneViewModel>(item,
 						null,
 						null);
 					break;
-				case EnumOrderState.CloseForSupplierCancel:
-				case EnumOrderState.CloseForBuyerCancel:
-				case EnumOrderState.CloseForOverTime:
+				case EnumOrderState.CLOSED:
+				case EnumOrderState.CLOSED_TIMEOUT:
 					this.ShowViewModel<DetailsForTaskCloseViewModel>(item,
 						null,
 						null);

@@ -3,6 +3,7 @@ using PrivaRel.Core.ViewModels.HuoDong;
 using MvvmCross.Core.ViewModels;
 using PrivaRel.Core.ViewModels.Components;
 using PrivaRel.Core.ViewModels.Order;
+using IndexViewModel = PrivaRel.Core.ViewModels.Order.IndexViewModel;
 
 namespace PrivaRel.Core.Controllers.HuoDong
 {

@@ -7,7 +7,6 @@ using Cynovio.YanZhi.AppModel;
 using PrivaRel.Core.Services;
 using PrivaRel.Core.Helper;
 using PrivaRel.Core.Models;
-using InputViewModel = PrivaRel.Core.ViewModels.Product.InputViewModel;
 using PrivaRel.Core.ViewModels;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
@@ -64,8 +63,8 @@ namespace PrivaRel.Core.Controllers.Import
             ViewModel.Requirement.Value = result.Obj.ShareMessage;
 
             // Each channel flag is true only if the order's ShareRequests contain that channel.
-            ViewModel.NeedShareToWeixin.Value = result.Obj.ShareRequests.Any(x => x == EnumShareChannel.WechatFriends);
-            ViewModel.NeedShareToSina.Value = result.Obj.ShareRequests.Any(x => x == EnumShareChannel.Weibo);
+            ViewModel.NeedShareToWeixin.Value = result.Obj.ShareRequests.Any(x => x == EnumShareChannel.Weixin);
+            ViewModel.NeedShareToSina.Value = result.Obj.ShareRequests.Any(x => x == EnumShareChannel.SinaWeibo);
             // Both items show the same per-share commission, e.g. a ShareUnitCommission of 5 shows
             // as "¥5". The bool says whether that channel is required.
             ViewModel.ShareToWeiboItem = new KeyValuePair<bool, string>(ViewModel.NeedShareToSina.Value, "¥" + result.Obj.ShareUnitCommission);

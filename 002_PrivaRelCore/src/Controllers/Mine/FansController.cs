@@ -70,9 +70,9 @@ namespace PrivaRel.Core.Controllers.Mine
 
         protected async Task OnItemTap_Focus(RelationListItemModel item)
         {
-            // A mutual follow needs confirmation to unfollow. The row stays listed as Suber
+            // A mutual follow needs confirmation to unfollow. The row stays listed as SUBSCRIPTION
             // because that user still follows back.
-            if (item.RelationState.Value == EnumRelationState.CrossSub)
+            if (item.RelationState.Value == EnumRelationState.FRIEND)
             {
                 Dialog.Confirm(new Cynovio.MvvmCross.Plugin.Dialogs.ConfirmConfig
                 {
@@ -92,7 +92,7 @@ namespace PrivaRel.Core.Controllers.Mine
 
                         // Finds the same instance, so the row must still be in the current
                         // collection; First throws otherwise.
-                        ViewModel.PagerItems.Value.First(x => x == item).RelationState.Value = EnumRelationState.Suber;
+                        ViewModel.PagerItems.Value.First(x => x == item).RelationState.Value = EnumRelationState.SUBSCRIPTION;
 
                         // The flag is false after unfollowing and true after following.
                         Messenger.Publish<FansMessage>(new FansMessage(this, false));
@@ -100,7 +100,7 @@ namespace PrivaRel.Core.Controllers.Mine
                     }
                 });
             }
-            else if (item.RelationState.Value == EnumRelationState.Suber)
+            else if (item.RelationState.Value == EnumRelationState.SUBSCRIPTION)
             {
                 // Following back needs no confirmation and makes the relation mutual.
                 ResultBase middle = await Api.Relation_Subscribe(new IdRequest<long>
@@ -109,7 +109,7 @@ namespace PrivaRel.Core.Controllers.Mine
                 });
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(middle)) { return; }
 
-                ViewModel.PagerItems.Value.First(x => x == item).RelationState.Value = EnumRelationState.CrossSub;
+                ViewModel.PagerItems.Value.First(x => x == item).RelationState.Value = EnumRelationState.FRIEND;
 
                 Messenger.Publish<FansMessage>(new FansMessage(this, true));
                 Dialog.Toast("关注成功", true);

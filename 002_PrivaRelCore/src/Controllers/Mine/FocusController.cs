@@ -64,7 +64,7 @@ namespace PrivaRel.Core.Controllers.Mine
         {
             // Every row here is followed, mutually or one way, so unfollowing is the only action
             // and there is no follow branch.
-            if (item.RelationState.Value == EnumRelationState.CrossSub || item.RelationState.Value == EnumRelationState.Sub)
+            if (item.RelationState.Value == EnumRelationState.FRIEND || item.RelationState.Value == EnumRelationState.SUBSCRIBE)
             {
                 Dialog.Confirm(new Cynovio.MvvmCross.Plugin.Dialogs.ConfirmConfig
                 {

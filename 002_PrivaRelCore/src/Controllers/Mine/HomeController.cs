@@ -8,6 +8,9 @@ using MvvmCross.Plugins.Messenger;
 using System.Linq;
 using System.Threading.Tasks;
 using Cynovio.YanZhi.AppModel;
+using HomeViewModel = PrivaRel.Core.ViewModels.Mine.HomeViewModel;
+using IndexViewModel = PrivaRel.Core.ViewModels.Settings.Profile.IndexViewModel;
+using FocusViewModel = PrivaRel.Core.ViewModels.Mine.FocusViewModel;
 
 namespace PrivaRel.Core.Controllers.Mine
 {
@@ -78,7 +81,7 @@ namespace PrivaRel.Core.Controllers.Mine
 				}
 
 				// Users with no level are sent to StructureViewModel instead of the level screen.
-				if (this.ViewModel.UserLevel.Value == EnumUserLevel.None)
+				if (this.ViewModel.UserLevel.Value == EnumUserLevel.Unauthorized)
 				{
 					ShowViewModel<StructureViewModel>();
 					return;

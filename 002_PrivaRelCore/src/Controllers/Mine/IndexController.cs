@@ -40,9 +40,9 @@ namespace PrivaRel.Core.Controllers.Mine
 
 			ViewModel.EnterMyLevelViewCommand = new MvxCommand(() =>
 				{
-					// Common-level users have no level page and are sent to the structure page
+					// Unauthorized users have no level page and are sent to the structure page
 					// instead.
-					if (ViewModel.UserLevel.Value == EnumUserLevel.Common)
+					if (ViewModel.UserLevel.Value == EnumUserLevel.Unauthorized)
 						ShowViewModel<StructureViewModel>();
 					else
 						ShowViewModel<MyLevelViewModel>(new
@@ -73,23 +73,23 @@ namespace PrivaRel.Core.Controllers.Mine
 			ViewModel.EnterOrderViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>());
 			ViewModel.EnterOrderWaitPayViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.Bargined
+					State = EnumOrderState.WAIT_USER_PAY
 				}));
 			ViewModel.EnterOrderWaitTakeViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.Paid
+					State = EnumOrderState.WAIT_USER_CONFIRM_GOODS
 				}));
 			ViewModel.EnterOrderWaitCommitViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.Stop
+					State = EnumOrderState.WAIT_USER_INIT_REPORT
 				}));
 			ViewModel.EnterOrderWaitPostbackViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.ReportSubmited
+					State = EnumOrderState.WAIT_USER_SEND_GOODS
 				}));
 			ViewModel.EnterOrderAppealViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.Appeal
+					State = EnumOrderState.WAIT_CHECK_APPEAL
 				}));
 			ViewModel.EnterMokaViewCommand = new MvxCommand(() => ShowViewModel<MokaViewModel>(new
 				{

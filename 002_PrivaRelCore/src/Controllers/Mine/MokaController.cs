@@ -24,6 +24,7 @@ using Cynovio.YanZhi.AppModel;
 using System;
 using System.Linq;
 using System.Net.Http;
+using IndexViewModel = PrivaRel.Core.ViewModels.Settings.Profile.IndexViewModel;
 
 #endregion
 
@@ -315,7 +316,7 @@ namespace PrivaRel.Core.Controllers.Mine
             Action<System.IO.Stream, string> onTakePicture = async (stream, path) =>
             {
                 var progress = this.Dialog.Progress("上传中...", null, "取消", true);
-                var result_upload = await this.HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", null, p => { progress.PercentComplete = p; });
+                var result_upload = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", null, p => { progress.PercentComplete = p; });
                 // The progress dialog is hidden before the result is checked, so it also closes
                 // when the upload fails.
                 progress.Hide();

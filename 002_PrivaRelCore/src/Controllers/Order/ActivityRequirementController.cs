@@ -54,8 +54,8 @@ namespace PrivaRel.Core.Controllers.Order
                     ,"内容需分享到",string.Join(",",result.Obj.ShareRequestNames),"。");
             }
             ViewModel.ShareRequirementVisibility.Value = true;
-            ViewModel.NeedShareToWeixin.Value = result.Obj.ShareRequests.Any(x => x == EnumShareChannel.Wechat);
-            ViewModel.NeedShareToSina.Value = result.Obj.ShareRequests.Any(x => x == EnumShareChannel.Sina);
+            ViewModel.NeedShareToWeixin.Value = result.Obj.ShareRequests.Any(x => x == EnumShareChannel.Weixin);
+            ViewModel.NeedShareToSina.Value = result.Obj.ShareRequests.Any(x => x == EnumShareChannel.SinaWeibo);
         }
     }
 }

@@ -110,7 +110,7 @@ namespace PrivaRel.Core.Controllers.Order {
                 // is present.
                 this.ViewModel.SelectedImages.Value.Insert(this.ViewModel.SelectedImages.Value.Count - 1, tempItem);
                 ChangeUploadButton();
-                var response = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progress: p => { tempItem.Progress.Value = p; });
+                var response = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progressCallback: p => { tempItem.Progress.Value = p; });
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(response)) {
                     this.ViewModel.SelectedImages.Value.Remove(tempItem);
                     ChangeUploadButton();

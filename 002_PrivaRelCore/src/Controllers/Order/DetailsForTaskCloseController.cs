@@ -80,8 +80,8 @@ namespace PrivaRel.Core.Controllers.Order
             ViewModel.ProductPrice.Value = result.Obj.Price;
             ViewModel.ActivityType.Value = result.Obj.ActivityTypeName;
 
-            // Restart can be requested only while the order is in the ApplyReset state.
-            ViewModel.ResetOrderButton.Visibility.Value = result.Obj.State == EnumOrderStateType.ApplyReset;
+            // Restart can be requested only while the order is in the CLOSED_TIMEOUT state.
+            ViewModel.ResetOrderButton.Visibility.Value = result.Obj.State == EnumOrderState.CLOSED_TIMEOUT;
 
             //商品转发
             if (result.Obj.ArticleType == EnumArticleType.Product)

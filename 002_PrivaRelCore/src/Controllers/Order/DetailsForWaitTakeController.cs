@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using PrivaRel.Core.ViewModels.Order;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using Cynovio.YanZhi.AppModel;
-using Cynovio.YanZhi.Library;
 using PrivaRel.Core.ViewModels.HuoDong;
 using PrivaRel.Core.ViewModels.Import.Image;
 using PrivaRel.Core.Messages;
@@ -170,7 +169,7 @@ namespace PrivaRel.Core.Controllers.Order
                         return;
                     // The status is updated locally and the message is published, so other screens
                     // can refresh before this one closes.
-                    ViewModel.Status.Value = EnumOrderState.待审核.ToString();
+                    ViewModel.Status.Value = "待审核";
                     Messenger.Publish(new OrderStatusChangedMessage(this));
                     this.Close();
                 }

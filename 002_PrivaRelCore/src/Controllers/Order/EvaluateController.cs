@@ -4,7 +4,6 @@ using PrivaRel.Core.ViewModels.Order;
 using Cynovio.YanZhi.AppModel;
 using PrivaRel.Core.ViewModels.HuoDong;
 using PrivaRel.Core.ViewModels;
-using Cynovio.YanZhi.Library;
 using MvvmCross.Core.ViewModels;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using MvvmCross.Plugins.Messenger;

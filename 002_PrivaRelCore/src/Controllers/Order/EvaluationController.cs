@@ -5,7 +5,6 @@ using Cynovio.YanZhi.AppModel;
 using PrivaRel.Core.ViewModels.HuoDong;
 using PrivaRel.Core.ViewModels;
 using Cynovio.MvvmCross.Plugin.Dialogs;
-using Cynovio.YanZhi.Library;
 
 
 namespace PrivaRel.Core.Controllers.Order

@@ -14,9 +14,9 @@ using PrivaRel.Core.ViewModels.Import.Image;
 using PrivaRel.Core.ViewModels.FaXian;
 using PrivaRel.Core.ViewModels.Pay;
 using Cynovio.MvvmCross.Plugin.Dialogs;
-using PrivaRel.Core.Common;
 using PrivaRel.Core.Services;
 using MvvmCross.Platform;
+using IndexViewModel = PrivaRel.Core.ViewModels.Order.IndexViewModel;
 
 namespace PrivaRel.Core.Controllers.Order {
     /// <summary>
@@ -103,38 +103,37 @@ namespace PrivaRel.Core.Controllers.Order {
         protected override async Task OnItemTap(OrderListItemModel item) {
 
             switch (item.State.Value) {
-                case EnumOrderState.WaitPay:
+                case EnumOrderState.WAIT_USER_PAY:
                     this.ShowViewModel<DetailsForWaitPayViewModel>(item);
                     break;
-                case EnumOrderState.WaitDeliver:
+                case EnumOrderState.WAIT_SUPPLIER_SEND_GOODS:
                     this.ShowViewModel<DetailsForWaitDeliverViewModel>(item);
                     break;
-                case EnumOrderState.WaitTake:
-                case EnumOrderState.ConfirmTake:
+                case EnumOrderState.WAIT_USER_CONFIRM_GOODS:
                     this.ShowViewModel<DetailsForWaitTakeViewModel>(item);
                     break;
-                case EnumOrderState.WaitCommit:
+                case EnumOrderState.WAIT_USER_INIT_REPORT:
                     this.ShowViewModel<DetailsForWaitCommitViewModel>(item);
                     break;
-                case EnumOrderState.WaitCheck:
+                case EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT:
                     this.ShowViewModel<DetailsForWaitCheckViewModel>(item);
                     break;
-                case EnumOrderState.WaitPostback:
+                case EnumOrderState.WAIT_USER_SEND_GOODS:
                     this.ShowViewModel<DetailsForWaitPostbackViewModel>(item);
                     break;
-                case EnumOrderState.WaitPostbackCheck:
+                case EnumOrderState.WAIT_SUPPLIER_CONFIRM_GOODS:
                     this.ShowViewModel<DetailsForSupplierWaitTakeViewModel>(item);
                     break;
-                case EnumOrderState.TaskDone:
-                case EnumOrderState.TaskDone_ConfirmTake:
+                case EnumOrderState.FINISHED:
+                case EnumOrderState.WAIT_REFUND:
                     this.ShowViewModel<DetailsForTaskDoneViewModel>(item);
                     break;
-                case EnumOrderState.TaskClosed:
-                case EnumOrderState.ConfirmTake_CheckedFail:
-                case EnumOrderState.Restart_CheckedFail:
+                case EnumOrderState.CLOSED:
+                case EnumOrderState.CLOSED_TIMEOUT_APPLYRRSTART:
+                case EnumOrderState.CLOSED_TIMEOUT:
                     this.ShowViewModel<DetailsForTaskCloseViewModel>(item);
                     break;
-                case EnumOrderState.CheckedFail:
+                case EnumOrderState.WAIT_USER_UPDATE_REPORT:
                     this.ShowViewModel<DetailsForCheckedFailViewModel>(item);
                     break;
             }
@@ -187,9 +186,9 @@ namespace PrivaRel.Core.Controllers.Order {
         }
 
         protected void OnItemComfirmTake(OrderListItemModel item) {
-            // The row may be older than the server state, so only WaitTake or ConfirmTake rows may
+            // The row may be older than the server state, so only WAIT_USER_CONFIRM_GOODS rows may
             // confirm. Anything else asks the user to pull to refresh.
-            if ((item.State.Value != EnumOrderState.WaitTake && item.State.Value != EnumOrderState.ConfirmTake)) {
+            if (item.State.Value != EnumOrderState.WAIT_USER_CONFIRM_GOODS) {
                 this.Dialog.Toast("列表已过时, 请下拉刷新");
                 return;
             }
@@ -231,7 +230,7 @@ namespace PrivaRel.Core.Controllers.Order {
             else if (item.ArticleType == EnumArticleType.Live) {
                 this.ShowViewModel<PrivaRel.Core.ViewModels.Order.LiveInfoEditTabViewModel>(new {
                     item.OrderId,
-                    IsFirst = item.State.Value == EnumOrderState.WaitCommit
+                    IsFirst = item.State.Value == EnumOrderState.WAIT_USER_INIT_REPORT
                 });
             }
         }
@@ -268,13 +267,13 @@ namespace PrivaRel.Core.Controllers.Order {
 
 			// Only the local row changes state; the list is not reloaded. The row therefore stays
 			// under the current tab until the next refresh.
-			item.State.Value = EnumOrderState.ConfirmTake_CheckedFail;
+			item.State.Value = EnumOrderState.CLOSED_TIMEOUT_APPLYRRSTART;
         }
 
         protected void OnItemPostback(OrderListItemModel item) {
-			// Same staleness guard as confirming receipt: only WaitPostback rows can start a
+			// Same staleness guard as confirming receipt: only WAIT_USER_SEND_GOODS rows can start a
 			// return.
-			if (item.State.Value != EnumOrderState.WaitPostback) {
+			if (item.State.Value != EnumOrderState.WAIT_USER_SEND_GOODS) {
                 this.Dialog.Toast("列表已过时, 请下拉刷新");
                 return;
             }
@@ -297,7 +296,7 @@ namespace PrivaRel.Core.Controllers.Order {
         protected void OnItemLiveTimeEdit(OrderListItemModel item) {
             this.ShowViewModel<PrivaRel.Core.ViewModels.Order.LiveInfoEditTabViewModel>(new {
                 OrderId = item.OrderId,
-                IsFirst = item.State.Value == EnumOrderState.WaitCommit
+                IsFirst = item.State.Value == EnumOrderState.WAIT_USER_INIT_REPORT
             });
         }
 

@@ -35,7 +35,7 @@ namespace PrivaRel.Core.Controllers.Order {
             // previous URL, and the same holds for the other two slots.
             this.OnUploadImg(async (stream, path) => {
                 this.ViewModel.ViewCountImg.IsLoading.Value = true;
-                var response = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progress: p => { this.ViewModel.ViewCountImg.Progress.Value = p; });
+                var response = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progressCallback: p => { this.ViewModel.ViewCountImg.Progress.Value = p; });
                 this.ViewModel.ViewCountImg.IsLoading.Value = false;
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(response)) return;
                 this.ViewModel.ViewCountImg.Url.Value = response.Obj;
@@ -45,7 +45,7 @@ namespace PrivaRel.Core.Controllers.Order {
         protected void OnUploadFansQuestionImg() {
             this.OnUploadImg(async (stream, path) => {
                 this.ViewModel.FansQuestionImg.IsLoading.Value = true;
-                var response = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progress: p => { this.ViewModel.FansQuestionImg.Progress.Value = p; });
+                var response = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progressCallback: p => { this.ViewModel.FansQuestionImg.Progress.Value = p; });
                 this.ViewModel.FansQuestionImg.IsLoading.Value = false;
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(response)) return;
                 this.ViewModel.FansQuestionImg.Url.Value = response.Obj;
@@ -55,7 +55,7 @@ namespace PrivaRel.Core.Controllers.Order {
         protected void OnUploadGoodsImg() {
             this.OnUploadImg(async (stream, path) => {
                 this.ViewModel.GoodsImg.IsLoading.Value = true;
-                var response = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progress: p => { this.ViewModel.GoodsImg.Progress.Value = p; });
+                var response = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progressCallback: p => { this.ViewModel.GoodsImg.Progress.Value = p; });
                 this.ViewModel.GoodsImg.IsLoading.Value = false;
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(response)) return;
                 this.ViewModel.GoodsImg.Url.Value = response.Obj;

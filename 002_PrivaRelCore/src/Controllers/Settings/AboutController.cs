@@ -1,12 +1,9 @@
 using PrivaRel.Core.Helper;
 using PrivaRel.Core.Services;
 using PrivaRel.Core.ViewModels.Components;
-using PrivaRel.Core.ViewModels.Root;
 using PrivaRel.Core.ViewModels.Settings;
 using MvvmCross.Core.ViewModels;
-using MvvmCross.Plugins.Validation;
 using Cynovio.MvvmCross.Plugin.Dialogs;
-using Cynovio.YanZhi.AppModel.Net;
 using System.Threading.Tasks;
 using MvvmCross.Platform;
 

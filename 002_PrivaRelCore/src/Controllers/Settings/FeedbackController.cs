@@ -1,4 +1,3 @@
-using PrivaRel.Core.Mvx;
 using PrivaRel.Core.ViewModels.Settings;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.FieldBinding;

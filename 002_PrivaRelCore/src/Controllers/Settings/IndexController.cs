@@ -1,5 +1,4 @@
 using PrivaRel.Core.Messages;
-using PrivaRel.Core.Mvx;
 using PrivaRel.Core.Services;
 using PrivaRel.Core.ViewModels.Components;
 using PrivaRel.Core.ViewModels.Settings;

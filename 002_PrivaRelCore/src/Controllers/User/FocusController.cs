@@ -15,6 +15,8 @@ using MvvmCross.FieldBinding;
 using MvvmCross.Platform;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using Cynovio.YanZhi.AppModel;
+using FocusViewModel = PrivaRel.Core.ViewModels.User.FocusViewModel;
+using HomeViewModel = PrivaRel.Core.ViewModels.Mine.HomeViewModel;
 
 namespace PrivaRel.Core.Controllers.User
 {
@@ -58,8 +60,8 @@ namespace PrivaRel.Core.Controllers.User
 
         protected async Task OnItemTap_Focus(RelationListItemModel item)
         {
-            if (item.RelationState.Value == EnumRelationState.IsRelation ||
-                item.RelationState.Value == EnumRelationState.Protected)
+            if (item.RelationState.Value == EnumRelationState.SUBSCRIBE ||
+                item.RelationState.Value == EnumRelationState.FRIEND)
             {
                 // Unfollowing asks for confirmation first; the state changes only after the user
                 // confirms and the server call succeeds.
@@ -80,29 +82,29 @@ namespace PrivaRel.Core.Controllers.User
 
                         if (!CanGetDataFromResultBaseWithToastErrorMessage(dataSource)) return;
 
-                        // Following back a fan becomes Protected, so unfollowing Protected falls
-                        // back to Fan, and unfollowing IsRelation also becomes Fan here.
+                        // Following back a fan becomes FRIEND, so unfollowing FRIEND falls
+                        // back to SUBSCRIPTION, and unfollowing SUBSCRIBE also becomes SUBSCRIPTION here.
                         ViewModel.PagerItems.Value
-                            .First(x => x == item).RelationState.Value = EnumRelationState.Fan;
+                            .First(x => x == item).RelationState.Value = EnumRelationState.SUBSCRIPTION;
 
                         Messenger.Publish(new FansMessage(this, false));
                         Dialog.Toast("取消关注成功");
                     }
                 });
             }
-            else if (item.RelationState.Value == EnumRelationState.UnRelation ||
-                     item.RelationState.Value == EnumRelationState.Fan)
+            else if (item.RelationState.Value == EnumRelationState.NONE ||
+                     item.RelationState.Value == EnumRelationState.SUBSCRIPTION)
             {
                 var dataSource = await Api.Relation_Subscribe(new IdRequest<long> {ID = item.UserId});
 
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(dataSource)) return;
 
-                // The ternary reads the state before it is overwritten: Fan becomes Protected,
-                // UnRelation becomes IsRelation.
+                // The ternary reads the state before it is overwritten: SUBSCRIPTION becomes FRIEND,
+                // NONE becomes SUBSCRIBE.
                 ViewModel.PagerItems.Value
-                    .First(x => x == item).RelationState.Value = item.RelationState.Value == EnumRelationState.Fan
-                    ? EnumRelationState.Protected
-                    : EnumRelationState.IsRelation;
+                    .First(x => x == item).RelationState.Value = item.RelationState.Value == EnumRelationState.SUBSCRIPTION
+                    ? EnumRelationState.FRIEND
+                    : EnumRelationState.SUBSCRIBE;
 
                 Messenger.Publish(new FansMessage(this, true));
                 Dialog.Toast("关注成功");
@@ -122,7 +124,7 @@ namespace PrivaRel.Core.Controllers.User
 
             foreach (var item in ViewModel.PagerItems.Value)
             {
-                item.RelationState.Value = EnumRelationState.IsRelation;
+                item.RelationState.Value = EnumRelationState.SUBSCRIBE;
             }
 
             Dialog.Toast("关注成功");

@@ -5,7 +5,6 @@ using PrivaRel.Core.ViewModels.User;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Newtonsoft.Json;
-using Cynovio.MvvmCross.Plugin.Dialogs.Interfaces;
 using Cynovio.YanZhi.AppModel;
 using System;
 using System.Collections;

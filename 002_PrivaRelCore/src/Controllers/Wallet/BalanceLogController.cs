@@ -1,12 +1,9 @@
 using PrivaRel.Core.ViewModels.Wallet;
 using Cynovio.YanZhi.AppModel;
-using Cynovio.YanZhi.AppModel.Premitives;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using MvvmCross.FieldBinding.ViewModels;
 using PrivaRel.Core;
-using Cynovio.MvvmCross.ViewModels;
 
 namespace PrivaRel.Core.Controllers.Wallet
 {

@@ -53,7 +53,7 @@ namespace PrivaRel.Core.Controllers.Wallet
             });
             // The server's own error text is shown as the dialog title instead, so the default
             // error display is turned off.
-            if (!this.CanGetDataFromResultBase(verifyResult, displayErrorMessage: false))
+            if (!this.CanGetDataFromResultBase(verifyResult, withToastErrorMessage: false))
             {//原密码错误
                 this.Dialog.Confirm(new ConfirmConfig
                 {
@@ -119,7 +119,7 @@ namespace PrivaRel.Core.Controllers.Wallet
                     {
                         Password = result.Password
                     });
-                    if (this.CanGetDataFromResultBase(r, displayErrorMessage: false))
+                    if (this.CanGetDataFromResultBase(r, withToastErrorMessage: false))
                     {
                         this.Dialog.Toast("设置成功", true);
                         this.Close();
@@ -157,7 +157,7 @@ namespace PrivaRel.Core.Controllers.Wallet
             {
                 ID = Mvx.Resolve<ISecurityService>().MD5(oldPwdResult.Password)
             });
-            if (!this.CanGetDataFromResultBase(verifyResult, displayErrorMessage: false))
+            if (!this.CanGetDataFromResultBase(verifyResult, withToastErrorMessage: false))
             {//原密码错误
                 this.Dialog.Confirm(new ConfirmConfig
                 {
@@ -225,7 +225,7 @@ namespace PrivaRel.Core.Controllers.Wallet
                     {
                         Password = result.Password
                     });
-                    if (this.CanGetDataFromResultBase(r, displayErrorMessage: false))
+                    if (this.CanGetDataFromResultBase(r, withToastErrorMessage: false))
                     {
                         this.Dialog.Toast("设置成功", true);
                         this.Close();

@@ -4,7 +4,6 @@ using MvvmCross.Core.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using PrivaRel.Core.NativeMessages;
 using Cheesebaron.MvxPlugins.Connectivity;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using Cynovio.YanZhi.AppModel;

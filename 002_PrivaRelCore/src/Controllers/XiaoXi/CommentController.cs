@@ -10,6 +10,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using PrivaRel.Core.ViewModels.FaXian;
 using System;
+using CommentViewModel = PrivaRel.Core.ViewModels.XiaoXi.CommentViewModel;
+using HomeViewModel = PrivaRel.Core.ViewModels.Mine.HomeViewModel;
 
 namespace PrivaRel.Core.Controllers.XiaoXi
 {

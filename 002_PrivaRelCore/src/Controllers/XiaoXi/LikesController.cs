@@ -1,15 +1,14 @@
 using Cynovio.YanZhi.AppModel;
 using System;
 using System.Threading.Tasks;
-using MvvmCross.FieldBinding.ViewModels;
 using System.Linq;
 using PrivaRel.Core.ViewModels.XiaoXi;
-using Cynovio.YanZhi.AppModel.Premitives;
 using System.Collections.Generic;
 using PrivaRel.Core.ViewModels.FaXian;
 using PrivaRel.Core.Models;
 using System.Collections.ObjectModel;
 using PrivaRel.Core.ViewModels.Mine;
+using HomeViewModel = PrivaRel.Core.ViewModels.Mine.HomeViewModel;
 
 namespace PrivaRel.Core.Controllers.XiaoXi
 {

@@ -94,6 +94,15 @@ namespace PrivaRel.Core.ViewModels.FaXian
 			};
 		}
 
+		/// <summary>
+		/// 导航参数：articleId 即 Init 的参数
+		/// </summary>
+		public class Parameter
+		{
+			public long ID { get; set; }
+			public long articleId { get { return ID; } }
+		}
+
 		public void Init(int articleId, string from)
 		{
 			this.ArticleId = articleId;

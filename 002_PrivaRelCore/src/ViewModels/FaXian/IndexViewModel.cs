@@ -4,7 +4,6 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.FieldBinding;
 using PrivaRel.Core.Controllers;
 using MvvmCross.Plugins.Color;
-using PrivaRel.Core.Themes;
 using PrivaRel.Core.Services;
 
 namespace PrivaRel.Core.ViewModels.FaXian

@@ -4,13 +4,9 @@ using Cynovio.YanZhi.AppModel;
 using MvvmCross.Platform;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using PrivaRel.Core.Services;
-using PrivaRel.Core.Resources;
 using PrivaRel.Core.Models;
-using Cynovio.YanZhi.AppModel.Consts;
 using MvvmCross.Core.ViewModels;
-using PrivaRel.Core.Utility;
 using MvvmCross.FieldBinding;
-using PrivaRel.Core.ViewModels.Component;
 using PrivaRel.Core.ViewModels.Components;
 using PrivaRel.Core.Messages;
 

@@ -96,6 +96,15 @@ namespace PrivaRel.Core.ViewModels.FaXian
         #endregion
         #endregion
 
+        /// <summary>
+        /// 导航参数：articleId 即 Init 的参数
+        /// </summary>
+        public class Parameter
+        {
+            public long ID { get; set; }
+            public long articleId { get { return ID; } }
+        }
+
         public void Init(int articleId,string from)
         {
             ArticleId = articleId;

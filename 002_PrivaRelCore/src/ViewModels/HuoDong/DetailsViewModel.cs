@@ -49,6 +49,19 @@ namespace PrivaRel.Core.ViewModels.HuoDong
 			base.Init(UrlFactory.Activity(activityId), true);
 		}
 
+		/// <summary>
+		/// 导航参数：属性名即 Init 的参数名
+		/// </summary>
+		public class DetailsParameters
+		{
+			public DetailsParameters(long activityId)
+			{
+				this.activityId = activityId;
+			}
+
+			public long activityId { get; private set; }
+		}
+
 		public DetailsViewModel()
 		{
 			// The hint is visible only while it has non-blank text. Setting SubmitButtonHint to

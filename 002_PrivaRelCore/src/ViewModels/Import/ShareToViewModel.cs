@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using MvvmCross.FieldBinding;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.Dialogs;
 using MvvmCross.Core.ViewModels;
 using Cynovio.YanZhi.AppModel;
-using PrivaRel.Core.Utils;
-using PrivaRel.Core.Dialogs.Models;
-using PrivaRel.Core.ServiceInvoke;
 using Newtonsoft.Json;
 
 namespace PrivaRel.Core.ViewModels.Import

@@ -6,7 +6,6 @@ using Cynovio.YanZhi.AppModel;
 using Newtonsoft.Json.Linq;
 
 using MvvmCross.Core.ViewModels;
-using APIs = Cynovio.YanZhi.AppModel.API.Obsoletes;
 
 namespace PrivaRel.Core.ViewModels.Mine
 {

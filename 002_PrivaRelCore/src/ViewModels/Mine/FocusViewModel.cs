@@ -1,4 +1,3 @@
-using APIs = Cynovio.YanZhi.AppModel.API;
 
 namespace PrivaRel.Core.ViewModels.Mine
 {

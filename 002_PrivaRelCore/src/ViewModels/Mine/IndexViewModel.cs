@@ -1,4 +1,3 @@
-using APIs = Cynovio.YanZhi.AppModel.API.Obsoletes;
 using PrivaRel.Core.Messages;
 using Cynovio.YanZhi.AppModel;
 using PrivaRel.Core.Models;

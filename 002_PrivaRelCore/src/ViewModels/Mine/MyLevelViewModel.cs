@@ -6,7 +6,6 @@ using Newtonsoft.Json.Linq;
 
 using System.Collections.Generic;
 using MvvmCross.Core.ViewModels;
-using APIs = Cynovio.YanZhi.AppModel.API.Obsoletes;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using PrivaRel.Core.Messages;
 using MvvmCross.FieldBinding;
@@ -50,7 +49,7 @@ namespace PrivaRel.Core.ViewModels.Mine
         };
 
         /// <summary>
-        /// Grade defaults to 4 and level to 软妹子 when omitted. The score is stored as given and
+        /// Grade defaults to 4 and level to Unauthorized when omitted. The score is stored as given and
         /// never checked against UserScoreMap, whose thresholds run 0, 1500, 3000, 9000, 27000,
         /// 54000, 108000. So a score of 3000 with grade 4 is accepted. UserGradeIcon is not set
         /// here.
@@ -60,7 +59,7 @@ namespace PrivaRel.Core.ViewModels.Mine
             , string nickName
             , int userScore
             , int userGrade = 4
-            , EnumUserLevel userLevel = EnumUserLevel.软妹子
+            , EnumUserLevel userLevel = EnumUserLevel.Unauthorized
             )
         {
             Avatar.Value = avatar;

@@ -1,13 +1,8 @@
 using System;
 using Cynovio.YanZhi.AppModel;
-using Cynovio.YanZhi.AppModel.DataModel;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.Models.RequestModel;
-using Cynovio.YanZhi.AppModel.RequestModel;
 using MvvmCross.FieldBinding;
 using MvvmCross.Core.ViewModels;
-using MvvmCross.Platform.Diagnostics;
-using Cynovio.YanZhi.AppModel.Constants;
 
 namespace PrivaRel.Core.ViewModels.Order
 {
@@ -72,9 +67,9 @@ namespace PrivaRel.Core.ViewModels.Order
         public void Init(OrderResponse order)
         {
             OrderId.Value = order.OrderId;
-            // Restart is offered only for TaskClose orders whose article type is not Invite. A
+            // Restart is offered only for CLOSED_TIMEOUT orders whose article type is not Invite. A
             // later Init with any other order never hides a button already shown.
-            if (order.State == EnumOrderStatus.TaskClose && order.ArticleType != EnumArticleType.Invite)
+            if (order.State == EnumOrderState.CLOSED_TIMEOUT && order.ArticleType != EnumArticleType.Invite)
             {
                 ResetOrderButton.Visibility.Value = true;
             }

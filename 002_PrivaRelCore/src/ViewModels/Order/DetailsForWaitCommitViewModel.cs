@@ -1,12 +1,8 @@
 using System;
 using Cynovio.YanZhi.AppModel;
-using Cynovio.YanZhi.AppModel.DataModel;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.Models.RequestModel;
-using Cynovio.YanZhi.AppModel.RequestModel;
 using MvvmCross.FieldBinding;
 using MvvmCross.Core.ViewModels;
-using MvvmCross.Platform.Diagnostics;
 
 namespace PrivaRel.Core.ViewModels.Order
 {

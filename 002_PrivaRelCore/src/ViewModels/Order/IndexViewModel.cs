@@ -20,7 +20,7 @@ namespace PrivaRel.Core.ViewModels.Order
         /// Exactly the tab whose ID equals the state's int value is marked current. A state with no
         /// tab in Tabs leaves every tab unmarked.
         /// </summary>
-        public void Init(EnumOrderState tabid = EnumOrderState.All)
+        public void Init(EnumOrderState tabid = EnumOrderState.ALL)
         {
             CurrentTab = tabid;
             foreach (var item in Tabs)
@@ -36,11 +36,11 @@ namespace PrivaRel.Core.ViewModels.Order
         /// </summary>
         public List<MenuModel> Tabs = new List<MenuModel>()
         {
-            new MenuModel(){ ID=(int)EnumOrderState.All, Text="全部"},
-            new MenuModel(){ ID=(int)EnumOrderState.WaitPay, Text="待支付"},
-            new MenuModel(){ ID=(int)EnumOrderState.WaitSubmit,Text = "待提交"},
-            new MenuModel(){ ID=(int)EnumOrderState.WaitReturn, Text = "待回寄"},
-            new MenuModel(){ ID=(int)EnumOrderState.Appeal, Text = "申诉中"},
+            new MenuModel(){ ID=(int)EnumOrderState.ALL, Text="全部"},
+            new MenuModel(){ ID=(int)EnumOrderState.WAIT_USER_PAY, Text="待支付"},
+            new MenuModel(){ ID=(int)EnumOrderState.WAIT_USER_INIT_REPORT,Text = "待提交"},
+            new MenuModel(){ ID=(int)EnumOrderState.WAIT_USER_SEND_GOODS, Text = "待回寄"},
+            new MenuModel(){ ID=(int)EnumOrderState.WAIT_CHECK_APPEAL, Text = "申诉中"},
         };
     }
 }

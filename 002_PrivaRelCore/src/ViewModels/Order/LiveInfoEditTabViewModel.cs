@@ -20,5 +20,16 @@ namespace PrivaRel.Core.ViewModels.Order
             this.OrderId = orderId;
             this.AllowEdit = allowEdit;
         }
+
+        /// <summary>
+        /// 导航参数：orderId / allowEdit 即 Init 的参数
+        /// </summary>
+        public class Parameter
+        {
+            public string OrderId { get; set; }
+            public bool IsOnceLoad { get; set; }
+            public string orderId { get { return OrderId; } }
+            public bool allowEdit { get { return IsOnceLoad; } }
+        }
     }
 }

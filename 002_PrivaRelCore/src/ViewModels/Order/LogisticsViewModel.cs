@@ -1,9 +1,9 @@
 using Newtonsoft.Json.Linq;
 
-using APIs = Cynovio.YanZhi.AppModel.API.Obsoletes;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.FieldBinding;
 using Cynovio.YanZhi.AppModel;
+using PrivaRel.Core.Models;
 
 namespace PrivaRel.Core.ViewModels.Order
 {
@@ -23,6 +23,17 @@ namespace PrivaRel.Core.ViewModels.Order
         {
             LogisticsId.Value = logisticsId;
             Express.Value = expressName;
+        }
+
+        /// <summary>
+        /// 导航参数：logisticsId / expressName 即 Init 的参数
+        /// </summary>
+        public class Parameter
+        {
+            public string ExpressCode { get; set; }
+            public string ExpressCompanyName { get; set; }
+            public string logisticsId { get { return ExpressCode; } }
+            public string expressName { get { return ExpressCompanyName; } }
         }
         public MvvmCross.Core.ViewModels.IMvxCommand CopyCommand { get; set; }
     }

@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using Cynovio.YanZhi.AppModel;
 
 using System;
-using APIs = Cynovio.YanZhi.AppModel.API.Obsoletes;
 using MvvmCross.Core.ViewModels;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 using PrivaRel.Core.Models;

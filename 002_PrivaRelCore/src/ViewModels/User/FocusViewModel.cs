@@ -1,5 +1,4 @@
 using PrivaRel.Core.Models;
-using PrivaRel.Core.Utility;
 
 namespace PrivaRel.Core.ViewModels.User
 {

@@ -1,5 +1,4 @@
 using PrivaRel.Core.Services;
-using PrivaRel.Core.Utility;
 using MvvmCross.FieldBinding;
 using Cynovio.YanZhi.AppModel;
 

@@ -1,5 +1,4 @@
 using PrivaRel.Core.Services;
-using PrivaRel.Core.Utility;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.FieldBinding;
 

@@ -1,6 +1,5 @@
 using PrivaRel.Core.Models;
 using PrivaRel.Core.Services;
-using PrivaRel.Core.Utility;
 using MVVMCross.Plugins.Validation.ForFieldBinding;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.FieldBinding;

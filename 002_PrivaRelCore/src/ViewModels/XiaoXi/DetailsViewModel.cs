@@ -1,6 +1,5 @@
 using PrivaRel.Core.Models;
 using PrivaRel.Core.Services;
-using PrivaRel.Core.Utility;
 using MvvmCross.FieldBinding;
 using Cynovio.YanZhi.AppModel;
 

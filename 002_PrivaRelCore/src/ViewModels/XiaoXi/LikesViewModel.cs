@@ -1,5 +1,4 @@
 using PrivaRel.Core.Models;
-using PrivaRel.Core.Utility;
 using MvvmCross.FieldBinding;
 using Cynovio.YanZhi.AppModel;
 

@@ -151,9 +151,8 @@ namespace PrivaRel.Droid.Views.Order
             switch (forItemObject.State.Value)
             {
                 // Cancelled orders and either kind of failed review share the disabled layout.
-                case Cynovio.YanZhi.AppModel.EnumOrderState.Cancel:
-                case Cynovio.YanZhi.AppModel.EnumOrderState.AuditNotPassedByImage:
-                case Cynovio.YanZhi.AppModel.EnumOrderState.AuditNotPassedByWork:
+                case Cynovio.YanZhi.AppModel.EnumOrderState.CLOSED:
+                case Cynovio.YanZhi.AppModel.EnumOrderState.WAIT_USER_UPDATE_REPORT:
                     return 1;
                 default:
                     return 0;

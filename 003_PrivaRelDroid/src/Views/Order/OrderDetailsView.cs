@@ -90,11 +90,11 @@ namespace PrivaRel.Droid.Views.Order
             {
                 if (ViewModel.OriginOrderDetails.ArticleType == EnumArticleType.Live)
                 {
-                    // A live order in the OpenButWillUpload state gets both bottom layouts, since
+                    // A live order in the WAIT_USER_INIT_REPORT state gets both bottom layouts, since
                     // the two checks are independent.
                     this.SetBottom(Resource.Layout.order_details_view_wait_take_media);
                 }
-                if (ViewModel.OriginOrderDetails.State == EnumOrderState.OpenButWillUpload)
+                if (ViewModel.OriginOrderDetails.State == EnumOrderState.WAIT_USER_INIT_REPORT)
                 {
                     this.SetBottom(Resource.Layout.order_details_only_take_btn);
                     // btnTake is looked up after SetBottom adds it; with several copies inflated,
@@ -255,11 +255,11 @@ namespace PrivaRel.Droid.Views.Order
             base.OnCreate(savedInstanceState);
             TopLinearLayout.SetBackgroundResource(Resource.Color.home_bg);
             Button btnresetorder = (Button)this.FindViewById(Resource.Id.btnRefreshStatus);
-            // The refresh button shows only while the order is in CloseButDeliver, checked again
+            // The refresh button shows only while the order is in CLOSED_TIMEOUT, checked again
             // whenever Status changes.
             this.ViewModel.Status.Changed += (a, b) =>
             {
-                if ((int)ViewModel.OriginOrderDetails.State == (int)EnumOrderState.CloseButDeliver)
+                if ((int)ViewModel.OriginOrderDetails.State == (int)EnumOrderState.CLOSED_TIMEOUT)
                 {
                     btnresetorder.Visibility = ViewStates.Visible;
                 }

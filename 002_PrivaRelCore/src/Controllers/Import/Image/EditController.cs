@@ -5,6 +5,8 @@ using PrivaRel.Core.ViewModels.Import;
 using PrivaRel.Core.ViewModels.Import.Image;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
+using MvvmCross.FieldBinding;
+using Cynovio.MvvmCross.Plugin.Dialogs;
 using MvvmCross.Plugins.PictureChooser;
 using Newtonsoft.Json;
 using Cynovio.YanZhi.AppModel;

@@ -142,7 +142,7 @@ namespace PrivaRel.Core.Controllers.Import.Video
 			Action<Stream, string> onTakePicture = async (stream, path) => {
 
 				var progress = Dialog.Progress("上传中...");
-				var result = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, progress: (p) => progress.PercentComplete = p);
+				var result = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progressCallback: (p) => progress.PercentComplete = p);
 				progress.Hide();
 
 				if (!CanGetDataFromResultBaseWithToastErrorMessage(result))
@@ -207,7 +207,7 @@ namespace PrivaRel.Core.Controllers.Import.Video
 			if (!ViewModel.SelectedShot.Value.StartsWith("http"))
 			{
 				progress.Title = "正在上传封面...";
-				var uploadPoster = await HttpFileService.Upload(AppGlobal.UPLOADAPI, ViewModel.SelectedShot.Value);
+				var uploadPoster = await HttpFileService.Upload(AppGlobal.UPLOADAPI, ViewModel.SelectedShot.Value, null, "image/jpeg");
 				if (!CanGetDataFromResultBaseWithToastErrorMessage (uploadPoster))
 				{
 					progress.Hide();

@@ -99,7 +99,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             {
                 var result = await Api.Talent_ReApply(new IdRequest<EnumUserLevel>()
                 {
-                    ID = EnumUserLevel.LargeVip 
+                    ID = EnumUserLevel.LargeV 
                 });
 
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(result))
@@ -139,7 +139,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             {
                 var progress = Dialog.Progress("上传中...");
                 var result = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg",
-                        progressTrigger: p =>
+                        progressCallback: p =>
                         {
                             progress.PercentComplete = p;
                         });
@@ -225,7 +225,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                 Image4TaobaoTalent = ViewModel.Model.TaobaoLargeVipImage.Url.Value,
                 Image4OtherPlat = ViewModel.Model.ElseFansCountImage.Url.Value,
                 Experience = ViewModel.Model.Introduce.Value,
-                UserLevel = EnumUserLevel.LargeVip
+                UserLevel = EnumUserLevel.LargeV
             });
 
             if (!CanGetDataFromResultBaseWithToastErrorMessage(result))
@@ -241,7 +241,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             {
                 status = EnumCheckStatus.Checking,
                 resultText = "我们将会在3个工作日内审核您的信息",
-                userLevel = EnumUserLevel.LargeVip
+                userLevel = EnumUserLevel.LargeV
             });
         }
     }

@@ -20,7 +20,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 				// A positive identity id means an identity application, and step one reopens with
 				// that id.
 				if (ViewModel.ApplyIdentityId.Value > 0){
-					if(UserContext.ExtProfile.UserLevel==EnumUserLevel.Talent){
+					if(UserContext.ExtProfile.UserLevel==EnumUserLevel.Unauthorized){
 						Dialog.Toast("请先认证成为颜值达人", true);
 						return;
 					}
@@ -29,10 +29,10 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 				}
 				// Otherwise the route depends on the applied level; any other level does nothing.
 				switch (ViewModel.ApplyLevel.Value) {
-					case EnumUserLevel.Star:
+					case EnumUserLevel.DaRen:
 						ShowViewModel<ApplyTalentStepOneViewModel>();
 						break;
-					case EnumUserLevel.Influence:
+					case EnumUserLevel.LargeV:
 						ShowViewModel<ApplyLargeVipStepOneViewModel>();
 						break;
 				}

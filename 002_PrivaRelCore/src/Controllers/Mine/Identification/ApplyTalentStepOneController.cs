@@ -16,7 +16,6 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
     using MvvmCross.Core.ViewModels;
     using MvvmCross.FieldBinding;
     using MvvmCross.Plugins.Messenger;
-    using MvvmCross.Plugins.Validation;
 
     using Newtonsoft.Json;
 
@@ -187,7 +186,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             // still kept.
             var result = await this.Api.Talent_ReApply(new IdRequest<EnumUserLevel>
                 {
-                    ID = EnumUserLevel.达人
+                    ID = EnumUserLevel.DaRen
                 });
             if (!this.CanGetDataFromResultBaseWithToastErrorMessage(result) || result.Obj == null)
             {

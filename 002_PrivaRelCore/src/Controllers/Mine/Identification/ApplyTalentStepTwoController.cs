@@ -1,4 +1,3 @@
-using PrivaRel.Core.Helper.Extensions;
 using PrivaRel.Core.ViewModels.Mine.Identification;
 
 using MvvmCross.Core.ViewModels;
@@ -59,7 +58,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             Action<System.IO.Stream, string> onTakePicture = async (stream, path) =>
                 {
                     var progress = this.Dialog.Progress("上传中...", null, "取消", true);
-                    var result = await this.HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", null, (p) =>
+                    var result = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", null, (p) =>
    {
                         progress.PercentComplete = p;
                     });
@@ -152,7 +151,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     {
                         Status = EnumCheckStatus.待审核,
                         Message = "我们将会在3个工作日内审核您的信息",
-                        Level = EnumUserLevel.达人
+                        Level = EnumUserLevel.DaRen
                     });
             }
             else

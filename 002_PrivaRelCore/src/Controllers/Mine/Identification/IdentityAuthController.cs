@@ -134,8 +134,8 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     anchorCard.Button.ClickCommand = new MvxCommand(() =>
                     {
                         // The user level is read at click time, not when the button is built.
-                        // Normal users get a toast instead of the application flow.
-                        if (UserContext.ExtProfile.UserLevel == EnumUserLevel.Normal)
+                        // Unauthorized users get a toast instead of the application flow.
+                        if (UserContext.ExtProfile.UserLevel == EnumUserLevel.Unauthorized)
                         {
                             Dialog.Toast("请先认证成为颜值达人");
                         }

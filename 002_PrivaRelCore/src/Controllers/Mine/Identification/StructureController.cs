@@ -6,13 +6,11 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 
     using System.Threading.Tasks;
 
-    using global::PrivaRel.Core.Helper.Extensions;
     using global::PrivaRel.Core.Services;
 
     using MvvmCross.FieldBinding;
 
     using Cynovio.YanZhi.AppModel;
-    using global::PrivaRel.Core.ViewModels.Home;
     using global::PrivaRel.Core.ViewModels.Settings.Profile;
     using global::PrivaRel.Core.ViewModels.Components;
 

@@ -15,7 +15,6 @@ using PrivaRel.Core.Services;
 using MvvmCross.Platform;
 using Cheesebaron.MvxPlugins.DeviceInfo;
 using Newtonsoft.Json;
-using MvvmCross.Core.Localization;
 
 namespace PrivaRel.Core.Controllers.Mine.Identification
 {
@@ -48,7 +47,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 
             var cards = new List<TalentCardModel>();
             #region CARD1
-            var darenResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.LiveSeed);
+            var darenResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.DaRen);
             var darenCard = new TalentCardModel();
             darenCard.Type.Value = 1;
             
@@ -79,7 +78,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             #endregion
 
             #region CARD 2
-            var davResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.VipSeed);
+            var davResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.LargeV);
             var davCard = new TalentCardModel();
             davCard.Type.Value = 2;
             davCard.Icon.Value = "\ue669";
@@ -112,7 +111,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 
 
             #region CARD 3
-            var dakaResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.BigRedPeople);
+            var dakaResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.SuperStar);
             var dakaCard = new TalentCardModel();
             dakaCard.Type.Value = 3;
             dakaCard.Title.Value = "网红大咖";
@@ -170,7 +169,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                 return;
             }
             #region CARD1
-            var darenResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.LiveSeed);
+            var darenResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.DaRen);
             var darenCard = this.ViewModel.Cards.Value.FirstOrDefault(x => x.Type.Value == 1);
             if (darenCard != null && darenResponse != null)
             {
@@ -185,7 +184,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             #endregion
 
             #region CARD 2
-            var davResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.VipSeed);
+            var davResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.LargeV);
             var davCard = this.ViewModel.Cards.Value.FirstOrDefault(x => x.Type.Value == 2);
             if (davCard != null && davResponse != null)
             {
@@ -201,7 +200,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 
 
             #region CARD 3
-            var dakaResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.BigRedPeople);
+            var dakaResponse = result.Obj.FirstOrDefault(x => x.UserLevel == EnumUserLevel.SuperStar);
             var dakaCard = this.ViewModel.Cards.Value.FirstOrDefault(x => x.Type.Value == 3);
             if (dakaCard != null && dakaResponse != null)
             {
@@ -399,7 +398,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
         private void InitCardRequirementButton(TalentCardModel card, TalentGrowthResponse response)
         {
             card.RequirementButton.Text.Value = "提交申请";
-            if (response.UserLevel == EnumUserLevel.BigRedPeople)
+            if (response.UserLevel == EnumUserLevel.SuperStar)
             {
                 card.RequirementButton.Enabled.Value = card.Requirements.Value[0].Value.RequirementType.Value == TalentCardModel.RequirementModel.EnumRequirementType.Complete
                     && (card.Requirements.Value[2].Value.RequirementType.Value == TalentCardModel.RequirementModel.EnumRequirementType.Complete
@@ -432,7 +431,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 			}
 			if (card.Type.Value == 3)
 			{
-                var getDataResult = await Api.Talent_ReApply(new IdRequest<EnumUserLevel>() { ID = EnumUserLevel.BigRedPeople });
+                var getDataResult = await Api.Talent_ReApply(new IdRequest<EnumUserLevel>() { ID = EnumUserLevel.SuperStar });
 				if (CanGetDataFromResultBaseWithToastErrorMessage(getDataResult) == false)
 				{
 					return;
@@ -443,7 +442,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 					Image4Identity = getDataResult.Obj.Image4Identity,
 					Image4TaobaoTalent = getDataResult.Obj.Image4TaobaoTalent,
 					Experience = getDataResult.Obj.Experience,
-					UserLevel = EnumUserLevel.BigRedPeople,
+					UserLevel = EnumUserLevel.SuperStar,
 					WeiboFansCount = weibo_followers_count,
 				});
 				if (CanGetDataFromResultBaseWithToastErrorMessage(submitResult) == false)
@@ -451,7 +450,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     return;
 				}
                 await OnRefresh();
-                ShowViewModel<ApplyResultViewModel>(new { CheckStatus = EnumCheckStatus.Pending, Result = "我们将会在3个工作日内审核您的信息", UserLevel = EnumUserLevel.BigRedPeople });
+                ShowViewModel<ApplyResultViewModel>(new { CheckStatus = EnumCheckStatus.Pending, Result = "我们将会在3个工作日内审核您的信息", UserLevel = EnumUserLevel.SuperStar });
 			}
 		}
 	}

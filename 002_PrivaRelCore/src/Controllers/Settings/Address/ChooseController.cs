@@ -1,4 +1,3 @@
-using PrivaRel.Core.Enums;
 using PrivaRel.Core.Messages;
 using PrivaRel.Core.Models;
 using PrivaRel.Core.ViewModels.Settings.Address;

@@ -1,5 +1,4 @@
 using PrivaRel.Core.Messages;
-using PrivaRel.Core.Mvx;
 using PrivaRel.Core.ViewModels.Settings.Profile;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.FieldBinding;

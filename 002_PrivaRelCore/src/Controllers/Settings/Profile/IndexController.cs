@@ -469,8 +469,8 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
             ViewModel.Region.SelectedRegionCode = result.Obj.AreaCode;
             // Any level above Normal counts as talent, but editing cooperation prices needs a
             // level above MemberLevel1.
-            ViewModel.IsTalent.Value = result.Obj.UserLevel != EnumUserLevel.Normal;
-            ViewModel.IsAllowEditCooperationPrice.Value = result.Obj.UserLevel > EnumUserLevel.MemberLevel1;
+            ViewModel.IsTalent.Value = result.Obj.UserLevel != EnumUserLevel.Unauthorized;
+            ViewModel.IsAllowEditCooperationPrice.Value = result.Obj.UserLevel > EnumUserLevel.DaRen;
             ViewModel.Introduce.Value = result.Obj.InAWord;
             ViewModel.Weight.Value = (double)result.Obj.Weight;
             ViewModel.Height.Value = (double)result.Obj.Height;
@@ -519,7 +519,7 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
                     Text = x.ProjectName,
                     SubText = x.QuotePrice < 1 ? "未报价" : "¥" + x.QuotePrice.ToString("N0"),
                     IsCurrent = x.IsChoose,
-                    CornerNum = result.Obj.UserLevel > EnumUserLevel.MemberLevel1 ? 1 : 0,
+                    CornerNum = result.Obj.UserLevel > EnumUserLevel.DaRen ? 1 : 0,
                     ClickCommand = new MvxCommand(() =>
                     {
                         if (!ViewModel.IsAllowEditCooperationPrice.Value)
@@ -572,7 +572,7 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
             {
                 // The dialog is hidden once the upload returns, whether it succeeded or failed.
                 var progress = Dialog.Progress("上传中...", cancel: "取消", cancelEnableDefault: true);
-                var result_upload = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progress: (p) =>
+                var result_upload = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progressCallback: (p) =>
                 {
                     progress.PercentComplete = p;
                 });

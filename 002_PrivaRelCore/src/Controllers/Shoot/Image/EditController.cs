@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using PrivaRel.Core.Ui;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.FieldBinding;
 using MVVMCross.Plugins.Validation;
@@ -15,16 +14,12 @@ using System.IO;
 using MvvmCross.Plugins.PictureChooser;
 using Cheesebaron.MvxPlugins.DeviceInfo;
 using Cheesebaron.MvxPlugins.Connectivity;
-using Cynovio.YanZhi.ServicesClient;
-using Cynovio.YanZhi.ServicesClient.Http;
 using PrivaRel.Core.ViewModels.Shoot.Image;
 using PrivaRel.Core.Helper;
 using PrivaRel.Core.ViewModels.Components;
 using PrivaRel.Core.ViewModels.FaXian;
 using MvvmCross.Platform;
 using PrivaRel.Core.Services;
-using PrivaRel.Core.Views.Components;
-using PrivaRel.Core.Views.Shoot.Image;
 using PrivaRel.Core.Controllers.FaXian;
 
 

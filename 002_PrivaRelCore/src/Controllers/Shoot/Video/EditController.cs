@@ -77,7 +77,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Video
             Action<Stream, string> onTakePicture =  async (stream, path) =>
             {
                 var progress = this.Dialog.Progress("上传中...", cancelText: "取消", isDeterminate: true);
-                var result = await this.HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progress: p => progress.PercentComplete = p);
+                var result = await HttpFileService.Upload(AppGlobal.UPLOADAPI, path, stream, "image/jpeg", progressCallback: p => progress.PercentComplete = p);
                 progress.Hide();
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(result))
                 {
@@ -131,7 +131,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Video
             if (!selectShot.StartsWith("http"))
             {
                 progress.Title = "正在上传封面...";
-                var uploadResult = await this.HttpFileService.Upload(AppGlobal.UPLOADAPI, ViewModel.SelectedShot.Value, null, "image/jpeg", null, null);
+                var uploadResult = await HttpFileService.Upload(AppGlobal.UPLOADAPI, ViewModel.SelectedShot.Value, null, "image/jpeg", null, null);
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(uploadResult))
                 {
                     progress.Hide();

@@ -10,7 +10,6 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Plugins.PictureChooser;
 using PrivaRel.Core.Messages;
 using MvvmCross.Plugins.Messenger;
-using APIs = Cynovio.YanZhi.AppModel.API.Obsoletes;
 using Cynovio.MvvmCross.Plugin.Dialogs;
 
 namespace PrivaRel.Core.ViewModels.Mine.Identification

@@ -3,7 +3,6 @@ using Cynovio.YanZhi.AppModel;
 using PrivaRel.Core.Models;
 using MvvmCross.FieldBinding;
 using MvvmCross.Core.ViewModels;
-using PrivaRel.Core.Utils;
 
 namespace PrivaRel.Core.ViewModels.Mine.Identification
 {

@@ -1,6 +1,5 @@
 using MvvmCross.FieldBinding;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.ServiceInvoke;
 using MvvmCross.Core.ViewModels;
 using Cynovio.YanZhi.AppModel;
 using Newtonsoft.Json.Linq;

@@ -1,7 +1,6 @@
 using MvvmCross.FieldBinding;
 using PrivaRel.Core.Models;
 using MvvmCross.Core.ViewModels;
-using PrivaRel.Core.Utils;
 
 namespace PrivaRel.Core.ViewModels.Mine.Identification
 {

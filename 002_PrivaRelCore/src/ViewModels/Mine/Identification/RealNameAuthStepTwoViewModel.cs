@@ -1,7 +1,6 @@
 using System;
 using MvvmCross.FieldBinding;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.Dialogs;
 
 namespace PrivaRel.Core.ViewModels.Mine.Identification
 {

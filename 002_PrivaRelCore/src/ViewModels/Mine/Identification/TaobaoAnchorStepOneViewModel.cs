@@ -4,7 +4,6 @@ using PrivaRel.Core.Models;
 using MvvmCross.Core.ViewModels;
 using Newtonsoft.Json;
 using Cynovio.YanZhi.AppModel;
-using PrivaRel.Core.Utils;
 
 namespace PrivaRel.Core.ViewModels.Mine.Identification
 {

@@ -1,7 +1,6 @@
 using System;
 using MvvmCross.FieldBinding;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.ServiceInvoke;
 using MvvmCross.Core.ViewModels;
 using Cynovio.YanZhi.AppModel;
 

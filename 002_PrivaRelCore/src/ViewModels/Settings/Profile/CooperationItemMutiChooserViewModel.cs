@@ -19,5 +19,13 @@ namespace PrivaRel.Core.ViewModels.Settings.Profile
         public CooperationItemMutiChooserViewModel()
         {
         }
+
+        /// <summary>
+        /// 合作项的 ID 即 EnumProjectItem 的值
+        /// </summary>
+        public enum EnumDataSourcee
+        {
+            Other = (int)EnumProjectItem.Other
+        }
     }
 }
