@@ -1,0 +1,236 @@
+// Stands in for the phone's view presenter (003 Setup.PrivarelPresenter on MvvmCross's Android presenter):
+// each view model shown is loaded through the app's locator and kept on a stack like the phone's activities;
+// the console prints the one on top with its fields and commands.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using MvvmCross.Core.Platform;
+using MvvmCross.Core.ViewModels;
+using MvvmCross.Core.Views;
+using MvvmCross.FieldBinding;
+using MvvmCross.Plugins.Controllers;
+using PrivaRel.Core.ViewModels.Components;
+
+namespace PrivaRel.Host
+{
+    public class Presenter : IMvxViewDispatcher
+    {
+        public static Presenter Instance { get; private set; }
+
+        private readonly object _lock = new object();
+        private readonly MvxViewModelLoader _loader;
+        private readonly List<IMvxViewModel> _stack = new List<IMvxViewModel>();
+        private readonly List<Task> _loading = new List<Task>();
+
+        public Presenter(MvxApplication app)
+        {
+            _loader = new MvxViewModelLoader(app);
+            Instance = this;
+        }
+
+        /// <summary>The view model on screen.</summary>
+        public IMvxViewModel Current
+        {
+            get { lock (_lock) return _stack.LastOrDefault(); }
+        }
+
+        public IList<IMvxViewModel> Stack
+        {
+            get { lock (_lock) return _stack.ToList(); }
+        }
+
+        public bool ShowViewModel(MvxViewModelRequest request)
+        {
+            var viewModel = _loader.LoadViewModel(request, null);
+            lock (_lock)
+            {
+                _stack.Add(viewModel);
+                _loading.Add(Initialized(viewModel));
+            }
+            return true;
+        }
+
+        public void Show<TViewModel>(object parameters) where TViewModel : IMvxViewModel
+        {
+            ShowViewModel(new MvxViewModelRequest(typeof(TViewModel), new MvxBundle(parameters.ToSimplePropertyDictionary()), null));
+        }
+
+        /// <summary>A close hint takes the view model off the stack; a hint naming a view under "NavigationView" goes back to it.</summary>
+        public bool ChangePresentation(MvxPresentationHint hint)
+        {
+            lock (_lock)
+            {
+                var close = hint as MvxClosePresentationHint;
+                if (close != null)
+                {
+                    _stack.Remove(close.ViewModelToClose);
+                    return true;
+                }
+                string view;
+                if (hint is NavigationPresentationHint && hint.Body?.Data != null && hint.Body.Data.TryGetValue("NavigationView", out view))
+                {
+                    if (view == "FaXianView")
+                        view = "MainView";
+                    var name = (view == "HuodongDetailsView" ? "DetailsView" : view == "WalletView" || view == "OrderView" ? "IndexView" : view).Replace("View", "ViewModel");
+                    var index = _stack.FindLastIndex(vm => vm.GetType().Name == name && (view != "WalletView" && view != "OrderView" || vm.GetType().Namespace.EndsWith(view.Replace("View", ""))));
+                    if (index >= 0)
+                        _stack.RemoveRange(index + 1, _stack.Count - index - 1);
+                }
+                return true;
+            }
+        }
+
+        /// <summary>Waits until the controllers of the view models shown have initialised.</summary>
+        public async Task WaitForLoads()
+        {
+            while (true)
+            {
+                Task[] loading;
+                lock (_lock)
+                {
+                    loading = _loading.ToArray();
+                    _loading.Clear();
+                }
+                if (loading.Length == 0)
+                    return;
+                await Task.WhenAll(loading);
+            }
+        }
+
+        private static async Task Initialized(IMvxViewModel viewModel)
+        {
+            var controller = (viewModel as IControllerAware)?.Controller;
+            if (controller == null)
+                return;
+            try
+            {
+                await controller.WaitForInitialize();
+            }
+            catch (Exception ex)
+            {
+                HostConsole.Print("[error] " + viewModel.GetType().Name + ": " + ex.Message);
+            }
+        }
+
+        #region what the console shows and does
+
+        /// <summary>The lines that show an object: its fields with values, its commands, and what they hold one level down.</summary>
+        public static IEnumerable<string> Describe(object target, string prefix = "", int depth = 0)
+        {
+            foreach (var member in Members(target.GetType()))
+            {
+                var value = Get(target, member);
+                var name = prefix + member.Name;
+                if (value is INotifyChange)
+                    yield return name + " = " + Show(((INotifyChange)value).Value);
+                else if (value is ICommand)
+                    yield return name + "()";
+                else if (value is IMvxViewModel)
+                    yield return name + ": " + value.GetType().FullName.Replace("PrivaRel.Core.ViewModels.", "");
+                else if (value != null && depth == 0 && value.GetType().Namespace?.StartsWith("PrivaRel.Core") == true)
+                    foreach (var line in Describe(value, name + ".", depth + 1))
+                        yield return line;
+            }
+        }
+
+        private static string Show(object value)
+        {
+            if (value == null)
+                return "null";
+            if (value is string || !(value is IEnumerable))
+                return value.ToString();
+            var items = ((IEnumerable)value).Cast<object>().ToList();
+            return "[" + items.Count + "] " + string.Join(" | ", items.Take(10).Select(Summary));
+        }
+
+        /// <summary>A list item in one line: its simple values.</summary>
+        private static string Summary(object item)
+        {
+            if (item == null || item is string || item.GetType().IsPrimitive || item.GetType().IsEnum)
+                return item?.ToString() ?? "null";
+            return string.Join(",", Members(item.GetType())
+                .Select(m => Get(item, m)).Select(v => v is INotifyChange ? ((INotifyChange)v).Value : v)
+                .Where(v => v != null && (v is string || v.GetType().IsPrimitive || v.GetType().IsEnum || v is decimal || v is DateTime))
+                .Take(6));
+        }
+
+        private static IEnumerable<MemberInfo> Members(Type type)
+        {
+            return type.GetMembers(BindingFlags.Public | BindingFlags.Instance)
+                .Where(m => m is FieldInfo || m is PropertyInfo && ((PropertyInfo)m).GetIndexParameters().Length == 0 && ((PropertyInfo)m).CanRead)
+                .Where(m => m.DeclaringType.Namespace?.StartsWith("PrivaRel") == true);
+        }
+
+        private static object Get(object target, MemberInfo member)
+        {
+            try
+            {
+                return member is FieldInfo ? ((FieldInfo)member).GetValue(target) : ((PropertyInfo)member).GetValue(target);
+            }
+            catch (TargetInvocationException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>Follows a dotted path (TabMine.Header.LeftButton) from an object.</summary>
+        public static object Resolve(object target, string path)
+        {
+            foreach (var part in path.Split('.'))
+            {
+                if (target == null)
+                    return null;
+                var member = target.GetType().GetMember(part, BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(m => m is FieldInfo || m is PropertyInfo);
+                int index;
+                if (member == null && int.TryParse(part, out index) && target is IEnumerable)
+                    target = ((IEnumerable)target).Cast<object>().ElementAtOrDefault(index);
+                else if (member == null && target is INotifyChange)
+                    target = Resolve(((INotifyChange)target).Value, part);
+                else
+                    target = member == null ? null : Get(target, member);
+            }
+            return target;
+        }
+
+        /// <summary>Sets a field from typed text, converted to the field's type.</summary>
+        public static void Set(object target, string path, string text)
+        {
+            var field = Resolve(target, path) as INotifyChange;
+            if (field == null)
+                throw new ArgumentException("no field " + path);
+            var type = field.GetType().GetInterfaces().First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(INotifyChange<>)).GetGenericArguments()[0];
+            field.Value = Convert(text, type);
+        }
+
+        /// <summary>Runs a command, with typed text as its parameter.</summary>
+        public static async Task Run(object target, string path, string text = null)
+        {
+            var command = Resolve(target, path) as ICommand;
+            if (command == null)
+                throw new ArgumentException("no command " + path);
+            var parameterType = command.GetType().IsGenericType ? command.GetType().GetGenericArguments()[0] : null;
+            var parameter = text == null ? null : parameterType == null ? text : Convert(text, parameterType);
+            var async = command as IMvxAsyncCommand;
+            if (async != null)
+                await async.ExecuteAsync(parameter);
+            else
+                command.Execute(parameter);
+        }
+
+        private static object Convert(string text, Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(string) || type == typeof(object))
+                return text;
+            if (type.IsEnum)
+                return Enum.Parse(type, text, true);
+            return System.Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+    }
+}

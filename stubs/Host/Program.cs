@@ -1,0 +1,114 @@
+// The program's start here: the stand-in server in-process, then the app as a phone would start it, shown
+// and driven at the console. Settings: PRIVAREL_API_PORT (the server's port on 127.0.0.1, default 5443) and
+// PRIVAREL_DATA (the app's data folder, default ~/.privarel).
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using ApiServer;
+
+namespace PrivaRel.Host
+{
+    public static class Program
+    {
+        private const string Help = "Type: <field> = <text> | <command> [parameter] | tab <0-4> | show [<path>] | back | quit";
+
+        public static async Task Main(string[] args)
+        {
+            int port;
+            if (!int.TryParse(Environment.GetEnvironmentVariable("PRIVAREL_API_PORT"), out port))
+                port = 5443;
+            var data = Environment.GetEnvironmentVariable("PRIVAREL_DATA");
+            if (string.IsNullOrEmpty(data))
+                data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".privarel");
+
+            await using (var server = await ApiServerHost.StartAsync(port))
+            {
+                var host = HostApp.Start(data, server);
+                await host.Idle();
+                Print(host.Presenter.Current);
+                HostConsole.Print(Help);
+                string line;
+                while ((line = Console.ReadLine()) != null)
+                {
+                    if (HostConsole.TryAnswerPending(line))
+                    {
+                        await host.Idle();
+                        Print(host.Presenter.Current);
+                        continue;
+                    }
+                    line = line.Trim();
+                    if (line == "quit")
+                        break;
+                    try
+                    {
+                        await Do(host, line);
+                    }
+                    catch (Exception ex)
+                    {
+                        HostConsole.Print("[error] " + (ex.InnerException ?? ex).Message);
+                    }
+                }
+            }
+        }
+
+        private static async Task Do(HostApp host, string line)
+        {
+            var current = host.Presenter.Current;
+            if (line.Length == 0)
+                return;
+            if (line == "back")
+            {
+                // The phone's back key: the screen's own back button where it has one, else the screen closes.
+                var back = Presenter.Resolve(current, "Header.LeftButton.ClickCommand") as System.Windows.Input.ICommand;
+                if (back != null)
+                    back.Execute(null);
+                else
+                    host.Presenter.ChangePresentation(new MvvmCross.Core.ViewModels.MvxClosePresentationHint(current));
+            }
+            else if (line == "show" || line.StartsWith("show "))
+            {
+                var path = line.Substring(4).Trim();
+                Print(path.Length == 0 ? current : Presenter.Resolve(current, path));
+                return;
+            }
+            else if (line.StartsWith("tab "))
+            {
+                // What MainView does when a tab is tapped.
+                var main = host.Presenter.Stack.OfType<PrivaRel.Core.ViewModels.MainViewModel>().LastOrDefault();
+                var index = int.Parse(line.Substring(4).Trim());
+                if (main != null && (main.CanChange == null || main.CanChange(index)))
+                    main.TabChangedCommand?.Execute(index);
+            }
+            else if (line.Contains("="))
+            {
+                var at = line.IndexOf('=');
+                host.Set(line.Substring(0, at).Trim(), line.Substring(at + 1).Trim());
+                return;
+            }
+            else
+            {
+                var space = line.IndexOf(' ');
+                var task = space < 0 ? Presenter.Run(current, line) : Presenter.Run(current, line.Substring(0, space), line.Substring(space + 1).Trim());
+                // A command that asks something waits for the typed answer: don't block the console on it.
+                await Task.WhenAny(task, Task.Delay(2000));
+            }
+            await host.Idle();
+            Print(host.Presenter.Current);
+        }
+
+        private static void Print(object target)
+        {
+            if (target == null)
+            {
+                HostConsole.Print("(nothing)");
+                return;
+            }
+            var title = Presenter.Resolve(target, "Header.Title");
+            title = title is MvvmCross.FieldBinding.INotifyChange ? ((MvvmCross.FieldBinding.INotifyChange)title).Value : title;
+            HostConsole.Print("== " + target.GetType().FullName.Replace("PrivaRel.Core.ViewModels.", "") + (title != null ? " — " + title : ""));
+            foreach (var line in Presenter.Describe(target))
+                HostConsole.Print("  " + line);
+        }
+    }
+}
