@@ -6,7 +6,6 @@ using Android.OS;
 using PrivaRel.Core.ViewModels.Order;
 using Android.Widget;
 using PrivaRel.Droid.Tools;
-using PrivaRel.Core.Extentions;
 using Android.Content;
 using Android.Views;
 

@@ -10,7 +10,6 @@ using Android.OS;
 using Android.Widget;
 using Android.Content;
 using MvvmCross.Droid.Views;
-using PrivaRel.Core.ViewModels.Wizard;
 using Com.Umeng.Analytics;
 using Com.Umeng.Message;
 using PrivaRel.Droid.Views.Components;

@@ -9,11 +9,8 @@ using Android.Widget;
 using Android.Graphics.Drawables;
 using PrivaRel.Core.ViewModels.XiaoXi;
 using PrivaRel.Droid.Tools;
-using PrivaRel.Core.Extentions;
 using Android.Content;
 using Android.Support.V7.Widget;
-using PrivaRel.Droid.Views.Adapters;
-using PrivaRel.Core.Enums;
 using PrivaRel.Droid.Controls;
 using Com.Nostra13.Universalimageloader.Core;
 using PrivaRel.Core.Models;
@@ -39,7 +36,7 @@ namespace PrivaRel.Droid
             alphView = FindViewById (Resource.Id.alphView);
             txtHeadIco = FindViewById<XTextView> (Resource.Id.txtHeadIco);
 
-            var txtHeaderTitle = FindViewById<TextView> (Resource.Id.txtHeaderTitle);
+            var txtHeaderTitle = FindViewById<TextView> (Resource.Id.txtheadertitle);
 
             //菜单弹出
             var vpop = LayoutInflater.Inflate (Resource.Layout.PopupMenu, null);

@@ -6,7 +6,6 @@ using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Tools;
 using PrivaRel.Droid.Views;
 using MvvmCross.Binding.BindingContext;
-using PrivaRel.Droid.Views.Converters;
 using Android.Content;
 using PrivaRel.Core.ViewModels.User;
 

@@ -1,14 +1,11 @@
 using System;
 using Com.Mivorix.Meipaimv.Sdk.Openapi;
-using PrivaRel.Webapi.Request.Share;
 using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Privedor.Webapi.Client;
-using PRIVAREL.Data.Models.Share;
 using PrivaRel.Core.Services;
 using PrivaRel.Droid.Views.Components;
 using Com.Mivorix.Meipaimv.Sdk.Modelmsg;

@@ -7,7 +7,6 @@ using PrivaRel.Core.ViewModels;
 using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Views;
 using PrivaRel.Droid.Views.Components;
-using PrivaRel.Droid.Views.Converters;
 using MvvmCross.Binding.BindingContext;
 using Android.Views;
 using Android.Content;

@@ -7,13 +7,11 @@ using PrivaRel.Core.ViewModels;
 using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Views;
 using PrivaRel.Droid.Views.Components;
-using PrivaRel.Droid.Views.Converters;
 using MvvmCross.Binding.BindingContext;
 using Android.Views;
 using Android.Content;
 using PrivaRel.Core.ViewModels.Mine;
 using Android.Support.V7.Widget;
-using PrivaRel.Droid.Views.Adapters;
 using Android.Support.V4.Widget;
 
 namespace PrivaRel.Droid {

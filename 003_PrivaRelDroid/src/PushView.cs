@@ -1,13 +1,11 @@
 using PrivaRel.Core.ViewModels;
 using PrivaRel.Core.ViewModels.XiaoXi;
-using Privedor.CrossCutting;
 using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Views;
 using Android.App;
 using Android.OS;
 using Android.Widget;
 using PrivaRel.Droid.Tools;
-using PrivaRel.Core.Extentions;
 using Android.Content;
 using PrivaRel.Core.ViewModels.Settings;
 

@@ -2,18 +2,8 @@
 
 namespace PrivaRel.Droid
 {
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource
 	{
-		static Resource()
-		{
-			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-		}
-
-		public static void UpdateIdValues()
-		{
-		}
-		
 		public partial class Styleable
 		{
 			
@@ -1195,15 +1185,6 @@ namespace PrivaRel.Droid
 			public const int wheelview_textColorCenter = 3;
 			public const int wheelview_textColorOut = 2;
 			public const int wheelview_textSize = 1;
-			
-			static Styleable()
-			{
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Styleable()
-			{
-			}
 		}
 	}
 }

@@ -50,7 +50,7 @@ namespace PrivaRel.Droid
             Mvx.RegisterType<IMvxToastService>(() => new MvxAndroidToastService(ApplicationContext));
             Mvx.RegisterType<IUmengAnalyticsService>(() => new UmengAnalyticsService());
             Mvx.RegisterType<IBugtagsService>(() => new BugtagsService());
-            Mvx.RegisterType<IHttpService>(() => new HttpService());
+            Mvx.RegisterType<IHttpService>(() => new Services.HttpService());
             Mvx.LazyConstructAndRegisterSingleton<IAlipayService>(() => new AlipayService());
             Mvx.LazyConstructAndRegisterSingleton<IAliTradeService>(() => new AliTradeService());
             Mvx.LazyConstructAndRegisterSingleton<IClipboard>(() => new Clipboard());

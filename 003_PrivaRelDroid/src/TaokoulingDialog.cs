@@ -3,7 +3,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Com.Nostra13.Universalimageloader.Core;
-using Com.Github.Chrisbanes.PhotoView;
 using PrivaRel.Core.Models;
 using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Tools;

@@ -13,7 +13,6 @@ using Android.Text;
 
 using PrivaRel.Core.ViewModels;
 using Cynovio.YanZhi.AppModel;
-using PrivaRel.Core.ViewModels.Account;
 
 namespace PrivaRel.Droid
 {

@@ -5,6 +5,7 @@ using Android.Runtime;
 using Android.Support.V4.App;
 using Java.Interop;
 using Java.Lang;
+using Java.Util;
 using ME.Prirorex.Multi_image_selector.Adapter;
 
 namespace ME.Prirorex.Multi_image_selector {

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Android.Runtime namespace (JNI bridge: Register, JNIEnv, JValue, handles).
+// Stand-in for Mono.Android's Android.Runtime namespace (JNI bridge: Register, JNIEnv, JValue, handles; Preserve,
+// GeneratedEnum, ResourceIdManager).
 // Types and members only; every member returns its default.
 using System;
 using System.Collections.Generic;
@@ -12,6 +13,14 @@ namespace Android.Runtime
 		public RegisterAttribute (string name, string signature, string connector) {}
 		public bool DoNotGenerateAcw { get; set; }
 	}
+
+	[AttributeUsage (AttributeTargets.All)]
+	public sealed class PreserveAttribute : Attribute { public bool AllMembers; public bool Conditional; }
+
+	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+	public sealed class GeneratedEnumAttribute : Attribute { }
+
+	public static class ResourceIdManager { public static void UpdateIdValues () {} }
 
 	public enum JniHandleOwnership
 	{

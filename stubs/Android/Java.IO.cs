@@ -1,12 +1,37 @@
-// Stand-in for Mono.Android's Java.IO namespace (java.io.File peer).
+// Stand-in for Mono.Android's Java.IO namespace (java.io.File and the stream types).
 // Types and members only; every member returns its default.
 using System;
 using Android.Runtime;
 
 namespace Java.IO
 {
-	public class File : Java.Lang.Object
+	public interface ISerializable { }
+	public interface ICloseable { void Close (); }
+
+	public class File : Java.Lang.Object, ISerializable
 	{
 		protected File (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		public File (string pathname) {}
+		public File (File parent, string child) {}
+		public File (string parent, string child) {}
+		public static readonly string Separator;
+		public string Name => null;
+		public string Path => null;
+		public string AbsolutePath => null;
+		public bool IsDirectory => false;
+		public bool Exists () => false;
+		public bool Mkdirs () => false;
+		public bool Delete () => false;
+		public long Length () => 0;
+		public string[] List () => null;
+		public File[] ListFiles () => null;
+		public bool RenameTo (File dest) => false;
 	}
+
+	public class IOException : Java.Lang.Exception { public IOException () {} public IOException (string message) : base (message) {} }
+
+	public abstract class InputStream : Java.Lang.Object, ICloseable { public virtual void Close () {} public virtual int Read (byte[] b) => 0; }
+	public abstract class OutputStream : Java.Lang.Object, ICloseable { public virtual void Close () {} public virtual void Write (byte[] b, int off, int len) {} }
+	public class FileInputStream : InputStream { public FileInputStream (File file) {} public FileInputStream (string name) {} }
+	public class FileOutputStream : OutputStream { public FileOutputStream (File file) {} public FileOutputStream (string name) {} }
 }

@@ -1,9 +1,12 @@
-// Stand-in for Mono.Android's Java.Interop namespace (type manager, listener-event helper).
+// Stand-in for Mono.Android's Java.Interop namespace (type manager, listener-event helper, Export).
 // Types and members only; every member returns its default.
 using System;
 
 namespace Java.Interop
 {
+	[AttributeUsage (AttributeTargets.Method | AttributeTargets.Constructor)]
+	public sealed class ExportAttribute : Attribute { public ExportAttribute () {} public ExportAttribute (string name) {} }
+
 	public static class TypeManager
 	{
 		public static void RegisterPackages (string[] packages, Converter<string, Type>[] lookups) {}

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Java.Lang namespace (the Java peer base class).
+// Stand-in for Mono.Android's Java.Lang namespace (the Java peer base class, Throwable, boxes, threads, StringBuffer).
 // Types and members only; every member returns its default.
 using System;
 using Android.Runtime;
@@ -7,6 +7,7 @@ namespace Java.Lang
 {
 	public class Object : IJavaObject
 	{
+		public Object () {}
 		public Object (IntPtr handle, JniHandleOwnership transfer) {}
 
 		public IntPtr Handle => IntPtr.Zero;
@@ -20,5 +21,54 @@ namespace Java.Lang
 
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+
+		public static implicit operator Object (string value) => null;
+		public static implicit operator Object (int value) => null;
+		public static implicit operator Object (long value) => null;
+		public static explicit operator string (Object value) => null;
 	}
+
+	public interface IRunnable { void Run (); }
+	public interface ICharSequence { int Length (); }
+
+	public class Throwable : System.Exception
+	{
+		public Throwable () {}
+		public Throwable (string message) : base (message) {}
+		public static Throwable FromException (System.Exception e) => null;
+		public void PrintStackTrace () {}
+	}
+	public class Error : Throwable { }
+	public class IncompatibleClassChangeError : Error { }
+	public class Exception : Throwable { public Exception () {} public Exception (string message) : base (message) {} }
+	public class RuntimeException : Exception { public RuntimeException () {} public RuntimeException (string message) : base (message) {} }
+	public class IllegalStateException : RuntimeException { public IllegalStateException () {} public IllegalStateException (string message) : base (message) {} }
+	public class IllegalArgumentException : RuntimeException { public IllegalArgumentException () {} public IllegalArgumentException (string message) : base (message) {} }
+
+	public class Runnable : Object, IRunnable
+	{
+		public Runnable (Action handler) {}
+		public void Run () {}
+	}
+
+	public class Thread : Object, IRunnable
+	{
+		public const int NormPriority = 5;
+		public Thread () {}
+		public Thread (Action runHandler) {}
+		public Thread (IRunnable runnable) {}
+		public virtual void Run () {}
+		public void Start () {}
+	}
+
+	public sealed class StringBuffer : Object
+	{
+		public StringBuffer (string str) {}
+		public StringBuffer Insert (int offset, string str) => this;
+	}
+
+	public sealed class Integer : Object { public static string ToHexString (int i) => null; }
+	public sealed class Double : Object { public static string ToString (double d) => null; }
+	public sealed class Math : Object { public static double Ceil (double d) => 0; public static int Max (int a, int b) => 0; public static float Max (float a, float b) => 0; }
+	public sealed class Class : Object { public static Class FromType (Type type) => null; }
 }

@@ -38,6 +38,11 @@ namespace ApiServer
 			AddressApi.Map();
 			WalletApi.Map();
 			TalentApi.Map();
+			OrderApi.Map();
+			ActivityApi.Map();
+			ArticleApi.Map();
+			CommunityApi.Map();
+			MessageApi.Map();
 			// part 2 (Activity_*, Order_*, Article_*, Community_*, Relation_*, Message_*, StreetSnap_*, other Views_*) maps its areas here
 		}
 

@@ -25,7 +25,6 @@ namespace ApiServer
 		/// <summary>Shared with part 2, which owns their life cycle; part 1 reads them (counts, galleries, pay view).</summary>
 		public List<Article> Articles = new List<Article>();
 		public HashSet<(long From, long To)> Follows = new HashSet<(long, long)>();
-		public List<Order> Orders = new List<Order>();
 		long _lastId;
 
 		public static Store Load()
@@ -34,6 +33,11 @@ namespace ApiServer
 			var store = new Store { Seed = JObject.Parse(new StreamReader(stream).ReadToEnd()) };
 			store.Users = store.Seed["users"].ToObject<List<User>>();
 			store._lastId = store.Users.Max(u => u.Id);
+			store.LoadOrders();
+			store.LoadActivities();
+			store.LoadMessages();
+			store.LoadArticles();
+			store.LoadComments();
 			return store;
 		}
 
@@ -80,6 +84,7 @@ namespace ApiServer
 			var r = Api.Dto<ArticleResponse>(a.Data);
 			r.Author = AuthorOf(UserById(a.UserId), viewer);
 			r.IsSelf = viewer?.Id == a.UserId;
+			r.HasLike = viewer != null && Zans.Any(z => z.UserId == viewer.Id && z.Type == EnumDirectType.Article && z.ObjectId == a.Data.ID);
 			return r;
 		}
 
@@ -165,16 +170,5 @@ namespace ApiServer
 		public long UserId;
 		public bool IsVideo;
 		public ArticleResponse Data = new ArticleResponse();
-	}
-
-	/// <summary>An order (part 2 creates and moves them); what the pay view needs.</summary>
-	public class Order
-	{
-		public string OrderId, Title;
-		public long UserId;
-		public double PayMoney;
-		public DateTime ExpireTime;
-		public bool Paid;
-		public AddressResponse Address;
 	}
 }

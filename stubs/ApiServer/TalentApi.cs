@@ -14,15 +14,8 @@ namespace ApiServer
 {
 	public static class TalentApi
 	{
-		/// <summary>The level names of each tier: 1 颜值达人, 2 大V红人, 3 网红大咖 (the app uses several names per tier).</summary>
-		static readonly string[][] TierNames = { new[] { "达人", "DaRen", "LiveSeed" }, new[] { "LargeVip", "VipSeed", "LargeV" }, new[] { "BigRedPeople", "SuperStar" } };
-
-		public static int Tier(EnumUserLevel level)
-		{
-			for (var i = 0; i < TierNames.Length; i++)
-				if (TierNames[i].Any(n => Enum.TryParse(n, out EnumUserLevel v) && v == level)) return i + 1;
-			return 0;
-		}
+		/// <summary>The talent tier a level stands for: 1 颜值达人, 2 大V红人, 3 网红大咖, 0 none.</summary>
+		public static int Tier(EnumUserLevel level) => level == EnumUserLevel.DaRen ? 1 : level == EnumUserLevel.LargeV ? 2 : level == EnumUserLevel.SuperStar ? 3 : 0;
 
 		public static void Map()
 		{

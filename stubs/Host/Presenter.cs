@@ -68,10 +68,11 @@ namespace PrivaRel.Host
                 if (close != null)
                 {
                     _stack.Remove(close.ViewModelToClose);
+                    Reappear();
                     return true;
                 }
                 string view;
-                if (hint is NavigationPresentationHint && hint.Body?.Data != null && hint.Body.Data.TryGetValue("NavigationView", out view))
+                if (hint is NavigationPresentationHint && hint.Body?.Data != null && hint.Body.Data.TryGetValue("NavigationView", out view) && view != null)
                 {
                     if (view == "FaXianView")
                         view = "MainView";
@@ -79,6 +80,7 @@ namespace PrivaRel.Host
                     var index = _stack.FindLastIndex(vm => vm.GetType().Name == name && (view != "WalletView" && view != "OrderView" || vm.GetType().Namespace.EndsWith(view.Replace("View", ""))));
                     if (index >= 0)
                         _stack.RemoveRange(index + 1, _stack.Count - index - 1);
+                    Reappear();
                 }
                 return true;
             }
@@ -109,11 +111,35 @@ namespace PrivaRel.Host
             try
             {
                 await controller.WaitForInitialize();
+                await Appear(viewModel);
             }
             catch (Exception ex)
             {
                 HostConsole.Print("[error] " + viewModel.GetType().Name + ": " + ex.Message);
             }
+        }
+
+        /// <summary>What the phone's activity does when its window gets the focus: runs the view model's ViewApearCommand.</summary>
+        private static async Task Appear(IMvxViewModel viewModel)
+        {
+            var command = (viewModel as PrivaRel.Core.ViewModels.BaseViewModel)?.ViewApearCommand as IMvxAsyncCommand;
+            try
+            {
+                if (command != null)
+                    await command.ExecuteAsync(null);
+            }
+            catch (Exception ex)
+            {
+                HostConsole.Print("[error] " + viewModel.GetType().Name + ": " + ex.Message);
+            }
+        }
+
+        /// <summary>The view model uncovered by a back comes to the focus again (call inside the lock).</summary>
+        private void Reappear()
+        {
+            var top = _stack.LastOrDefault();
+            if (top != null)
+                _loading.Add(Task.Run(() => Appear(top)));
         }
 
         #region what the console shows and does
@@ -131,7 +157,7 @@ namespace PrivaRel.Host
                     yield return name + "()";
                 else if (value is IMvxViewModel)
                     yield return name + ": " + value.GetType().FullName.Replace("PrivaRel.Core.ViewModels.", "");
-                else if (value != null && depth == 0 && value.GetType().Namespace?.StartsWith("PrivaRel.Core") == true)
+                else if (value != null && depth == 0 && (value.GetType().Namespace?.StartsWith("PrivaRel.Core") == true || value.GetType().Namespace == "Cynovio.YanZhi.AppModel"))
                     foreach (var line in Describe(value, name + ".", depth + 1))
                         yield return line;
             }
@@ -162,7 +188,7 @@ namespace PrivaRel.Host
         {
             return type.GetMembers(BindingFlags.Public | BindingFlags.Instance)
                 .Where(m => m is FieldInfo || m is PropertyInfo && ((PropertyInfo)m).GetIndexParameters().Length == 0 && ((PropertyInfo)m).CanRead)
-                .Where(m => m.DeclaringType.Namespace?.StartsWith("PrivaRel") == true);
+                .Where(m => m.DeclaringType.Namespace?.StartsWith("PrivaRel") == true || m.DeclaringType.Namespace == "Cynovio.YanZhi.AppModel");
         }
 
         private static object Get(object target, MemberInfo member)
@@ -196,10 +222,18 @@ namespace PrivaRel.Host
             return target;
         }
 
-        /// <summary>Sets a field from typed text, converted to the field's type.</summary>
+        /// <summary>Sets a field (or a plain property of a simple type, such as an amount typed as text) from typed text, converted to its type.</summary>
         public static void Set(object target, string path, string text)
         {
             var field = Resolve(target, path) as INotifyChange;
+            var at = path.LastIndexOf('.');
+            var owner = at < 0 ? target : Resolve(target, path.Substring(0, at));
+            var property = owner?.GetType().GetProperty(path.Substring(at + 1));
+            if (field == null && property != null && property.CanWrite && Simple(property.PropertyType))
+            {
+                property.SetValue(owner, Convert(text, property.PropertyType));
+                return;
+            }
             if (field == null)
                 throw new ArgumentException("no field " + path);
             var type = field.GetType().GetInterfaces().First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(INotifyChange<>)).GetGenericArguments()[0];
@@ -213,12 +247,19 @@ namespace PrivaRel.Host
             if (command == null)
                 throw new ArgumentException("no command " + path);
             var parameterType = command.GetType().IsGenericType ? command.GetType().GetGenericArguments()[0] : null;
-            var parameter = text == null ? null : parameterType == null ? text : Convert(text, parameterType);
+            var parameter = text == null ? null : parameterType == null ? text : Simple(parameterType) ? Convert(text, parameterType)
+                : Resolve(path.Contains('.') ? Resolve(target, path.Substring(0, path.LastIndexOf('.'))) : target, text); // an item: its path from the command's owner
             var async = command as IMvxAsyncCommand;
             if (async != null)
                 await async.ExecuteAsync(parameter);
             else
                 command.Execute(parameter);
+        }
+
+        private static bool Simple(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(object) || type == typeof(decimal) || type == typeof(DateTime);
         }
 
         private static object Convert(string text, Type type)

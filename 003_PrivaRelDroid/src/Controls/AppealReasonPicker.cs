@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Android.Content;
-using Com.Bigkoo.Pickerview.View;
 using PrivaRel.Core.Models;
 using Java.Lang;
 

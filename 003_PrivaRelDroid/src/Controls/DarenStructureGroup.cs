@@ -9,9 +9,8 @@ using Android.Widget;
 using System.Collections.Generic;
 using PrivaRel.Core.Models;
 using MvvmCross.FieldBinding;
-using PrivaRel.Core.Models.TalentCardModel;
+using static PrivaRel.Core.Models.TalentCardModel;
 using PrivaRel.Core.ViewModels;
-using PrivaRel.Core.Models.ControlTypeModel;
 using static PrivaRel.Core.Models.TalentCardModel.RequirementModel;
 
 namespace PrivaRel.Droid.Controls
@@ -64,7 +63,7 @@ namespace PrivaRel.Droid.Controls
             // An unrecognised type adds no views.
             switch (data.Value.RequirementType.Value)
             {
-                case EnumRequirementType.Star:
+                case EnumRequirementType.StarBar:
                     InitStar();
                     break;
                 case EnumRequirementType.Complete:

@@ -48,7 +48,7 @@ namespace PrivaRel.Droid.Controls
 
         private void InitCustomAttr(int attr, TypedArray typedArray)
         {
-            if (attr == Resource.Styleable.EditTextClear_inputType)
+            if (attr == Resource.Styleable.EditTextClear_ec_inputType)
             {
                 inputType = typedArray.GetInteger(attr, -1);
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
-using Com.Bigkoo.Pickerview.View;
 using PrivaRel.Core.Models;
 using Java.Lang;
 

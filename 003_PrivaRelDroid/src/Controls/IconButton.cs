@@ -237,7 +237,7 @@ namespace PrivaRel.Droid.Controls
                 return;
             }
 
-            if (attr == Resource.Styleable.IconButton_NormalImg)
+            if (attr == Resource.Styleable.IconButton_UnSelectedImg)
             {
                 normalImgResId = typedArray.GetResourceId(attr, 0);
                 return;

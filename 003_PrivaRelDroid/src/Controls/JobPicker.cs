@@ -1,5 +1,4 @@
 using Android.Content;
-using Com.Bigkoo.Pickerview.View;
 using PrivaRel.Core.Models;
 using System;
 using System.Linq;

@@ -108,15 +108,15 @@ namespace PrivaRel.Droid.Controls
             {
                 indicator_type = typedArray.GetInt(attr, 0);
             }
-            if (attr == Resource.Styleable.MvxPictureRolling_DataTextField)
+            if (attr == Resource.Styleable.MvxPictureRolling_dataTextField)
             {
                 dataTextField = typedArray.GetString(attr);
             }
-            if (attr == Resource.Styleable.MvxPictureRolling_DataValueField)
+            if (attr == Resource.Styleable.MvxPictureRolling_dataValueField)
             {
                 dataValueField = typedArray.GetString(attr);
             }
-            if (attr == Resource.Styleable.MvxPictureRolling_BindableHeight)
+            if (attr == Resource.Styleable.MvxPictureRolling_bindableHeight)
             {
                 _bindableHeight = typedArray.GetInt(attr, 0);
             }

@@ -7,7 +7,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Support.V4.Content;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.Theme;
+using static PrivaRel.Core.Theme;
 using PrivaRel.Droid.Tools;
 using Orientation = Android.Widget.Orientation;
 using Color = Android.Graphics.Color;
@@ -93,15 +93,15 @@ namespace PrivaRel.Droid.Controls
 
             switch (buttonStyle.ButtonType)
             {
-                case ButtonType.Default:
+                case ButtonType.LittleButton:
                     ctrlButton.SetTextColor(Color.White);
                     ctrlButton.SetBackgroundResource(Resource.Drawable.mineorder_color_btn);
                     break;
-                case ButtonType.Delete:
+                case ButtonType.OkButton:
                     ctrlButton.SetTextColor(Color.White);
                     ctrlButton.SetBackgroundResource(Resource.Drawable.base_theme_btn);
                     break;
-                case ButtonType.Normal:
+                case ButtonType.CancelButton:
                     ctrlButton.SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.primary)));
                     ctrlButton.SetBackgroundResource(Resource.Drawable.switch_color_btn);
                     break;

@@ -3,7 +3,6 @@ using Android.Content;
 using Com.Bigkoo.Pickerview;
 using PrivaRel.Core.Models;
 using System.Linq;
-using PrivaRel.Core.Common;
 
 namespace PrivaRel.Droid.Controls
 {

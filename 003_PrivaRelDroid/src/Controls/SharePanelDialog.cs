@@ -15,8 +15,6 @@ using PrivaRel.Droid.Tools;
 using Cynovio.MvvmCross.Droid.Views.RecycleView;
 using Android.Support.V7.Widget;
 using Android.Support.V4.Content;
-using Android.Support.V7.Content;
-using Android.Support.Annotation;
 using Android.Animation;
 using static Android.Support.V7.Widget.RecyclerView;
 using Android.Support.V4.Widget;

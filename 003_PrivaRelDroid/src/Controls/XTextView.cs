@@ -9,12 +9,10 @@ using Android.Text.Style;
 using Android.Util;
 using Android.Widget;
 using MvvmCross.Binding.Droid.Target;
-using Cynovio.MvvmCross.Droid.Views.Style;
 using System.Text.RegularExpressions;
 using MvvmCross.Binding.Attributes;
 using MvvmCross.Platform;
 using PrivaRel.Core.Services;
-using PrivaRel.Core.Helpers;
 using PrivaRel.Droid.Tools;
 using Android.Support.V4.Content;
 using Android.Graphics.Drawables;
@@ -288,7 +286,7 @@ namespace PrivaRel.Droid.Controls
         /// <param name="typedArray"></param>
         private void initCustomAttr(int attr, Android.Content.Res.TypedArray typedArray)
         {
-            if (attr == Resource.Styleable.XTextView_thefontfamily)
+            if (attr == Resource.Styleable.XTextView_fontfamily)
             {
                 fontfamily = typedArray.GetString(attr);
             }
@@ -317,14 +315,14 @@ namespace PrivaRel.Droid.Controls
             {
                 paint = typedArray.GetInt(attr, -1);
             }
-            else if (attr == Resource.Styleable.XTextView_spanregex)
+            else if (attr == Resource.Styleable.XTextView_spanRegex)
             {
                 int resouceId = typedArray.GetResourceId(attr, 0);
                 // Only a string resource reference is accepted here; a literal regex in XML leaves
                 // spanRegex null.
                 spanRegex = resouceId <= 0 ? null : this.Resources.GetString(resouceId);
             }
-            else if (attr == Resource.Styleable.XTextView_formatstring)
+            else if (attr == Resource.Styleable.XTextView_formatString)
             {
                 int resouceId = typedArray.GetResourceId(attr, 0);
                 // Accepts either a string resource or a literal format string.

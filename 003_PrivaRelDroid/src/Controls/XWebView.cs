@@ -7,7 +7,6 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Runtime;
 using PrivaRel.Droid.Tools;
-using PrivaRel.Droid.Activities;
 using MvvmCross.Core.ViewModels;
 using PrivaRel.Core.ViewModels.Components;
 using Android.Support.V4.Content;

@@ -6,7 +6,6 @@ using Cynovio.YanZhi.AppModel;
 using Newtonsoft.Json;
 using Android.Content;
 using PrivaRel.Core.Models;
-using PrivaRel.PhoneModels;
 using PrivaRel.Droid.Tools;
 using Android.Graphics;
 

@@ -2,7 +2,6 @@ using Android.Graphics;
 using Android.Views;
 using PrivaRel.Core.Models;
 using PrivaRel.Droid.Tools;
-using PrivaRel.PhoneModels;
 using MvvmCross.Platform.Converters;
 using Newtonsoft.Json;
 using Cynovio.YanZhi.AppModel;

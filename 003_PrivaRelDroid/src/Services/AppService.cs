@@ -6,7 +6,6 @@ using Android.OS;
 using Cheesebaron.MvxPlugins.DeviceInfo;
 using PrivaRel.Core;
 using PrivaRel.Core.Services;
-using PrivaRel.Droid.Dialog;
 using PrivaRel.Droid.Tools;
 using MvvmCross.Platform;
 using Cynovio.YanZhi.AppModel;

@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Com.Bugtags.Library;
 using Java.IO;
-using Java.Security;
 using PrivaRel.Core;
 using PrivaRel.Core.Services;
 using PrivaRel.Droid.Tools.HttpTools;

@@ -26,12 +26,12 @@ namespace PrivaRel.Droid.Services {
         public override void Share(ShareData data, Action<bool> completeCallback) {
             if (data.SharePlatformType == SharePlatformType.Sina) {
                 data.Content += "(来自@美女时钟)";
-                data.ShareMediaType = ShareMediaType.Img;
+                data.ShareMediaType = ShareMediaType.Image;
             } else {
                 data.Content += "(来自美女时钟APP, 靠颜值的APP)";
             }
 
-            if (data.SharePlatformType == SharePlatformType.WeChat || data.SharePlatformType == SharePlatformType.WeChatCircle) {
+            if (data.SharePlatformType == SharePlatformType.WechatSession || data.SharePlatformType == SharePlatformType.WechatTimeline) {
                 data.MediaUrl = data.Url;
             }
 
@@ -41,11 +41,11 @@ namespace PrivaRel.Droid.Services {
                 completeCallback?.Invoke(result);
             })).WithTitle(data.Title).WithText(data.Content).WithTargetUrl(data.Url);
             switch (data.ShareMediaType) {
-                case ShareMediaType.Img: {
+                case ShareMediaType.Image: {
                     share.WithMedia(new UMImage(Utils.CurrentTopActivity, data.CoverImgUrl));
                     break;
                 }
-                case ShareMediaType.Audio: {
+                case ShareMediaType.Music: {
                     share.WithMedia(new UMusic(data.MediaUrl) { Thumb = data.CoverImgUrl });
                     break;
                 }
@@ -151,16 +151,16 @@ namespace PrivaRel.Droid.Services {
                 case SharePlatformType.QQ: {
                     return SHARE_MEDIA.Qq;
                 }
-                case SharePlatformType.QQZone: {
+                case SharePlatformType.Qzone: {
                     return SHARE_MEDIA.Qzone;
                 }
                 case SharePlatformType.Sina: {
                     return SHARE_MEDIA.Sina;
                 }
-                case SharePlatformType.WeChat: {
+                case SharePlatformType.WechatSession: {
                     return SHARE_MEDIA.Weixin;
                 }
-                case SharePlatformType.WeChatCircle: {
+                case SharePlatformType.WechatTimeline: {
                     return SHARE_MEDIA.WeixinCircle;
                 }
                 default:

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using MvvmCross.Droid.Views;
 using Android.OS;
 
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Droid.BindingContext;
 using PrivaRel.Core.ViewModels;
 using PrivaRel.Droid.Controls;

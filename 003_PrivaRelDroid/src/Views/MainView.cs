@@ -18,12 +18,8 @@ using Android.Net;
 using MvvmCross.Droid.Support.V4;
 using PrivaRel.Droid.Views.HuoDong;
 using PrivaRel.Core.Services;
-using PrivaRel.Core.ViewModels.HuoDong.TongGao;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.ViewModels.HuoDong.XuanJu;
-using PrivaRel.Core.ViewModels.HuoDong.ShaiXiu;
 using PrivaRel.Core.ViewModels.XiaoXi;
-using PrivaRel.Core.ViewModels.XiaoXi.Details;
 using System;
 using Android.Content;
 using PrivaRel.Droid.Views.FaXian;
@@ -35,7 +31,6 @@ using PrivaRel.Droid.Views.Mine;
 using PrivaRel.Droid.Views.Shoot;
 using PrivaRel.Core.ViewModels.User;
 using PrivaRel.Droid.Views.XiaoXi;
-using PrivaRel.Droid.Views.OpenIM;
 
 namespace PrivaRel.Droid.Views
 {
@@ -63,7 +58,7 @@ namespace PrivaRel.Droid.Views
 
             Components.ActivityManager.Instance.Push(this);
 
-            SetContentView(Resource.Layout.Main);
+            SetContentView(Resource.Layout.main);
 
             View view = FindViewById(Resource.Id.layout_container);
 

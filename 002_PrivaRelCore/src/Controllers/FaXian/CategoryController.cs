@@ -73,11 +73,11 @@ namespace PrivaRel.Core.Controllers.FaXian
             // Every type other than 视频 opens the image view.
             if (item.ArticleType == EnumArticleType.视频)
             {
-                ShowViewModel<VideoViewModel>(new { ID = item.ID });
+                ShowViewModel<VideoViewModel>(new { articleId = item.ID });
             }
             else
             {
-                ShowViewModel<ImageViewModel>(new { ID = item.ID });
+                ShowViewModel<ImageViewModel>(new { articleId = item.ID });
 
             }
             await base.OnItemTap(item);
@@ -85,7 +85,7 @@ namespace PrivaRel.Core.Controllers.FaXian
 
         protected void OnItemTap_EnterAuthorHome(ArticleResponse item)
         {
-            ShowViewModel<ViewModels.Mine.HomeViewModel>(new { UserId = item.Author.UserId });
+            ShowViewModel<ViewModels.Mine.HomeViewModel>(new { userId = item.Author.UserId });
         }
         protected void OnItemTap_EnterIdentificationStructureCommand(ArticleResponse item)
         {

@@ -80,7 +80,7 @@ namespace PrivaRel.Core.Controllers.FaXian
                     OnZan = this.OnItemZan,
                     OnShowAuthorView = (item) =>
                     {
-                        this.ShowViewModel<HomeViewModel>(new { UserId = item.Author.UserId });
+                        this.ShowViewModel<HomeViewModel>(new { userId = item.Author.UserId });
                     },
                 };
             }).ToList();
@@ -139,7 +139,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             item.OnZan = OnItemZan;
             item.OnShowAuthorView = (i) =>
                 {
-                    this.ShowViewModel<HomeViewModel>(new { UserId = i.Author.UserId });
+                    this.ShowViewModel<HomeViewModel>(new { userId = i.Author.UserId });
                 };
 
             CommentItemModel temp = item;
@@ -214,7 +214,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             realItem.OnZan = OnItemZan;
             realItem.OnShowAuthorView = (i) =>
             {
-                this.ShowViewModel<HomeViewModel>(new { UserId = i.Author.UserId });
+                this.ShowViewModel<HomeViewModel>(new { userId = i.Author.UserId });
             };
 
             CommentItemModel temp = realItem;

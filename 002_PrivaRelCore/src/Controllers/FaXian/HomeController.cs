@@ -117,16 +117,16 @@ namespace PrivaRel.Core.Controllers.FaXian
             // Types other than these three open no screen but still reach base.OnItemTap.
             if (item.ArticleType == EnumArticleType.视频)
             {
-                ShowViewModel<VideoViewModel>(new { ID = item.ID });
+                ShowViewModel<VideoViewModel>(new { articleId = item.ID });
             }
             else if (item.ArticleType == EnumArticleType.图文)
             {
-                ShowViewModel<ImageViewModel>(new { ID = item.ID });
+                ShowViewModel<ImageViewModel>(new { articleId = item.ID });
 
             }
             else if (item.ArticleType == EnumArticleType.街拍)
             {
-                ShowViewModel<StreetViewModel>(new { ID = item.ID });
+                ShowViewModel<StreetViewModel>(new { articleId = item.ID });
             }
             await base.OnItemTap(item);
         }
@@ -139,7 +139,7 @@ namespace PrivaRel.Core.Controllers.FaXian
 
         protected void OnItemTap_EnterAuthorHome(ArticleListItemModel item)
         {
-            ShowViewModel<ViewModels.Mine.HomeViewModel>(new { UserId = item.Author.UserId });
+            ShowViewModel<ViewModels.Mine.HomeViewModel>(new { userId = item.Author.UserId });
         }
         protected void OnItemTap_EnterIdentificationStructure(ArticleListItemModel item)
         {

@@ -68,7 +68,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             {
                 ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() =>
                     {
-                        ChangePresentation(new NavigationPresentationHint(ViewModel.From));
+                        ChangePresentation(new NavigationPresentationHint(new { NavigationView = ViewModel.From }));
                     });
             }
 
@@ -79,7 +79,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             ViewModel.SubmitCommentCommand = new MvxAsyncCommand(OnSubmitComment);
             ViewModel.MoreCommentCommand = new MvxCommand(() =>
                 {
-                    ShowViewModel<CommentViewModel>(new{ key = ViewModel.ArticleId});
+                    ShowViewModel<CommentViewModel>(new{ articleId = ViewModel.ArticleId});
                 });
             ViewModel.LikeCommand = new MvxAsyncCommand(OnLike);
             ViewModel.FocusCommand = new MvxAsyncCommand(OnFocus);
@@ -87,7 +87,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             ViewModel.EnterMyHomeCommand = new MvxCommand(() =>
                 {
                     // Relies on ImageModel being loaded.
-                    ShowViewModel<HomeViewModel>(new{ key = ViewModel.ImageModel.Author.UserId});
+                    ShowViewModel<HomeViewModel>(new{ userId = ViewModel.ImageModel.Author.UserId});
                 });
             ViewModel.EnterStructureCommand = new MvxCommand(() =>
                 {
@@ -154,7 +154,7 @@ namespace PrivaRel.Core.Controllers.FaXian
                                 Dialog.Toast("该内容为通告报告, 暂时无法编辑或删除");
                                 return;
                             }
-                            ShowViewModel<EditViewModel>(new{key = ViewModel.ArticleId});
+                            ShowViewModel<EditViewModel>(new{articleId = ViewModel.ArticleId});
                         })
                 );
             }
@@ -179,7 +179,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             var comments = result.Obj.Data?.Select(x => new CommentItemModel(x) {
                                                                OnReply = OnCommentReply,
                                                                OnZan = OnCommentZan,
-                                                               OnShowAuthorView = item => ShowViewModel<HomeViewModel>(new{ key = item.Author.UserId })
+                                                               OnShowAuthorView = item => ShowViewModel<HomeViewModel>(new{ userId = item.Author.UserId })
                                                            }
                                                )?.ToList();
 
@@ -299,15 +299,15 @@ namespace PrivaRel.Core.Controllers.FaXian
             // Types other than video, image and album are ignored on tap.
             if (item.ArticleType == EnumArticleType.Video)
             {
-                ShowViewModel<VideoViewModel>(new{ key = item.ID });
+                ShowViewModel<VideoViewModel>(new{ articleId = item.ID });
             }
             else if (item.ArticleType == EnumArticleType.Image)
             {
-                ShowViewModel<ImageViewModel>(new{ key = item.ID });
+                ShowViewModel<ImageViewModel>(new{ articleId = item.ID });
             }
             else if (item.ArticleType == EnumArticleType.Album)
             {
-                ShowViewModel<StreetViewModel>(new{ key = item.ID });
+                ShowViewModel<StreetViewModel>(new{ articleId = item.ID });
             }
         }
 
@@ -344,7 +344,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             }) {
                 OnReply = OnCommentReply,
                 OnZan = OnCommentZan,
-                OnShowAuthorView = item => ShowViewModel<HomeViewModel>(new{ key = item.Author.UserId })
+                OnShowAuthorView = item => ShowViewModel<HomeViewModel>(new{ userId = item.Author.UserId })
             };
 
             ViewModel.Comments.Value.Insert(0, temp);
@@ -400,7 +400,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             }) {
                 OnReply = OnCommentReply,
                 OnZan = OnCommentZan,
-                OnShowAuthorView = i => ShowViewModel<HomeViewModel>(new{ key = i.Author.UserId })
+                OnShowAuthorView = i => ShowViewModel<HomeViewModel>(new{ userId = i.Author.UserId })
             };
             ViewModel.Comments.Value.Insert(0, temp);
 

@@ -61,7 +61,7 @@ namespace PrivaRel.Core.Controllers.FaXian
                 {
                     var from = new
                     {
-                        PageName = ViewModel.From
+                        NavigationView = ViewModel.From
                     };
                     ChangePresentation(new NavigationPresentationHint(from));
                 });
@@ -69,7 +69,7 @@ namespace PrivaRel.Core.Controllers.FaXian
 
             ViewModel.LikeCommand = new MvxAsyncCommand(OnLike);
             ViewModel.SubmitCommentCommand = new MvxAsyncCommand(OnSubmitComment);
-            ViewModel.EnterCommentViewCommand = new MvxCommand(() => { ShowViewModel<CommentViewModel>(new { articleId = ViewModel.ArticleId, needScrollView = true }); });
+            ViewModel.EnterCommentViewCommand = new MvxCommand(() => { ShowViewModel<CommentViewModel>(new { articleId = ViewModel.ArticleId, showKeyboard = true }); });
 
             // A refresh message reloads the detail and first page state; the token is registered
             // so the subscription is released with the controller.

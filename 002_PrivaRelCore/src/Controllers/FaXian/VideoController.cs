@@ -74,7 +74,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             {
                 ViewModel.Header.LeftButton.ClickCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
                 {
-                    ChangePresentation(new NavigationPresentationHint(new { from = ViewModel.From }));
+                    ChangePresentation(new NavigationPresentationHint(new { NavigationView = ViewModel.From }));
                 });
             }
 

@@ -176,11 +176,11 @@ namespace PrivaRel.Core.Controllers.HuoDong
 					{
 						this.ShowViewModel<QiangDanSuccessViewModel>(new
 							{
-								Activity = result.Obj.ActivityType, 
-								OrderId = r.Obj.OrderId, 
-								ExpireTime = r.Obj.ExpireTime, 
-								Money = r.Obj.FrozenMoney, 
-								Comm = r.Obj.Commission
+								activityType = result.Obj.ActivityType, 
+								orderId = r.Obj.OrderId, 
+								expireTime = r.Obj.ExpireTime, 
+								frozenMoney = r.Obj.FrozenMoney, 
+								commission = r.Obj.Commission
 							}, null, 
 							null);
 					}
@@ -218,9 +218,11 @@ namespace PrivaRel.Core.Controllers.HuoDong
 					{
 						this.ShowViewModel<QiangDanSuccessViewModel>(new
 							{
-								Activity = result.Obj.ActivityType,
-                                OrderId = r.Obj.OrderId,
-								ExpireTime = r.Obj.ExpireTime,
+								activityType = result.Obj.ActivityType,
+                                orderId = r.Obj.OrderId,
+								expireTime = r.Obj.ExpireTime,
+								frozenMoney = r.Obj.FrozenMoney,
+								commission = r.Obj.Commission,
 							}, null, 
 							null);
 					}

@@ -106,7 +106,7 @@ namespace PrivaRel.Core.Controllers.HuoDong
                 this.ShowViewModel<LoginViewModel>();
                 return;
             }
-            this.ShowViewModel<DetailsViewModel>(new { id = item.ActivityId });
+            this.ShowViewModel<DetailsViewModel>(new { activityId = item.ActivityId });
 
             await base.OnItemTap(item);
         }

@@ -19,7 +19,7 @@ namespace PrivaRel.Core.Controllers.HuoDong
             ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() =>
             {
                 // Back returns to the promotion details view, skipping the confirm screen.
-                ChangePresentation(new NavigationPresentationHint(new { ViewName = "HuodongDetailsView" }));
+                ChangePresentation(new NavigationPresentationHint(new { NavigationView = "HuodongDetailsView" }));
             });
 
             ViewModel.OrderInfoCommand = new MvxCommand(() =>

@@ -24,7 +24,7 @@ namespace PrivaRel.Core.Controllers.HuoDong
             ViewModel.PayCommand = new MvxCommand(this.OnPay);
             ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() =>
             {
-                this.ChangePresentation(new NavigationPresentationHint(new { ViewModelTypeString = "HuodongDetailsView" }));
+                this.ChangePresentation(new NavigationPresentationHint(new { NavigationView = "HuodongDetailsView" }));
             });
             return base.OnControllerInitialize();
         }
@@ -69,7 +69,7 @@ namespace PrivaRel.Core.Controllers.HuoDong
             Mvx.Resolve<IUmengAnalyticsService>().OnEvent("ID_009");
             // Names the details view as the previous screen, the same place the back button
             // returns to.
-            this.ShowViewModel<PayViewModel>(new { orderId = ViewModel.OrderId, prevViewModelTypeString = "HuodongDetailsView" });
+            this.ShowViewModel<PayViewModel>(new { orderId = ViewModel.OrderId, from = "HuodongDetailsView" });
         }
     }
 }

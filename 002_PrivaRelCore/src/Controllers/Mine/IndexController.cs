@@ -64,7 +64,7 @@ namespace PrivaRel.Core.Controllers.Mine
 			ViewModel.EnterBalanceLogViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Wallet.IndexViewModel>(new
 				{
 					commission = ViewModel.Commission.Value,
-					banlance = ViewModel.Balance.Value,
+					balance = ViewModel.Balance.Value,
 					freeze = freeze,
 					withdrawable = withdrawable,
 				}));

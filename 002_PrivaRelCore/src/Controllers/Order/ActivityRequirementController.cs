@@ -16,8 +16,8 @@ namespace PrivaRel.Core.Controllers.Order
             ViewModel.Header.RightButton.Text.Value = "达人指南";
             ViewModel.Header.RightButton.ClickCommand = new MvvmCross.Core.ViewModels.MvxCommand(() => ShowViewModel<WebViewModel>(new
             {
-                ending = UrlFactory.TalentGuide(),
-                localize = false
+                url = UrlFactory.TalentGuide(),
+                withShare = false
             }));
 
             // The header is filled in before the base initialization runs.

@@ -75,7 +75,7 @@ namespace PrivaRel.Core.Controllers.Order {
             Dialog.Toast("提交成功", isLong: true);
             // Gives the success toast time to show before the page is left.
             await Task.Delay(2000);
-            base.ChangePresentation(new NavigationPresentationHint(new { ViewName = "OrderView" }));
+            base.ChangePresentation(new NavigationPresentationHint(new { NavigationView = "OrderView" }));
         }
 
   

@@ -24,18 +24,18 @@ namespace PrivaRel.Core.Controllers.Order
                 // This command can fire before the order details have loaded.
                 if (ViewModel.OriginOrderDetails == null)
                     return;
-                ShowViewModel<DetailsViewModel>(new { id = ViewModel.OriginOrderDetails.ActivityId });
+                ShowViewModel<DetailsViewModel>(new { activityId = ViewModel.OriginOrderDetails.ActivityId });
             });
             ViewModel.EnterLogisticsViewCommand = new MvxCommand(() =>
             {
-                ShowViewModel<LogisticsViewModel>(new { id = ViewModel.OriginOrderDetails.LogisticsNumber, name = ViewModel.OriginOrderDetails.LogisticsCompanyName });
+                ShowViewModel<LogisticsViewModel>(new { logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber, expressName = ViewModel.OriginOrderDetails.LogisticsCompanyName });
             });
             ViewModel.UpdateReportCommand = new MvxCommand(() =>
             {
                 // Editing is offered only for image-only reports that already exist.
                 if (ViewModel.OriginOrderDetails.HasReport && ViewModel.OriginOrderDetails.ArticleType == EnumArticleType.Img)
                 {
-                    ShowViewModel<EditViewModel>(new { orderId = ViewModel.OrderId.Value, cv = ViewModel.OriginOrderDetails.HasReport });
+                    ShowViewModel<EditViewModel>(new { orderId = ViewModel.OrderId.Value, hasReport = ViewModel.OriginOrderDetails.HasReport });
                 }
             });
             await base.OnControllerInitialize();

@@ -34,8 +34,8 @@ namespace PrivaRel.Core.Controllers.Order
             {
                 this.ShowViewModel<LogisticsViewModel>(new
                 {
-                    logisticsNumber = ViewModel.OriginOrderDetails.LogisticsNumber,
-                    logisticsCompanyName = ViewModel.OriginOrderDetails.LogisticsCompanyName
+                    logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
+                    expressName = ViewModel.OriginOrderDetails.LogisticsCompanyName
                 });
             });
 
@@ -43,8 +43,8 @@ namespace PrivaRel.Core.Controllers.Order
             {
                 this.ShowViewModel<LogisticsViewModel>(new
                 {
-                    logisticsNumber = ViewModel.OriginOrderDetails.ReturnLogisticsNumber,
-                    logisticsCompanyName = ViewModel.OriginOrderDetails.ReturnLogisticsCompanyName
+                    logisticsId = ViewModel.OriginOrderDetails.ReturnLogisticsNumber,
+                    expressName = ViewModel.OriginOrderDetails.ReturnLogisticsCompanyName
                 });
             });
 

@@ -38,8 +38,8 @@ namespace PrivaRel.Core.Controllers.Order
             {
                 this.ShowViewModel<LogisticsViewModel>(new
                 {
-                    logisticsNumber = ViewModel.OriginOrderDetails.LogisticsNumber,
-                    logisticsCompanyName = ViewModel.OriginOrderDetails.LogisticsCompanyName
+                    logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
+                    expressName = ViewModel.OriginOrderDetails.LogisticsCompanyName
                 });
             });
 

@@ -26,29 +26,27 @@ namespace PrivaRel.Core.Controllers.Order
                 // Details load after initialization and may fail, so until OriginOrderDetails is
                 // set this command does nothing.
                 if (ViewModel.OriginOrderDetails == null) return;
-                base.ShowViewModel<DetailsViewModel>(new { ActivityId = ViewModel.OriginOrderDetails.ActivityId });
+                base.ShowViewModel<DetailsViewModel>(new { activityId = ViewModel.OriginOrderDetails.ActivityId });
             });
             ViewModel.EnterLogisticsViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
                 base.ShowViewModel<LogisticsViewModel>(new
                 {
-                    Code = ViewModel.OriginOrderDetails.LogisticsNumber,
-                    Company = ViewModel.OriginOrderDetails.LogisticsCompanyName
+                    logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
+                    expressName = ViewModel.OriginOrderDetails.LogisticsCompanyName
                 });
             });
             ViewModel.EnterLogisticsForPostbackViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
                 base.ShowViewModel<LogisticsViewModel>(new
                 {
-                    Code = ViewModel.OriginOrderDetails.ReturnLogisticsNumber,
-                    Company =ViewModel.OriginOrderDetails.ReturnLogisticsCompanyName
+                    logisticsId = ViewModel.OriginOrderDetails.ReturnLogisticsNumber,
+                    expressName =ViewModel.OriginOrderDetails.ReturnLogisticsCompanyName
                 });
             });
             ViewModel.EvaluateCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
-                base.ShowViewModel<EvaluateViewModel>(new {
-                    OrderId = ViewModel.OrderId  
-                });
+                base.ShowViewModel<EvaluateViewModel>(ViewModel.OriginOrderDetails);
             });
             await base.OnControllerInitialize();
         }

@@ -24,13 +24,13 @@ namespace PrivaRel.Core.Controllers.Order
             {
                 // Does nothing until OnDataLoad has stored the order details.
                 if (ViewModel.OriginOrderDetails == null) return;
-                base.ShowViewModel<DetailsViewModel>(new { ActivityId = ViewModel.OriginOrderDetails.ActivityId });
+                base.ShowViewModel<DetailsViewModel>(new { activityId = ViewModel.OriginOrderDetails.ActivityId });
             });
             ViewModel.EnterLogisticsViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
                 base.ShowViewModel<LogisticsViewModel>(new { 
-                    Code = ViewModel.OriginOrderDetails.LogisticsNumber,
-                    Company=ViewModel.OriginOrderDetails.LogisticsCompanyName
+                    logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
+                    expressName=ViewModel.OriginOrderDetails.LogisticsCompanyName
                 });
             });
             await base.OnControllerInitialize();

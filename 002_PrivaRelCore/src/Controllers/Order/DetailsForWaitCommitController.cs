@@ -28,12 +28,12 @@ namespace PrivaRel.Core.Controllers.Order
                     return;
                 }
 
-                ShowViewModel<DetailsViewModel>(new { ActivityID = ViewModel.OriginOrderDetails.ActivityId });
+                ShowViewModel<DetailsViewModel>(new { activityId = ViewModel.OriginOrderDetails.ActivityId });
             });
 
             ViewModel.EnterLogisticsViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
-                ShowViewModel<ViewModels.Order.LogisticsViewModel>(new { OrderId = ViewModel.OriginOrderDetails.LogisticsNumber, ShippingCompanyName = ViewModel.OriginOrderDetails.LogisticsCompanyName });
+                ShowViewModel<ViewModels.Order.LogisticsViewModel>(new { logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber, expressName = ViewModel.OriginOrderDetails.LogisticsCompanyName });
             });
 
             ViewModel.WriteReportCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
@@ -42,7 +42,7 @@ namespace PrivaRel.Core.Controllers.Order
                 // nothing.
                 if (ViewModel.OriginOrderDetails.HasReport == true && ViewModel.OriginOrderDetails.ArticleType == EnumArticleType.图文)//填报
                 {
-                    ShowViewModel<EditViewModel>(new { OrderID = ViewModel.OrderId.Value, HasReport = ViewModel.OriginOrderDetails.HasReport });//填报
+                    ShowViewModel<EditViewModel>(new { orderId = ViewModel.OrderId.Value, hasReport = ViewModel.OriginOrderDetails.HasReport });//填报
                 }
             });
 
@@ -51,13 +51,13 @@ namespace PrivaRel.Core.Controllers.Order
                 // Only 微直播 orders open live-stream info, and they always pass HasReport as true.
                 if (ViewModel.OriginOrderDetails.ArticleType == EnumArticleType.微直播)
                 {
-                    ShowViewModel<LiveInfoEditTabViewModel>(new { OrderID = ViewModel.OrderId.Value, HasReport = true });
+                    ShowViewModel<LiveInfoEditTabViewModel>(new { orderId = ViewModel.OrderId.Value, allowEdit = true });
                 }
             });
 
             ViewModel.ActivityRequirement = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
-                ShowViewModel<ActivityRequirementViewModel>(new { ActivityID = ViewModel.OriginOrderDetails.ActivityId });
+                ShowViewModel<ActivityRequirementViewModel>(new { activityId = ViewModel.OriginOrderDetails.ActivityId });
             });
 
             await base.OnControllerInitialize();

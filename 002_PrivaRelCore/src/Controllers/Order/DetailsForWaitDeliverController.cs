@@ -25,7 +25,7 @@ namespace PrivaRel.Core.Controllers.Order
                     return;
                 }
 
-                ShowViewModel<DetailsViewModel>(new { ActivityID = ViewModel.OriginOrderDetails.ActivityId });
+                ShowViewModel<DetailsViewModel>(new { activityId = ViewModel.OriginOrderDetails.ActivityId });
             });
 
             await base.OnControllerInitialize();

@@ -32,17 +32,17 @@ namespace PrivaRel.Core.Controllers.Order
             {
                 this.ShowViewModel<LogisticsViewModel>(new
                 {
-                    expressNumber = ViewModel.OriginOrderDetails.LogisticsNumber,
-                    expressCompany = ViewModel.OriginOrderDetails.LogisticsCompanyName
+                    logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
+                    expressName = ViewModel.OriginOrderDetails.LogisticsCompanyName
                 });
             });
 
             ViewModel.WriteReportCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
-                // Only an existing 图文 report can be opened, so isReplay is always true here.
+                // Only an existing 图文 report can be opened, so hasReport is always true here.
                 if (ViewModel.OriginOrderDetails.HasReport && ViewModel.OriginOrderDetails.ArticleType == EnumArticleType.图文)
                 {
-                    this.ShowViewModel<EditViewModel>(new { orderId = ViewModel.OrderId.Value, isReplay = ViewModel.OriginOrderDetails.HasReport });
+                    this.ShowViewModel<EditViewModel>(new { orderId = ViewModel.OrderId.Value, hasReport = ViewModel.OriginOrderDetails.HasReport });
                 }
             });
 

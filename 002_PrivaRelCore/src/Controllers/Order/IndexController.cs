@@ -160,14 +160,14 @@ namespace PrivaRel.Core.Controllers.Order {
             //US_010:付款统计
             Mvx.Resolve<IUmengAnalyticsService>().OnEvent("ID_010");
             this.ShowViewModel<PayViewModel>(new {
-                item.OrderId,
-                BizType = "OrderView"
+                orderId = item.OrderId,
+                from = "OrderView"
             });
         }
 
         protected void OnItemAppealInfo(OrderListItemModel item) {
             this.ShowViewModel<AppealInfoViewModel>(new {
-                item.OrderId
+                orderId = item.OrderId
             });
         }
 
@@ -180,8 +180,8 @@ namespace PrivaRel.Core.Controllers.Order {
                 return;
             }
             this.ShowViewModel<LogisticsViewModel>(new {
-                ID = item.LogisticsNumber,
-                Com = item.LogisticsCompanyName
+                logisticsId = item.LogisticsNumber,
+                expressName = item.LogisticsCompanyName
             });
         }
 
@@ -223,14 +223,14 @@ namespace PrivaRel.Core.Controllers.Order {
             }
             if (item.ArticleType == EnumArticleType.Image) {
                 this.ShowViewModel<EditViewModel>(new {
-                    item.OrderId,
-                    item.HasReport
+                    orderId = item.OrderId,
+                    hasReport = item.HasReport
                 });
             }
             else if (item.ArticleType == EnumArticleType.Live) {
                 this.ShowViewModel<PrivaRel.Core.ViewModels.Order.LiveInfoEditTabViewModel>(new {
-                    item.OrderId,
-                    IsFirst = item.State.Value == EnumOrderState.WAIT_USER_INIT_REPORT
+                    orderId = item.OrderId,
+                    allowEdit = item.State.Value == EnumOrderState.WAIT_USER_INIT_REPORT
                 });
             }
         }
@@ -243,16 +243,16 @@ namespace PrivaRel.Core.Controllers.Order {
             }
 
             if (item.ArticleType == EnumArticleType.Image) {
-                this.ShowViewModel<ImageViewModel>(new { ArticleID = item.ArticleId });
+                this.ShowViewModel<ImageViewModel>(new { articleId = item.ArticleId });
             }
             else if (item.ArticleType == EnumArticleType.Video) {
-                this.ShowViewModel<VideoViewModel>(new { ArticleID = item.ArticleId });
+                this.ShowViewModel<VideoViewModel>(new { articleId = item.ArticleId });
             }
             else if (item.ArticleType == EnumArticleType.Live) {
                 // Live reports reuse the edit tab, opened as a non-first entry.
                 this.ShowViewModel<PrivaRel.Core.ViewModels.Order.LiveInfoEditTabViewModel>(new {
-                    item.OrderId,
-                    IsFirst = false
+                    orderId = item.OrderId,
+                    allowEdit = false
                 });
             }
         }
@@ -288,15 +288,15 @@ namespace PrivaRel.Core.Controllers.Order {
                 return;
             }
             this.ShowViewModel<LogisticsViewModel>(new {
-                ID = item.ReturnLogisticsNumber,
-                Com = item.ReturnLogisticsCompanyName
+                logisticsId = item.ReturnLogisticsNumber,
+                expressName = item.ReturnLogisticsCompanyName
             });
         }
 
         protected void OnItemLiveTimeEdit(OrderListItemModel item) {
             this.ShowViewModel<PrivaRel.Core.ViewModels.Order.LiveInfoEditTabViewModel>(new {
-                OrderId = item.OrderId,
-                IsFirst = item.State.Value == EnumOrderState.WAIT_USER_INIT_REPORT
+                orderId = item.OrderId,
+                allowEdit = item.State.Value == EnumOrderState.WAIT_USER_INIT_REPORT
             });
         }
 

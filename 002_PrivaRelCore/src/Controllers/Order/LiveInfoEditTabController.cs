@@ -28,7 +28,7 @@ namespace PrivaRel.Core.Controllers.Order {
             if (!CanGetDataFromResultBaseWithToastErrorMessage(reportResponse)) return;
             var tabs = new List<LiveInfoEditViewModel>();
             foreach (var x in reportResponse.Obj) {
-                var tab = this.LoadViewModel<LiveInfoEditViewModel>(new { orderId = this.ViewModel.OrderId, dateTime = x.LiveTime, label = x.LiveTimeText });
+                var tab = this.LoadViewModel<LiveInfoEditViewModel>(new { orderId = this.ViewModel.OrderId, datetime = x.LiveTime, datetimeText = x.LiveTimeText });
                 tab.ViewCount.Value = x.LiveUserCount;
                 tab.LiveLink.Value = x.LiveRelink;
                 // Submit is shown only when the order allows editing.

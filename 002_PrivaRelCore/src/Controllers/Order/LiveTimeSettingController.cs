@@ -23,7 +23,7 @@ namespace PrivaRel.Core.Controllers.Order
         {
             ViewModel.Header.Title.Value = "设置直播排期";
             ViewModel.SubmitButton.ClickCommand = new MvxAsyncCommand(OnSubmit);
-            ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() => ChangePresentation(new NavigationPresentationHint(new { view = "OrderView" })));
+            ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() => ChangePresentation(new NavigationPresentationHint(new { NavigationView = "OrderView" })));
             return base.OnControllerInitialize();
         }
 
@@ -128,7 +128,7 @@ namespace PrivaRel.Core.Controllers.Order
             Messenger.Publish(new OrderStatusChangedMessage(this));
             // Rebinds the back button to the order list, shows the toast, then triggers it after 2
             // s to leave the screen.
-            ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() => ChangePresentation(new NavigationPresentationHint(new { view = "OrderView" })));
+            ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() => ChangePresentation(new NavigationPresentationHint(new { NavigationView = "OrderView" })));
             Dialog.Toast("提交成功", true);
             await Task.Delay(2000);
             ViewModel.Header.LeftButton.ClickCommand.Execute();

@@ -19,12 +19,12 @@ namespace PrivaRel.Core.Controllers.Pay
             ViewModel.Header.LeftButton.Text.Value = "\uE663";
             ViewModel.Header.LeftButton.ClickCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
-                this.ChangePresentation(new NavigationPresentationHint(new { from = ViewModel.From }));
+                this.ChangePresentation(new NavigationPresentationHint(new { NavigationView = ViewModel.From }));
             });
             
             ViewModel.StatusCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
-                this.ShowViewModel<DetailsForWaitDeliverViewModel>(new { orderId = ViewModel.OrderId });
+                this.ShowViewModel<DetailsForWaitDeliverViewModel>(new { OrderId = ViewModel.OrderId });
             });
 
             Mvx.Resolve<IUmengAnalyticsService>().OnEvent("ID_011");

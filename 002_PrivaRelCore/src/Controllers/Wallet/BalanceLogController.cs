@@ -115,7 +115,7 @@ namespace PrivaRel.Core.Controllers.Wallet
                     balance = ViewModel.Balance.Value,
                     freeze = ViewModel.Freeze.Value,
                     commission = ViewModel.Commission.Value,
-                    type = 1
+                    accountType = 1
                 });
             });
             WithdrawBalanceMessengerToken = Messenger.Subscribe<Messages.WithdrawBalanceMessage>(msg =>

@@ -83,7 +83,7 @@ namespace PrivaRel.Core.Controllers.Wallet
             {
                 // Submit is enabled only while the validator accepts the current field values, and
                 // it is re-checked on every edit of either field.
-                this.ViewModel.SubmitButton.Enabled.Value = Validator.Validate(this).IsValid;
+                this.ViewModel.SubmitButton.Enabled.Value = Validator.Validate(ViewModel).IsValid;
             });
 
             ViewModel.Account.Changed += (sender, e) =>

@@ -33,7 +33,7 @@ namespace PrivaRel.Core.Controllers.Wallet
             ViewModel.Header.RightButton.Text.Value = "\uE609";
             ViewModel.Header.RightButton.ClickCommand = new MvxCommand(() =>
             {
-                ShowViewModel<WebViewModel>(new { Url = UrlFactory.WithdrawHelp(), Destroy = false });
+                ShowViewModel<WebViewModel>(new { url = UrlFactory.WithdrawHelp(), withShare = false });
             });
 
 
@@ -65,7 +65,7 @@ namespace PrivaRel.Core.Controllers.Wallet
 
             ViewModel.AccountSettingCommand = new MvxCommand(() =>
             {
-                base.ShowViewModel<WithdrawAccountSettingViewModel>(new { Account = base.ViewModel.Account.Value, AccountName = base.ViewModel.AccountName.Value });
+                base.ShowViewModel<WithdrawAccountSettingViewModel>(new { account = base.ViewModel.Account.Value, accountName = base.ViewModel.AccountName.Value });
             });
 
             ViewModel.VipDayGuideCommand = new MvxCommand(() =>

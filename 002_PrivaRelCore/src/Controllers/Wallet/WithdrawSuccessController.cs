@@ -16,7 +16,7 @@ namespace PrivaRel.Core.Controllers.Wallet
             // Goes to WalletView through a presentation hint instead of a plain back step.
             ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() =>
             {
-                base.ChangePresentation(new NavigationPresentationHint(new { View = "WalletView" }));
+                base.ChangePresentation(new NavigationPresentationHint(new { NavigationView = "WalletView" }));
             });
 
             // The in-page button shares the header back command.

@@ -72,7 +72,7 @@ namespace PrivaRel.Core.Controllers.XiaoXi
                         OnShowArticleView = OnItemShowArticleView,
                         OnShowAuthorView = item => ShowViewModel<HomeViewModel>(new
                             {
-                                Uid = item.Author.UserId
+                                userId = item.Author.UserId
                             })
                     };
                 })?.ToList ();
@@ -95,14 +95,14 @@ namespace PrivaRel.Core.Controllers.XiaoXi
             // falls back from the comment time to the article creation time.
             this.ShowViewModel<CommentReplyViewModel>(new
                 {
-                    ArticleId = item.Article.ID,
-                    CommentId = item.Comment.CommentId,
-                    Content = item.Comment.Content,
-                    Avatar = (item.Author ?? item.Article.Author).Avatar,
-                    NickName = (item.Author ?? item.Article.Author).NickName,
-                    CommentTime = ((item.Comment ?.CommentTime) ?? item.Article ?.CreateTime).Value,
-                    UserLevel = (item.Author ?? item.Article.Author).UserLevel,
-                    ObjectType = EnumDirectType.Comment
+                    articleId = item.Article.ID,
+                    objectId = item.Comment.CommentId,
+                    replyText = item.Comment.Content,
+                    replyAvatar = (item.Author ?? item.Article.Author).Avatar,
+                    replyNick = (item.Author ?? item.Article.Author).NickName,
+                    replyTime = ((item.Comment ?.CommentTime) ?? item.Article ?.CreateTime).Value,
+                    replyUserLevel = (item.Author ?? item.Article.Author).UserLevel,
+                    objectType = EnumDirectType.Comment
                 });
             await Task.Yield();
         }
@@ -114,21 +114,21 @@ namespace PrivaRel.Core.Controllers.XiaoXi
             {
                 this.ShowViewModel<VideoViewModel>(new
                     {
-                        Id = item.Article.ID
+                        articleId = item.Article.ID
                     });
             }
             else if (item.Article.ArticleType == EnumArticleType.Image)
             {
                 this.ShowViewModel<ImageViewModel>(new
                     {
-                        Id = item.Article.ID
+                        articleId = item.Article.ID
                     });
             }
             else if (item.Article.ArticleType == EnumArticleType.Street)
             {
                 this.ShowViewModel<StreetViewModel>(new
                     {
-                        Id = item.Article.ID
+                        articleId = item.Article.ID
                     });
             }
             await Task.Yield();

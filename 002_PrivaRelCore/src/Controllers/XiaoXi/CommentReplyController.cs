@@ -41,21 +41,21 @@ namespace PrivaRel.Core.Controllers.XiaoXi
             {
                 this.ShowViewModel<VideoViewModel>(new
                     {
-                        Id = ViewModel.Article.Value.Article.ID
+                        articleId = ViewModel.Article.Value.Article.ID
                     });
             }
             else if (ViewModel.Article.Value.Article.ArticleType == EnumArticleType.Image)
             {
                 this.ShowViewModel<ImageViewModel>(new
                     {
-                        Id = ViewModel.Article.Value.Article.ID
+                        articleId = ViewModel.Article.Value.Article.ID
                     });
             }
             else if (ViewModel.Article.Value.Article.ArticleType == EnumArticleType.Street)
             {
                 this.ShowViewModel<StreetViewModel>(new
                     {
-                        Id = ViewModel.Article.Value.Article.ID
+                        articleId = ViewModel.Article.Value.Article.ID
                     });
             }
         }

@@ -181,7 +181,7 @@ namespace PrivaRel.Core.Controllers.XiaoXi
 			case EnumMessageType.AcInvitation_FreeWord:
 				Mvx.Resolve<IUmengAnalyticsService> ().OnEvent ("ID_006");
 				this.ShowViewModel<PrivaRel.Core.ViewModels.HuoDong.DetailsViewModel> (new {
-					Id = item.FirstMsgDetail?.Value?.ExObjectID1
+					activityId = item.FirstMsgDetail?.Value?.ExObjectID1
 				});	
 				break;
 			case EnumMessageType.CommentMsg:
@@ -240,7 +240,7 @@ namespace PrivaRel.Core.Controllers.XiaoXi
 					// here.
 					if (item.MsgType == EnumMessageType.AcInvitation_Live) {
 						this.ShowViewModel<ConfirmLiveInfoViewModel> (new {
-							AcInvite = long.Parse (item.FirstMsgDetail?.Value?.ExObjectID)
+							RecordId = long.Parse (item.FirstMsgDetail?.Value?.ExObjectID)
 						});	
 						return;
 					}

@@ -75,15 +75,15 @@ namespace PrivaRel.Core.Controllers.XiaoXi
         {
             if (item.Article.ArticleType == EnumArticleType.Video)
             {
-                ShowViewModel<VideoViewModel>(new { objectId = item.Article.ID });
+                ShowViewModel<VideoViewModel>(new { articleId = item.Article.ID });
             }
             else if (item.Article.ArticleType == EnumArticleType.Standard)
             {
-                ShowViewModel<ImageViewModel>(new { objectId = item.Article.ID });
+                ShowViewModel<ImageViewModel>(new { articleId = item.Article.ID });
             }
             else if (item.Article.ArticleType == EnumArticleType.Street)
             {
-                ShowViewModel<StreetViewModel>(new { objectId = item.Article.ID });
+                ShowViewModel<StreetViewModel>(new { articleId = item.Article.ID });
             }
 
             // This yield keeps the method awaitable even though the navigation calls are

@@ -17,7 +17,7 @@ namespace PrivaRel.Droid.Views.Components
         /// Static so the trade SDK caller can reach the page's WebView; it holds the latest
         /// instance and is replaced on every OnCreate.
         /// </summary>
-        public static WebView webView = null;
+        public static Android.Webkit.WebView webView = null;
         /// <summary>
         /// Run once per OnCreate after the WebView exists, so the caller can load its page into it.
         /// </summary>
@@ -26,7 +26,7 @@ namespace PrivaRel.Droid.Views.Components
         {
             base.OnCreate(savedInstanceState);
             LinearLayout mWebViewLayout = new LinearLayout(this, null);
-            webView = new WebView(this);
+            webView = new Android.Webkit.WebView(this);
             webView.Settings.JavaScriptEnabled = true;
             LinearLayout.LayoutParams layoutParams = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.MatchParent);
             mWebViewLayout.AddView(webView, layoutParams);

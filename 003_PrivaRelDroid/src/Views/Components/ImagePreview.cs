@@ -8,7 +8,6 @@ using Android.Support.V4.View;
 using Android.Views;
 using Android.Widget;
 using Com.Nostra13.Universalimageloader.Core;
-using ME.Prirorex.Multi_image_selector.View;
 using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Tools;
 using PrivaRel.Droid.Views.BaseTypes;

@@ -89,7 +89,7 @@ namespace PrivaRel.Droid.Views.Components
                 ViewModel.ShareViewModel.ShareData.Content = string.IsNullOrEmpty(Desc) ? mWebView.Title : Desc;
                 ViewModel.ShareViewModel.ShareData.Url = mWebView.HttpUrl;
                 ViewModel.ShareViewModel.ShareData.CoverImgUrl = imglist[0];
-                ViewModel.ShareViewModel.ShareData.ShareMediaType = Core.Services.ShareMediaType.Webpage;
+                ViewModel.ShareViewModel.ShareData.ShareMediaType = Core.Services.ShareMediaType.Web;
             }
         }
         protected override void OnResume()
@@ -111,7 +111,7 @@ namespace PrivaRel.Droid.Views.Components
             {
                 if (requestCode == REQUEST_IMAGE)
                 {
-                    IList<string> dataList = data.GetStringArrayListExtra(MultiImageSelectorActivity.EXTRA_RESULT);
+                    IList<string> dataList = data.GetStringArrayListExtra(MultiImageSelectorActivity.ExtraResult);
                     if (dataList != null && dataList.Count > 0)
                     {
                         Task.Run(async () =>

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using PrivaRel.Core;
 using PrivaRel.Core.ViewModels.FaXian;
-using PrivaRel.Droid.App;
 using PrivaRel.Droid.Controls;
 using MvvmCross.Binding.Droid.BindingContext;
 

@@ -7,14 +7,12 @@ using Android.Widget;
 using PrivaRel.Core;
 using PrivaRel.Core.ViewModels.FaXian;
 using PrivaRel.Droid.Controls;
-using PrivaRel.Droid.EventListeners;
 using PrivaRel.Droid.Tools;
 using MvvmCross.Binding.Droid.BindingContext;
 using Cynovio.MvvmCross.Droid.Views;
 using Cynovio.MvvmCross.Droid.Views.RecycleView;
-using Cynovio.MvvmCross.Droid.Views.RecycleView.ItemDecoration;
 using Cynovio.MvvmCross.Droid.Views.RecycleView.ItemDivider;
-using Cynovio.MvvmCross.Droid.Views.RecycleView.ItemTouchHelper;
+using GridItemDividerDecoration = Cynovio.MvvmCross.Droid.Views.RecycleView.ItemDivider.GridItemDividerDecoration;
 
 namespace PrivaRel.Droid.Views.FaXian
 {

@@ -17,19 +17,15 @@ using Android.Widget;
 using PrivaRel.Core.Models;
 using PrivaRel.Core.ViewModels;
 using PrivaRel.Droid.Controls;
-using PrivaRel.Droid.Controls.RecycleView;
 using Cynovio.MvvmCross.Droid.Views.RecycleView;
 using PrivaRel.Droid.Tools;
-using PrivaRel.Droid.Views.Base;
 using PrivaRel.Droid.Views.Components;
 using Cynovio.YanZhi.AppModel;
-using PrivaRel.Droid.Bitmaps;
 using Cynovio.MvvmCross.Droid.Views.RecycleView.ItemDivider;
 using System.Linq;
 using Cynovio.MvvmCross.Droid.Views;
 using System.Text;
 using Android.Support.V7.Widget.Helper;
-using Cynovio.MvvmCross.Droid.Views.Activity;
 using PrivaRel.Core.ViewModels.FaXian;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 
@@ -63,7 +59,7 @@ namespace PrivaRel.Droid.Views.FaXian
 
             new ReportView(this, (IMvxAndroidBindingContext)BindingContext, ViewModel.ShareViewModel.ReportViewModel);
             recyclerView = FindViewById<MvxHeaderFooterRecyclerView>(Resource.Id.recyclerView);
-            actionBar = FindViewById<RelativeLayout>(Resource.Id.actionbar);
+            actionBar = FindViewById<RelativeLayout>(Resource.Id.actionBar);
             actionBarLeft = FindViewById<TransparentCircleTextView>(Resource.Id.txtActionBarLeft);
             actionBarRight = FindViewById<TransparentCircleTextView>(Resource.Id.txtActionBarRight);
 

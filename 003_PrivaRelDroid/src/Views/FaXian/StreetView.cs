@@ -1,5 +1,3 @@
-using Cynovio.MvvmCross.Droid.Views.Activity;
-using Cynovio.MvvmCross.Droid.Views.Fragment;
 using Com.Nostra13.Universalimageloader.Core;
 using Com.Nostra13.Universalimageloader.Core.Assist;
 using Com.Nostra13.Universalimageloader.Core.Listener;
@@ -33,6 +31,7 @@ using Java.Lang;
 using MvvmCross.Binding.Droid.Views;
 using MvvmCross.FieldBinding;
 using System;
+using GridItemDividerDecoration = Cynovio.MvvmCross.Droid.Views.RecycleView.ItemDivider.GridItemDividerDecoration;
 
 namespace PrivaRel.Droid.Views.FaXian
 {
@@ -65,7 +64,7 @@ namespace PrivaRel.Droid.Views.FaXian
             mViewPager = FindViewById<XViewPager>(Resource.Id.activity_preview_viewPager);
             // Paging is turned on here; the pager class can evidently have swiping switched off.
             mViewPager.IsCanScroll = true;
-            txtDesc = FindViewById<XTextView>(Resource.Id.txtdesc);
+            txtDesc = FindViewById<XTextView>(Resource.Id.txtDesc);
             txtAddress = FindViewById<XTextView>(Resource.Id.txtDestination);
             txtTime = FindViewById<XTextView>(Resource.Id.txtTime);
             descPanel = FindViewById(Resource.Id.desc_panel);

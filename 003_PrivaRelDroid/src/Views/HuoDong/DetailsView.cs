@@ -36,7 +36,7 @@ namespace PrivaRel.Droid.Views.HuoDong
             // binding can fire them.
             ViewModel.PopPityDialogCommand = GetPopPityDialogCommand();
             ViewModel.PopAuthDialogCommand = GetPopAuthDialogCommand();
-            actionBar = (FrameLayout)this.FindViewById(Resource.Id.actionbar);
+            actionBar = (FrameLayout)this.FindViewById(Resource.Id.actionBar);
             actionBarLeft = (XTextView)this.FindViewById(Resource.Id.actionbarleft);
 
             ViewModel.SubmitButtonHintVisible.Changed += (s, e) => {

@@ -15,12 +15,11 @@ using Android.Widget;
 using PrivaRel.Core.ViewModels;
 using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Tools;
-using PrivaRel.Droid.Views.Adapters;
 using MvvmCross.Binding;
 using MvvmCross.Binding.Droid.BindingContext;
 using MvvmCross.Binding.Droid.Views;
 using MvvmCross.Platform;
-using MvvmCross.Localization;
+using MvvmCross.Platform.Core;
 using Cynovio.MvvmCross.Droid.Views.ViewPager;
 using Cynovio.YanZhi.AppModel;
 

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using PrivaRel.Core.ViewModels;
 using PrivaRel.Core.ViewModels.HuoDong;
-using PrivaRel.Droid.Views.Adapters;
 using MvvmCross.Binding.Droid.BindingContext;
 using Cynovio.MvvmCross.Droid.Views.RecycleView;
 using Android.Support.V7.Widget;

@@ -58,7 +58,7 @@ namespace PrivaRel.Droid.Views.Mine
             actionBar = base.FindViewById<FrameLayout>(Resource.Id.action_bar);
             actionBarLeft = base.FindViewById<XTextView>(Resource.Id.action_bar_left);
             actionBarRight = base.FindViewById<XTextView>(Resource.Id.action_bar_right);
-            userName = base.FindViewById<TextView>(Resource.Id.userName);
+            userName = base.FindViewById<TextView>(Resource.Id.username);
             bgImg = base.FindViewById<ImageView>(Resource.Id.bgImg);
 
             this.footView = BindingContext.BindingInflate(Resource.Layout.item_recycle_loadmore, mRecyclerView, false);

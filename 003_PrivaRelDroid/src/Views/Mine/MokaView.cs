@@ -50,7 +50,7 @@ namespace PrivaRel.Droid.Views.Mine
             floatPanelBtn.Click += panelAnimation;
             bgImg = FindViewById<ImageView>(Resource.Id.img);
 
-            baseLine = FindViewById(Resource.Id.baseline);
+            baseLine = FindViewById(Resource.Id.baseLine);
             mRecyclerView = FindViewById<MvxHeaderFooterRecyclerView>(Resource.Id.mainRecyclerView);
             // Four-column grid.
             mRecyclerView.SetLayoutManager(new GridLayoutManager(this, 4));

@@ -20,6 +20,7 @@ using Uri = Android.Net.Uri;
 using Android.Content.PM;
 using PrivaRel.Droid.Views.Settings;
 using MvvmCross.Platform.Platform;
+using GridItemDividerDecoration = Cynovio.MvvmCross.Droid.Views.RecycleView.ItemDivider.GridItemDividerDecoration;
 
 namespace PrivaRel.Droid.Views.Order
 {

@@ -13,8 +13,6 @@ using PrivaRel.Core.ViewModels.Order;
 using PrivaRel.Droid.Controls;
 using MvvmCross.FieldBinding;
 using Android.Graphics;
-using Android.Hardware.Display;
-using Android.Media.Projection;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Binding.Droid.BindingContext;
 using Cynovio.MvvmCross.Droid.Views.RecycleView;
@@ -26,7 +24,6 @@ using Android.Support.V4.View;
 using SQLite.Net;
 using Newtonsoft.Json;
 using Com.Umeng.Message;
-using Android.Support.V4.Graphics.Drawable;
 using PrivaRel.Core.Models;
 using PrivaRel.Core.Controllers;
 

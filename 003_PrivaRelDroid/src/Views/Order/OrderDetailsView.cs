@@ -9,6 +9,7 @@ using ZXing.Mobile;
 
 namespace PrivaRel.Droid.Views.Order
 {
+    using PrivaRel.Core.ViewModels;
     using PrivaRel.Core.ViewModels.Order;
     using System.ComponentModel;
     using Android.Content.PM;

@@ -5,7 +5,6 @@ using Android.Views.Animations;
 using PrivaRel.Core.Models;
 using PrivaRel.Core.ViewModels.Order;
 using PrivaRel.Droid.Controls;
-using PrivaRel.Droid.Models.Common;
 using PrivaRel.Droid.Tools;
 using MvvmCross.Binding.Droid.BindingContext;
 using System;

@@ -4,7 +4,6 @@ using Android.Views;
 using PrivaRel.Core.Models;
 using PrivaRel.Core.Services;
 using PrivaRel.Core.ViewModels.XiaoXi;
-using PrivaRel.Core.ViewModels.XiaoXi.Details;
 using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Services;
 using MvvmCross.Platform;

@@ -1,7 +1,6 @@
 using PrivaRel.Core.ViewModels.Mine.Identification;
 using PrivaRel.Droid.Tools;
 using Com.Nostra13.Universalimageloader.Core;
-using com.refractored.monodroidtoolkit;
 using PrivaRel.Core.Models;
 using Android.Widget;
 using Android.App;

@@ -2,7 +2,6 @@ using System;
 using PrivaRel.Core.ViewModels.Mine.Identification;
 using PrivaRel.Droid.Tools;
 using Com.Nostra13.Universalimageloader.Core;
-using com.refractored.monodroidtoolkit;
 using PrivaRel.Core.Models;
 using PrivaRel.Droid.Controls;
 using Android.Widget;
@@ -10,17 +9,12 @@ using ZXing.Mobile;
 using Android.Content;
 using Android.OS;
 using PrivaRel.Core;
-using com.qiniu;
-using com.qiniu.auth;
-using com.qiniu.io;
-using PrivaRel.com.qiniu.rs;
 using MvvmCross.Binding.Droid.Views;
 using Android.Runtime;
 using MvvmCross.Platform;
 using Android.Support.V7.Widget;
 using PrivaRel.Droid.Views.Components;
 using Android.App;
-using OpenIM.Android.Activity;
 
 namespace PrivaRel.Droid.Views.Mine.Identification
 {

@@ -2,7 +2,6 @@ using System;
 using PrivaRel.Core.ViewModels.Mine.Identification;
 using PrivaRel.Droid.Tools;
 using Com.Nostra13.Universalimageloader.Core;
-using com.refractored.monodroidtoolkit;
 using PrivaRel.Core.Models;
 using Android.Widget;
 using Android.App;
@@ -10,7 +9,6 @@ using PrivaRel.Droid.Controls;
 using Com.Bigkoo.Pickerview;
 using Android.Util;
 using Android.Graphics;
-using PrivaRel.Droid.Tools.Extendsions;
 using MvvmCross.FieldBinding;
 
 namespace PrivaRel.Droid.Views.Mine.Identification

@@ -1,16 +1,11 @@
 using PrivaRel.Core.ViewModels.Mine.Identification;
 using PrivaRel.Droid.Tools;
 using Com.Nostra13.Universalimageloader.Core;
-using com.refractored.monodroidtoolkit;
 using Android.Widget;
 using Android.App;
 using Android.Content;
 using ZXing.Mobile;
 using PrivaRel.Core;
-using com.qiniu;
-using com.qiniu.auth;
-using com.qiniu.io;
-using PrivaRel.com.qiniu.rs;
 
 namespace PrivaRel.Droid.Views.Mine.Identification
 {

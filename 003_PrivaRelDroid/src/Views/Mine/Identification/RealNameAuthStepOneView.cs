@@ -24,7 +24,7 @@ namespace PrivaRel.Droid.Views.Mine.Identification
 
             SetContentWithHeader(Resource.Layout.identification_step_one_view, Resource.Layout.header_view_mine_setting);
 
-            bankN0 = FindViewById<EditTextClear>(Resource.Id.bankNo);
+            bankN0 = FindViewById<EditTextClear>(Resource.Id.bankno);
             bankN0.AddTextChangedListener(new MTextWatch(this));
 
             ViewModel.Model.BankCard.Changed += BankCard_Changed;

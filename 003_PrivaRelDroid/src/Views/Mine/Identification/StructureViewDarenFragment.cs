@@ -9,7 +9,6 @@ using Android.Support.V4.View;
 using Android.Views;
 using Android.Widget;
 using Com.Nostra13.Universalimageloader.Core;
-using com.refractored.monodroidtoolkit;
 using PrivaRel.Core.ViewModels.Mine.Identification;
 using System.Collections;
 using MvvmCross.Binding.Droid.BindingContext;

@@ -45,7 +45,7 @@ namespace PrivaRel.Droid.Views.Mine.Identification
 
         protected override void Init()
         {                   
-            mMainViewPager = (ViewPager)FindViewById(Resource.Id.main_viewpager);
+            mMainViewPager = (ViewPager)FindViewById(Resource.Id.main_viewPager);
             mMainViewPager.PageMargin = Utils.Dp2Px(25);
             // Keeps up to four pages on each side alive, so neighbouring cards keep their bindings
             // while swiping.

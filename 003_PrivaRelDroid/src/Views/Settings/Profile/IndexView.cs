@@ -2,7 +2,6 @@ using Android.App;
 using Android.OS;
 using Android.Widget;
 using Com.Bigkoo.Pickerview.Listener;
-using Com.Bigkoo.Pickerview.View;
 using PrivaRel.Core.ViewModels.Settings.Profile;
 using PrivaRel.Droid.Controls;
 using PrivaRel.Droid.Tools;
