@@ -44,7 +44,7 @@ namespace Android.Views.Animations
 		public TranslateAnimation (Dimension fromXType, float fromXValue, Dimension toXType, float toXValue, Dimension fromYType, float fromYValue, Dimension toYType, float toYValue) {}
 	}
 
-	public enum Dimension { Absolute = 0, RelativeToSelf = 1, RelativeToParent = 2 }
+	public enum Dimension { Absolute = 0 }
 
 	public class AnimationUtils : Java.Lang.Object
 	{
@@ -53,7 +53,6 @@ namespace Android.Views.Animations
 
 	public class DecelerateInterpolator : Java.Lang.Object, IInterpolator
 	{
-		public DecelerateInterpolator () {}
 		public DecelerateInterpolator (float factor) {}
 		public float GetInterpolation (float input) => 0;
 	}

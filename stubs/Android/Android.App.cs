@@ -50,15 +50,12 @@ namespace Android.App
 
 	public class Application : ContextWrapper
 	{
-		public Application () {}
-		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		public static Context Context => null;
 		public static System.Threading.SynchronizationContext SynchronizationContext => null;
 	}
 
 	public class Dialog : Java.Lang.Object, IDialogInterface
 	{
-		public Dialog (Context context) {}
 		public Dialog (Context context, int themeResId) {}
 		public Context Context => null;
 		public Window Window => null;
@@ -78,7 +75,7 @@ namespace Android.App
 
 	public abstract class Service : ContextWrapper { }
 
-	public enum DialogFragmentStyle { Normal = 0, NoTitle = 1, NoFrame = 2, NoInput = 3 }
+	public enum DialogFragmentStyle { NoFrame = 2 }
 
 	public class DownloadManager : Java.Lang.Object
 	{
@@ -107,9 +104,9 @@ namespace Android.App
 	}
 
 	[Flags] public enum DownloadNetwork { Mobile = 1, Wifi = 2 }
-	public enum DownloadStatus { Pending = 1, Running = 2, Paused = 4, Successful = 8, Failed = 16 }
+	public enum DownloadStatus { Successful = 8, Failed = 16 }
 
-	public enum Result { Canceled = 0, FirstUser = 1, Ok = -1 }
+	public enum Result { Ok = -1 }
 
 	[AttributeUsage (AttributeTargets.Class)]
 	public sealed class ActivityAttribute : Attribute

@@ -10,8 +10,6 @@ namespace Android.Content.Res
 		public virtual Android.Util.DisplayMetrics DisplayMetrics => null;
 		public virtual string GetString (int id) => null;
 		public virtual Color GetColor (int id) => default;
-		public virtual int GetInteger (int id) => 0;
-		public virtual int GetDimensionPixelSize (int id) => 0;
 		public virtual int GetIdentifier (string name, string defType, string defPackage) => 0;
 	}
 

@@ -56,8 +56,6 @@ namespace Android.Content
 		public const string ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE";
 
 		public Intent () {}
-		protected Intent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-		public Intent (string action) {}
 		public Intent (string action, Android.Net.Uri uri) {}
 		public Intent (Context packageContext, Type type) {}
 
@@ -72,24 +70,20 @@ namespace Android.Content
 		public Intent PutExtra (string name, string value) => this;
 		public Intent PutExtra (string name, bool value) => this;
 		public Intent PutExtra (string name, int value) => this;
-		public Intent PutExtra (string name, long value) => this;
-		public Intent PutExtra (string name, Android.OS.Bundle value) => this;
 		public Intent PutStringArrayListExtra (string name, IList<string> value) => this;
 		public bool HasExtra (string name) => false;
 		public bool GetBooleanExtra (string name, bool defaultValue) => false;
 		public int GetIntExtra (string name, int defaultValue) => 0;
-		public string GetStringExtra (string name) => null;
 		public Android.OS.Bundle GetBundleExtra (string name) => null;
 		public IList<string> GetStringArrayListExtra (string name) => null;
 		public Java.Lang.Object GetParcelableExtra (string name) => null;
 	}
 
-	[Flags] public enum ActivityFlags { NewTask = 268435456, ClearTop = 67108864, SingleTop = 536870912 }
+	[Flags] public enum ActivityFlags { NewTask = 268435456 }
 
 	public class IntentFilter : Java.Lang.Object
 	{
 		public IntentFilter () {}
-		public IntentFilter (string action) {}
 		public void AddAction (string action) {}
 	}
 
@@ -138,8 +132,8 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-	public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
-	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+	public enum LaunchMode { SingleTop = 1, SingleTask = 2 }
+	public enum ScreenOrientation { Portrait = 1 }
 
 	public abstract class PackageManager : Java.Lang.Object
 	{

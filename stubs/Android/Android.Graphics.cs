@@ -10,7 +10,6 @@ namespace Android.Graphics
 	{
 		public Color (int argb) {}
 		public Color (int r, int g, int b) {}
-		public Color (int r, int g, int b, int a) {}
 		public byte A => 0;
 		public byte R => 0;
 		public byte G => 0;
@@ -54,8 +53,6 @@ namespace Android.Graphics
 
 	public class Canvas : Java.Lang.Object
 	{
-		public Canvas () {}
-		public Canvas (Bitmap bitmap) {}
 		public int Save () => 0;
 		public void RestoreToCount (int saveCount) {}
 		public void Translate (float dx, float dy) {}
@@ -74,7 +71,7 @@ namespace Android.Graphics
 		public bool Compress (CompressFormat format, int quality, System.IO.Stream stream) => false;
 		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter) => null;
 		public sealed class Config : Java.Lang.Object { public static Config Rgb565 => null; }
-		public sealed class CompressFormat : Java.Lang.Object { public static CompressFormat Png => null; public static CompressFormat Jpeg => null; }
+		public sealed class CompressFormat : Java.Lang.Object { public static CompressFormat Png => null; }
 	}
 
 	public sealed class Rect : Java.Lang.Object
@@ -90,7 +87,6 @@ namespace Android.Graphics
 
 	public class RectF : Java.Lang.Object
 	{
-		public RectF () {}
 		public RectF (Rect r) {}
 		public RectF (float left, float top, float right, float bottom) {}
 	}
@@ -119,7 +115,7 @@ namespace Android.Graphics
 	public class PathEffect : Java.Lang.Object { }
 	public class DashPathEffect : PathEffect { public DashPathEffect (float[] intervals, float phase) {} }
 	public class Typeface : Java.Lang.Object { public static Typeface CreateFromAsset (Android.Content.Res.AssetManager mgr, string path) => null; }
-	public enum Format { Unknown = 0, Translucent = -3, Transparent = -2, Opaque = -1, Rgba8888 = 1, Rgb565 = 4 }
+	public enum Format { }
 }
 
 namespace Android.Graphics.Drawables
@@ -129,21 +125,18 @@ namespace Android.Graphics.Drawables
 		public virtual int IntrinsicWidth => 0;
 		public virtual int IntrinsicHeight => 0;
 		public void SetBounds (int left, int top, int right, int bottom) {}
-		public abstract void Draw (Canvas canvas);
+		public void Draw (Canvas canvas) {}
 	}
 
 	public class ColorDrawable : Drawable
 	{
-		public ColorDrawable () {}
 		public ColorDrawable (Color color) {}
-		public override void Draw (Canvas canvas) {}
 	}
 
 	public class BitmapDrawable : Drawable
 	{
 		public BitmapDrawable () {}
 		public Bitmap Bitmap => null;
-		public override void Draw (Canvas canvas) {}
 	}
 
 	public class GradientDrawable : Drawable
@@ -151,6 +144,5 @@ namespace Android.Graphics.Drawables
 		public GradientDrawable () {}
 		public void SetColor (int argb) {}
 		public void SetCornerRadius (float radius) {}
-		public override void Draw (Canvas canvas) {}
 	}
 }

@@ -25,7 +25,7 @@ namespace Android.Net
 
 	public class ConnectivityManager : Java.Lang.Object { public NetworkInfo ActiveNetworkInfo => null; }
 	public class NetworkInfo : Java.Lang.Object { public ConnectivityType Type => 0; }
-	public enum ConnectivityType { Mobile = 0, Wifi = 1 }
+	public enum ConnectivityType { Wifi = 1 }
 }
 
 namespace Android.Media
@@ -37,9 +37,9 @@ namespace Android.Media
 		public interface IOnAudioFocusChangeListener { }
 	}
 
-	public enum AudioFocus { Gain = 1, GainTransient = 2 }
-	public enum AudioFocusRequest { Failed = 0, Granted = 1 }
-	public enum Stream { VoiceCall = 0, System = 1, Ring = 2, Music = 3, Alarm = 4, Notification = 5 }
+	public enum AudioFocus { Gain = 1 }
+	public enum AudioFocusRequest { }
+	public enum Stream { Music = 3 }
 	public enum MediaInfo { VideoRenderingStart = 3, BufferingStart = 701, BufferingEnd = 702 }
 
 	public class MediaMetadataRetriever : Java.Lang.Object
@@ -75,7 +75,7 @@ namespace Android.Views.InputMethods
 		public bool HideSoftInputFromWindow (IBinder windowToken, HideSoftInputFlags flags) => false;
 	}
 
-	[Flags] public enum ShowFlags { Implicit = 1, Forced = 2 }
-	[Flags] public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
-	public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6 }
+	[Flags] public enum ShowFlags { }
+	[Flags] public enum HideSoftInputFlags { }
+	public enum ImeAction { Unspecified = 0, Send = 4 }
 }

@@ -7,7 +7,6 @@ namespace Android.OS
 {
 	public sealed class Bundle : Java.Lang.Object
 	{
-		public Bundle () {}
 		public bool GetBoolean (string key) => false;
 		public int GetInt (string key) => 0;
 		public long GetLong (string key) => 0;
@@ -60,11 +59,10 @@ namespace Android.OS
 		public static class VERSION { public static BuildVersionCodes SdkInt => 0; }
 	}
 
-	public enum BuildVersionCodes { Base = 1, IceCreamSandwich = 14, JellyBean = 16, JellyBeanMr1 = 17, Kitkat = 19, Lollipop = 21, M = 23, N = 24 }
+	public enum BuildVersionCodes { }
 
 	public class Environment : Java.Lang.Object
 	{
-		public const string MediaMounted = "mounted";
 		public static Java.IO.File ExternalStorageDirectory => null;
 		public static string ExternalStorageState => null;
 		public static string DirectoryDownloads => null;

@@ -9,7 +9,6 @@ namespace Android.Support.V4.App
 	public class Fragment : Java.Lang.Object
 	{
 		public Fragment () {}
-		protected Fragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public Android.App.Activity Activity => null;
 		public Android.Content.Context Context => null;
@@ -29,7 +28,6 @@ namespace Android.Support.V4.App
 	public class FragmentActivity : Android.App.Activity
 	{
 		public FragmentActivity () {}
-		protected FragmentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	public class DialogFragment : Fragment

@@ -58,7 +58,6 @@ namespace Android.Support.V4.Widget
 {
 	public class SwipeRefreshLayout : ViewGroup
 	{
-		public SwipeRefreshLayout (Context context) : base (context) {}
 		public SwipeRefreshLayout (Context context, IAttributeSet attrs) : base (context, attrs) {}
 		protected SwipeRefreshLayout (IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		public bool Refreshing { get; set; }

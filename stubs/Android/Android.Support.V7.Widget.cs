@@ -13,7 +13,6 @@ namespace Android.Support.V7.Widget
 	{
 		public RecyclerView (Context context) : base (context) {}
 		public RecyclerView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public RecyclerView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) {}
 		protected RecyclerView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public const int Horizontal = 0;
@@ -61,19 +60,18 @@ namespace Android.Support.V7.Widget
 			public virtual void OnScrollStateChanged (RecyclerView recyclerView, int newState) {}
 		}
 		public class State : Java.Lang.Object { }
+		public new class LayoutParams : ViewGroup.MarginLayoutParams { private LayoutParams () : base (0, 0) {} }
 		public interface IOnItemTouchListener
 		{
 			bool OnInterceptTouchEvent (RecyclerView rv, MotionEvent e);
 			void OnTouchEvent (RecyclerView rv, MotionEvent e);
 			void OnRequestDisallowInterceptTouchEvent (bool disallowIntercept);
 		}
-		public new class LayoutParams : ViewGroup.MarginLayoutParams { public LayoutParams (int width, int height) : base (width, height) {} public LayoutParams (ViewGroup.LayoutParams source) : base (source) {} }
 	}
 
 	public class LinearLayoutManager : RecyclerView.LayoutManager
 	{
 		public const int Horizontal = 0;
-		public const int Vertical = 1;
 		public LinearLayoutManager (Context context) {}
 		public LinearLayoutManager (Context context, int orientation, bool reverseLayout) {}
 		public void ScrollToPositionWithOffset (int position, int offset) {}
@@ -83,20 +81,13 @@ namespace Android.Support.V7.Widget
 	public class GridLayoutManager : LinearLayoutManager
 	{
 		public GridLayoutManager (Context context, int spanCount) : base (context) {}
-		public GridLayoutManager (Context context, int spanCount, int orientation, bool reverseLayout) : base (context) {}
 		public int SpanCount { get; set; }
 	}
 
 	public class StaggeredGridLayoutManager : RecyclerView.LayoutManager
 	{
-		public const int Horizontal = 0;
 		public const int Vertical = 1;
 		public StaggeredGridLayoutManager (int spanCount, int orientation) {}
 		public int SpanCount { get; set; }
 	}
-}
-
-namespace Android.Support.V7.Widget.Helper
-{
-	public class ItemTouchHelper : RecyclerView.ItemDecoration { }
 }

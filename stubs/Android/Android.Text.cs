@@ -7,18 +7,17 @@ namespace Android.Text
 	public interface IEditable : Java.Lang.ICharSequence { }
 	public interface ITextWatcher { }
 	public class TextChangedEventArgs : EventArgs { }
-	public class AfterTextChangedEventArgs : EventArgs { public AfterTextChangedEventArgs (IEditable editable) {} public IEditable Editable => null; }
+	public class AfterTextChangedEventArgs : EventArgs { }
 
 	public class SpannableStringBuilder : Java.Lang.Object, IEditable
 	{
-		public SpannableStringBuilder () {}
 		public SpannableStringBuilder (string text) {}
 		public void SetSpan (Java.Lang.Object what, int start, int end, SpanTypes flags) {}
 		public int Length () => 0;
 	}
 
-	public enum SpanTypes { ExclusiveExclusive = 33, InclusiveExclusive = 17, InclusiveInclusive = 18 }
-	[Flags] public enum InputTypes { Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, NumberFlagDecimal = 8192 }
+	public enum SpanTypes { ExclusiveExclusive = 33 }
+	[Flags] public enum InputTypes { ClassText = 1, ClassNumber = 2, ClassPhone = 3, NumberFlagDecimal = 8192 }
 
 	public class TextUtils : Java.Lang.Object
 	{

@@ -14,7 +14,7 @@ namespace Android.Util
 		public int HeightPixels;
 	}
 
-	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
+	public enum ComplexUnitType { Dip = 1, Sp = 2 }
 
 	public class TypedValue : Java.Lang.Object
 	{

@@ -61,14 +61,12 @@ namespace Android.Views
 		public T FindViewById<T> (int id) where T : View => null;
 		public void SetBackgroundColor (Color color) {}
 		public void SetBackgroundResource (int resid) {}
-		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable d) {}
 		public void SetPadding (int left, int top, int right, int bottom) {}
 		public void SetMinimumWidth (int minWidth) {}
 		public void SetMinimumHeight (int minHeight) {}
 		public void SetWillNotDraw (bool willNotDraw) {}
 		public void SetOnClickListener (IOnClickListener l) {}
 		public void SetOnKeyListener (IOnKeyListener l) {}
-		public void SetOnTouchListener (IOnTouchListener l) {}
 		public bool RequestFocus () => false;
 		public void RequestLayout () {}
 		public void Invalidate () {}
@@ -79,7 +77,6 @@ namespace Android.Views
 		public bool GetGlobalVisibleRect (Rect r) => false;
 		public void StartAnimation (Android.Views.Animations.Animation animation) {}
 		public ViewPropertyAnimator Animate () => null;
-		public bool Post (Action action) => false;
 		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight) {}
 
 		public virtual bool OnTouchEvent (MotionEvent e) => false;
@@ -104,13 +101,12 @@ namespace Android.Views
 		{
 			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) => 0;
 			public static int GetSize (int measureSpec) => 0;
-			public static MeasureSpecMode GetMode (int measureSpec) => 0;
 		}
 	}
 
-	public enum MeasureSpecMode { Unspecified = 0, Exactly = 1073741824, AtMost = -2147483648 }
-	public enum OverScrollMode { Always = 0, IfContentScrolls = 1, Never = 2 }
-	[Flags] public enum StatusBarVisibility { Visible = 0, Hidden = 1 }
+	public enum MeasureSpecMode { Unspecified = 0, Exactly = 1073741824 }
+	public enum OverScrollMode { Never = 2 }
+	[Flags] public enum StatusBarVisibility { }
 
 	public interface IBinder { }
 
@@ -135,7 +131,6 @@ namespace Android.Views
 		public View GetChildAt (int index) => null;
 		public int IndexOfChild (View child) => 0;
 		public void AddView (View child) {}
-		public void AddView (View child, int index) {}
 		public void AddView (View child, LayoutParams @params) {}
 		public void RemoveView (View view) {}
 		public void RemoveAllViews () {}
@@ -148,9 +143,7 @@ namespace Android.Views
 		{
 			public const int MatchParent = -1;
 			public const int WrapContent = -2;
-			public const int FillParent = -1;
 			public LayoutParams (int width, int height) {}
-			public LayoutParams (LayoutParams source) {}
 			public int Width;
 			public int Height;
 		}
@@ -158,9 +151,7 @@ namespace Android.Views
 		public class MarginLayoutParams : LayoutParams
 		{
 			public MarginLayoutParams (int width, int height) : base (width, height) {}
-			public MarginLayoutParams (LayoutParams source) : base (source) {}
 			public int LeftMargin, TopMargin, RightMargin, BottomMargin;
-			public void SetMargins (int left, int top, int right, int bottom) {}
 		}
 	}
 
@@ -169,7 +160,7 @@ namespace Android.Views
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
 	[Flags]
-	public enum GravityFlags { NoGravity = 0, CenterHorizontal = 1, Left = 3, Right = 5, CenterVertical = 16, Top = 48, Bottom = 80, Center = 17, Start = 8388611, End = 8388613 }
+	public enum GravityFlags { NoGravity = 0, CenterHorizontal = 1, Right = 5, CenterVertical = 16, Bottom = 80, Center = 17 }
 
 	public sealed class MotionEvent : Java.Lang.Object
 	{
@@ -182,7 +173,7 @@ namespace Android.Views
 		public static MotionEvent Obtain (MotionEvent other) => null;
 	}
 
-	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4, HoverMove = 7, HoverExit = 10 }
+	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, HoverMove = 7, HoverExit = 10 }
 
 	public class KeyEvent : Java.Lang.Object
 	{
@@ -191,8 +182,8 @@ namespace Android.Views
 		public int RepeatCount => 0;
 	}
 
-	public enum KeyEventActions { Down = 0, Up = 1, Multiple = 2 }
-	public enum Keycode { Back = 4, Headsethook = 79, Space = 62, Enter = 66, Menu = 82, Search = 84, MediaPlayPause = 85, MediaStop = 86 }
+	public enum KeyEventActions { Down = 0 }
+	public enum Keycode { Back = 4, Headsethook = 79, Space = 62, Enter = 66, Menu = 82, MediaPlayPause = 85, MediaStop = 86 }
 
 	public abstract class LayoutInflater : Java.Lang.Object
 	{
@@ -212,16 +203,13 @@ namespace Android.Views
 
 	public class SurfaceView : View
 	{
-		public SurfaceView (Context context) : base (context) {}
 		public SurfaceView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public SurfaceView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) {}
 		public ISurfaceHolder Holder => null;
 	}
 
 	public abstract class Window : Java.Lang.Object
 	{
 		public WindowManagerLayoutParams Attributes { get; set; }
-		public View FindViewById (int id) => null;
 		public T FindViewById<T> (int id) where T : View => null;
 		public void SetFeatureInt (WindowFeatures featureId, int value) {}
 		public void AddFlags (WindowManagerFlags flags) {}
@@ -232,11 +220,11 @@ namespace Android.Views
 
 	public class WindowManagerLayoutParams : ViewGroup.LayoutParams
 	{
-		public WindowManagerLayoutParams () : base (0, 0) {}
+		private WindowManagerLayoutParams () : base (0, 0) {}
 		public GravityFlags Gravity;
 	}
 
-	[Flags] public enum WindowManagerFlags { KeepScreenOn = 128, Fullscreen = 1024, ForceNotFullscreen = 2048 }
+	[Flags] public enum WindowManagerFlags { Fullscreen = 1024 }
 
 	public interface IWindowManager { Display DefaultDisplay { get; } }
 
@@ -251,5 +239,5 @@ namespace Android.Views
 	public enum WindowFeatures { NoTitle = 1, CustomTitle = 7 }
 
 	[Flags]
-	public enum SoftInput { StateUnspecified = 0, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48 }
+	public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustNothing = 48 }
 }

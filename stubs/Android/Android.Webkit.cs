@@ -11,7 +11,6 @@ namespace Android.Webkit
 	{
 		public WebView (Context context) : base (context) {}
 		public WebView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public WebView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 		public WebSettings Settings => null;
 		public string Title => null;
 		public void LoadUrl (string url) {}
@@ -48,8 +47,8 @@ namespace Android.Webkit
 		public void SetAppCachePath (string appCachePath) {}
 	}
 
-	public enum CacheModes { Default = -1, Normal = 0, CacheElseNetwork = 1, NoCache = 2, CacheOnly = 3 }
-	public enum ClientError { Unknown = -1, HostLookup = -2, Connect = -6, Timeout = -8 }
+	public enum CacheModes { Default = -1 }
+	public enum ClientError { }
 
 	public class MimeTypeMap : Java.Lang.Object
 	{

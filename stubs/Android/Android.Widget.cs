@@ -15,8 +15,6 @@ namespace Android.Widget
 	{
 		public TextView (Context context) : base (context) {}
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public TextView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
-		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public virtual string Text { get; set; }
 		public string Hint { get; set; }
@@ -53,10 +51,7 @@ namespace Android.Widget
 		public interface IOnEditorActionListener { bool OnEditorAction (TextView v, [GeneratedEnum] Android.Views.InputMethods.ImeAction actionId, KeyEvent e); }
 		public class EditorActionEventArgs : EventArgs
 		{
-			public EditorActionEventArgs (bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e) {}
 			public Android.Views.InputMethods.ImeAction ActionId => 0;
-			public KeyEvent Event => null;
-			public bool Handled { get; set; }
 		}
 	}
 
@@ -64,8 +59,6 @@ namespace Android.Widget
 	{
 		public EditText (Context context) : base (context) {}
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public EditText (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
-		protected EditText (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		public int SelectionEnd => 0;
 		public void SetSelection (int index) {}
 	}
@@ -74,23 +67,19 @@ namespace Android.Widget
 	{
 		public Button (Context context) : base (context) {}
 		public Button (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public Button (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
-		protected Button (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	public abstract class CompoundButton : Button
 	{
 		public CompoundButton (Context context) : base (context) {}
-		public CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public CompoundButton (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 		public bool Checked { get; set; }
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange { add {} remove {} }
 		public class CheckedChangeEventArgs : EventArgs { }
 	}
 
 	public class CheckBox : CompoundButton { public CheckBox (Context context) : base (context) {} }
-	public class Switch : CompoundButton { public Switch (Context context) : base (context) {} }
-	public class CheckedTextView : TextView { public CheckedTextView (Context context) : base (context) {} }
+	public class Switch : CompoundButton { private Switch () : base (null) {} }
+	public class CheckedTextView : TextView { private CheckedTextView () : base (null) {} }
 
 	public class ImageView : View
 	{
@@ -101,7 +90,6 @@ namespace Android.Widget
 
 		public Android.Graphics.Drawables.Drawable Drawable => null;
 		public void SetImageResource (int resId) {}
-		public void SetImageBitmap (Bitmap bm) {}
 		public void SetScaleType (ScaleType scaleType) {}
 		public void SetAdjustViewBounds (bool adjustViewBounds) {}
 
@@ -112,12 +100,7 @@ namespace Android.Widget
 		}
 	}
 
-	public class ImageButton : ImageView
-	{
-		public ImageButton (Context context) : base (context) {}
-		public ImageButton (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public ImageButton (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
-	}
+	public class ImageButton : ImageView { private ImageButton () : base (null) {} }
 
 	public class FrameLayout : ViewGroup
 	{
@@ -130,7 +113,6 @@ namespace Android.Widget
 		{
 			public LayoutParams (int width, int height) : base (width, height) {}
 			public LayoutParams (int width, int height, GravityFlags gravity) : base (width, height) {}
-			public LayoutParams (ViewGroup.LayoutParams source) : base (source) {}
 			public GravityFlags Gravity;
 		}
 	}
@@ -139,7 +121,6 @@ namespace Android.Widget
 	{
 		public LinearLayout (Context context) : base (context) {}
 		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public LinearLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public Orientation Orientation { get; set; }
@@ -149,7 +130,6 @@ namespace Android.Widget
 		{
 			public LayoutParams (int width, int height) : base (width, height) {}
 			public LayoutParams (int width, int height, float weight) : base (width, height) {}
-			public LayoutParams (ViewGroup.LayoutParams source) : base (source) {}
 			public GravityFlags Gravity;
 			public float Weight;
 		}
@@ -158,15 +138,12 @@ namespace Android.Widget
 	public class RelativeLayout : ViewGroup
 	{
 		public RelativeLayout (Context context) : base (context) {}
-		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public RelativeLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 	}
 
 	public class AbsoluteLayout : ViewGroup
 	{
 		public AbsoluteLayout (Context context) : base (context) {}
 		public AbsoluteLayout (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public AbsoluteLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 
 		public new class LayoutParams : ViewGroup.LayoutParams
 		{
@@ -176,7 +153,6 @@ namespace Android.Widget
 
 	public class HorizontalScrollView : FrameLayout
 	{
-		public HorizontalScrollView (Context context) : base (context) {}
 		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) {}
 		public bool FillViewport { get; set; }
 		public void SmoothScrollTo (int x, int y) {}
@@ -184,12 +160,11 @@ namespace Android.Widget
 	}
 
 	public enum Orientation { Horizontal = 0, Vertical = 1 }
-	public enum TranscriptMode { Disabled = 0, Normal = 1, AlwaysScroll = 2 }
+	public enum TranscriptMode { AlwaysScroll = 2 }
 
 	public class ProgressBar : View
 	{
 		public ProgressBar (Context context) : base (context) {}
-		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) {}
 		public ProgressBar (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 		public int Max { get; set; }
 		public int Progress { get; set; }
@@ -200,14 +175,12 @@ namespace Android.Widget
 	public abstract class AbsSeekBar : ProgressBar
 	{
 		public AbsSeekBar (Context context) : base (context) {}
-		public AbsSeekBar (Context context, IAttributeSet attrs) : base (context, attrs) {}
 		public int ThumbOffset { get; set; }
 	}
 
 	public class SeekBar : AbsSeekBar
 	{
-		public SeekBar (Context context) : base (context) {}
-		public SeekBar (Context context, IAttributeSet attrs) : base (context, attrs) {}
+		private SeekBar () : base (null) {}
 		public event EventHandler<ProgressChangedEventArgs> ProgressChanged { add {} remove {} }
 		public void SetOnSeekBarChangeListener (IOnSeekBarChangeListener l) {}
 		public interface IOnSeekBarChangeListener { void OnProgressChanged (SeekBar seekBar, int progress, bool fromUser); void OnStartTrackingTouch (SeekBar seekBar); void OnStopTrackingTouch (SeekBar seekBar); }
@@ -216,10 +189,8 @@ namespace Android.Widget
 
 	public class PopupWindow : Java.Lang.Object
 	{
-		public PopupWindow () {}
 		public PopupWindow (Context context) {}
 		public PopupWindow (View contentView, int width, int height) {}
-		public PopupWindow (View contentView, int width, int height, bool focusable) {}
 		public View ContentView { get; set; }
 		public int Width { get; set; }
 		public int Height { get; set; }
@@ -229,7 +200,6 @@ namespace Android.Widget
 		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable background) {}
 		public void SetOnDismissListener (IOnDismissListener onDismissListener) {}
 		public void ShowAtLocation (View parent, GravityFlags gravity, int x, int y) {}
-		public void ShowAsDropDown (View anchor) {}
 		public void Dismiss () {}
 		public interface IOnDismissListener { void OnDismiss (); }
 	}
@@ -255,14 +225,12 @@ namespace Android.Widget
 		public abstract Java.Lang.Object GetItem (int position);
 		public abstract long GetItemId (int position);
 		public abstract View GetView (int position, View convertView, ViewGroup parent);
-		public void NotifyDataSetChanged () {}
 	}
 
 	public abstract class AdapterView : ViewGroup
 	{
 		public AdapterView (Context context) : base (context) {}
 		public AdapterView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public AdapterView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 		protected AdapterView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		public int Count => 0;
 		public void SetSelection (int position) {}
@@ -270,10 +238,7 @@ namespace Android.Widget
 
 	public abstract class AbsListView : AdapterView
 	{
-		public IListAdapter Adapter { get; set; }
-		public AbsListView (Context context) : base (context) {}
 		public AbsListView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public AbsListView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 		protected AbsListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		public bool StackFromBottom { get; set; }
 		public TranscriptMode TranscriptMode { get; set; }
@@ -281,17 +246,13 @@ namespace Android.Widget
 
 	public class ListView : AbsListView
 	{
-		public ListView (Context context) : base (context) {}
 		public ListView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public ListView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 		public int DividerHeight { get; set; }
 	}
 
 	public class GridView : AbsListView
 	{
-		public GridView (Context context) : base (context) {}
 		public GridView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public GridView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) {}
 		protected GridView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		public int NumColumns { get; set; }
 		public int VerticalSpacing => 0;
@@ -303,7 +264,7 @@ namespace Android.Widget
 {
 	public class Gallery : AdapterView
 	{
-		public Gallery (Context context) : base (context) {}
+		private Gallery () : base (null) {}
 		public ISpinnerAdapter Adapter { get; set; }
 		public event EventHandler<View.HoverEventArgs> Hover { add {} remove {} }
 	}

@@ -6,14 +6,11 @@ using Android.Runtime;
 namespace Java.IO
 {
 	public interface ISerializable { }
-	public interface ICloseable { void Close (); }
 
 	public class File : Java.Lang.Object, ISerializable
 	{
-		protected File (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		public File (string pathname) {}
 		public File (File parent, string child) {}
-		public File (string parent, string child) {}
 		public static readonly string Separator;
 		public string Name => null;
 		public string Path => null;
@@ -28,10 +25,10 @@ namespace Java.IO
 		public bool RenameTo (File dest) => false;
 	}
 
-	public class IOException : Java.Lang.Exception { public IOException () {} public IOException (string message) : base (message) {} }
+	public class IOException : Java.Lang.Exception { }
 
-	public abstract class InputStream : Java.Lang.Object, ICloseable { public virtual void Close () {} public virtual int Read (byte[] b) => 0; }
-	public abstract class OutputStream : Java.Lang.Object, ICloseable { public virtual void Close () {} public virtual void Write (byte[] b, int off, int len) {} }
-	public class FileInputStream : InputStream { public FileInputStream (File file) {} public FileInputStream (string name) {} }
-	public class FileOutputStream : OutputStream { public FileOutputStream (File file) {} public FileOutputStream (string name) {} }
+	public abstract class InputStream : Java.Lang.Object { public virtual void Close () {} public virtual int Read (byte[] b) => 0; }
+	public abstract class OutputStream : Java.Lang.Object { public virtual void Close () {} public virtual void Write (byte[] b, int off, int len) {} }
+	public class FileInputStream : InputStream { public FileInputStream (string name) {} }
+	public class FileOutputStream : OutputStream { public FileOutputStream (string name) {} }
 }

@@ -5,7 +5,7 @@ using System;
 namespace Java.Interop
 {
 	[AttributeUsage (AttributeTargets.Method | AttributeTargets.Constructor)]
-	public sealed class ExportAttribute : Attribute { public ExportAttribute () {} public ExportAttribute (string name) {} }
+	public sealed class ExportAttribute : Attribute { }
 
 	public static class TypeManager
 	{

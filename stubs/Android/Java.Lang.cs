@@ -34,16 +34,15 @@ namespace Java.Lang
 	public class Throwable : System.Exception
 	{
 		public Throwable () {}
-		public Throwable (string message) : base (message) {}
 		public static Throwable FromException (System.Exception e) => null;
 		public void PrintStackTrace () {}
 	}
 	public class Error : Throwable { }
 	public class IncompatibleClassChangeError : Error { }
-	public class Exception : Throwable { public Exception () {} public Exception (string message) : base (message) {} }
-	public class RuntimeException : Exception { public RuntimeException () {} public RuntimeException (string message) : base (message) {} }
-	public class IllegalStateException : RuntimeException { public IllegalStateException () {} public IllegalStateException (string message) : base (message) {} }
-	public class IllegalArgumentException : RuntimeException { public IllegalArgumentException () {} public IllegalArgumentException (string message) : base (message) {} }
+	public class Exception : Throwable { }
+	public class RuntimeException : Exception { }
+	public class IllegalStateException : RuntimeException { }
+	public class IllegalArgumentException : RuntimeException { public IllegalArgumentException (string message) {} }
 
 	public class Runnable : Object, IRunnable
 	{
@@ -51,13 +50,10 @@ namespace Java.Lang
 		public void Run () {}
 	}
 
-	public class Thread : Object, IRunnable
+	public class Thread : Object
 	{
 		public const int NormPriority = 5;
-		public Thread () {}
-		public Thread (Action runHandler) {}
 		public Thread (IRunnable runnable) {}
-		public virtual void Run () {}
 		public void Start () {}
 	}
 
@@ -69,6 +65,6 @@ namespace Java.Lang
 
 	public sealed class Integer : Object { public static string ToHexString (int i) => null; }
 	public sealed class Double : Object { public static string ToString (double d) => null; }
-	public sealed class Math : Object { public static double Ceil (double d) => 0; public static int Max (int a, int b) => 0; public static float Max (float a, float b) => 0; }
+	public sealed class Math : Object { public static double Ceil (double d) => 0; public static float Max (float a, float b) => 0; }
 	public sealed class Class : Object { public static Class FromType (Type type) => null; }
 }

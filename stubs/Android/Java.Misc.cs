@@ -4,7 +4,7 @@ using System;
 
 namespace Java.Math
 {
-	public enum RoundOptions { Up, Down, Ceiling, Floor, HalfUp, HalfDown, HalfEven, Unnecessary }
+	public enum RoundOptions { HalfUp = 4 }
 
 	public class BigDecimal : Java.Lang.Object
 	{

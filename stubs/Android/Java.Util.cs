@@ -4,10 +4,10 @@ using System;
 
 namespace Java.Util
 {
-	public class Date : Java.Lang.Object { public Date () {} public Date (long date) {} }
+	public class Date : Java.Lang.Object { public Date () {} }
 }
 
 namespace Java.Util.Concurrent
 {
-	public enum TimeUnit { Nanoseconds, Microseconds, Milliseconds, Seconds, Minutes, Hours, Days }
+	public enum TimeUnit { Seconds = 3 }
 }

@@ -4,5 +4,5 @@ using System;
 
 namespace Org.Json
 {
-	public class JSONObject : Java.Lang.Object { public JSONObject () {} }
+	public class JSONObject : Java.Lang.Object { }
 }

@@ -43,6 +43,7 @@ namespace ApiServer
 			ArticleApi.Map();
 			CommunityApi.Map();
 			MessageApi.Map();
+			ShellApi.Map();
 			// part 2 (Activity_*, Order_*, Article_*, Community_*, Relation_*, Message_*, StreetSnap_*, other Views_*) maps its areas here
 		}
 
@@ -64,6 +65,7 @@ namespace ApiServer
 				c.User = store.UserOfToken(c.Token);
 				result = route.Auth && c.User == null ? Fail("请先登录", NotSignedIn) : route.Handler(c);
 			}
+			if (result is Task<object> waiting) result = await waiting; // a call that waits for news (long poll), outside the lock
 			http.Response.ContentType = "application/json; charset=utf-8";
 			await http.Response.WriteAsync(JsonConvert.SerializeObject(result));
 		}

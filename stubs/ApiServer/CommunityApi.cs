@@ -27,15 +27,7 @@ namespace ApiServer
 					if (comment == null) article.Data.LikeCount--;
 					return Ok();
 				}
-				c.Store.Zans.Add(new Zan { UserId = c.User.Id, Type = r.ZanType, ObjectId = r.ObjectId, ArticleId = article.Data.ID, Time = DateTime.Now });
-				if (comment == null) article.Data.LikeCount++;
-				var owner = comment?.UserId ?? article.UserId;
-				if (owner != c.User.Id)
-					c.Store.Notify(owner, EnumMessageType.GoodMsg, new MsgDetailResponse
-					{
-						MsgTitle = c.User.NickName, MsgContent = comment == null ? "赞了你的作品" : "赞了你的评论", MsgSubTitle = comment?.Content ?? article.Data.Title,
-						CoverImg = article.Data.Img, ExObjectID = article.Data.ID.ToString(),
-					});
+				c.Store.Add(new Zan { UserId = c.User.Id, Type = r.ZanType, ObjectId = r.ObjectId, ArticleId = article.Data.ID, Time = DateTime.Now });
 				return Ok();
 			});
 			Api.Map("community/tocomment", c =>
@@ -48,15 +40,7 @@ namespace ApiServer
 				var article = c.Store.ArticleOf(parent?.ArticleId ?? (r.ObjectType == EnumDirectType.Article ? r.ObjectId : 0));
 				if (article == null) return Fail(r.ObjectType == EnumDirectType.Comment ? "该评论已被删除" : "该内容不存在或已被删除");
 				var comment = new CommentRecord { Id = c.Store.NextId(), UserId = c.User.Id, ArticleId = article.Data.ID, ParentId = parent?.Id ?? 0, Content = r.Content, Time = DateTime.Now };
-				c.Store.Comments.Add(comment);
-				article.Data.CommentCount++;
-				var owner = parent?.UserId ?? article.UserId;
-				if (owner != c.User.Id)
-					c.Store.Notify(owner, EnumMessageType.CommentMsg, new MsgDetailResponse
-					{
-						MsgTitle = c.User.NickName, MsgContent = (parent == null ? "评论了你的作品: " : "回复了你的评论: ") + r.Content, MsgSubTitle = parent?.Content ?? article.Data.Title,
-						CoverImg = article.Data.Img, ExObjectID = comment.Id.ToString(), ExObjectID1 = article.Data.ID.ToString(),
-					});
+				c.Store.Add(comment);
 				return Ok(comment.Id);
 			});
 			Api.Map("community/commentlist", c =>
@@ -149,15 +133,43 @@ namespace ApiServer
 			ReplyUserId = repliedTo?.Id ?? 0, ReplyNickName = repliedTo?.NickName, ZanCount = Zans.Count(z => z.Type == EnumDirectType.Comment && z.ObjectId == x.Id),
 		};
 
-		/// <summary>seed.json "comments": comments (ParentId 0) and replies that the seeded users made on the seeded articles.</summary>
+		/// <summary>A comment (ParentId 0) or reply; the author of what it answers is told.</summary>
+		public void Add(CommentRecord x)
+		{
+			Comments.Add(x);
+			var article = ArticleOf(x.ArticleId);
+			article.Data.CommentCount++;
+			var parent = Comments.FirstOrDefault(p => p.Id == x.ParentId);
+			if (OwnerOf(x) != x.UserId)
+				Notify(OwnerOf(x), EnumMessageType.CommentMsg, new MsgDetailResponse
+				{
+					MsgTitle = UserById(x.UserId).NickName, MsgContent = (parent == null ? "评论了你的作品: " : "回复了你的评论: ") + x.Content, MsgSubTitle = parent?.Content ?? article.Data.Title,
+					CoverImg = article.Data.Img, ExObjectID = x.Id.ToString(), ExObjectID1 = article.Data.ID.ToString(), CreateTime = x.Time,
+				});
+		}
+
+		/// <summary>A like; the author of what is liked is told.</summary>
+		public void Add(Zan x)
+		{
+			Zans.Add(x);
+			var article = ArticleOf(x.ArticleId);
+			if (x.Type == EnumDirectType.Article) article.Data.LikeCount++;
+			if (OwnerOf(x) != x.UserId)
+				Notify(OwnerOf(x), EnumMessageType.GoodMsg, new MsgDetailResponse
+				{
+					MsgTitle = UserById(x.UserId).NickName, MsgContent = x.Type == EnumDirectType.Article ? "赞了你的作品" : "赞了你的评论",
+					MsgSubTitle = Comments.FirstOrDefault(p => x.Type == EnumDirectType.Comment && p.Id == x.ObjectId)?.Content ?? article.Data.Title,
+					CoverImg = article.Data.Img, ExObjectID = article.Data.ID.ToString(), CreateTime = x.Time,
+				});
+		}
+
+		/// <summary>seed.json "comments" and "zans": what the seeded users said and liked on the seeded articles.</summary>
 		void LoadComments()
 		{
 			foreach (JObject row in Seed["comments"])
-			{
-				var x = row.ToObject<CommentRecord>();
-				Comments.Add(x);
-				ArticleOf(x.ArticleId).Data.CommentCount++;
-			}
+				Add(row.ToObject<CommentRecord>());
+			foreach (JObject row in Seed["zans"])
+				Add(row.ToObject<Zan>());
 		}
 	}
 

@@ -1,6 +1,7 @@
 // Stand-in for the backend's Order_* calls that the order and pay screens make, and the Views_LiveSchedule view:
 // the user's orders by state, their details and the user's actions on them (pay from the wallet, confirm receipt,
-// appeal, schedule and report a live order, return the goods, restart a timed-out order), and courier traces.
+// appeal, schedule, submit an image/video report (kept as the user's article) or a live order's data, return the
+// goods, restart a timed-out order), and courier traces.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -162,6 +163,57 @@ namespace ApiServer
 					o.Data.ReceivingTime = DateTime.Now;
 					Move(o, EnumOrderState.WAIT_USER_INIT_REPORT);
 					return Ok();
+				});
+			});
+			Api.Map("order/report", c => Act(c, c.Req<BaseOrderRequest>().OrderId, null, o =>
+			{
+				var a = c.Store.Articles.FirstOrDefault(x => o.Data.HasReport && x.Data.ID == o.Data.ArticleId);
+				return Ok(a == null ? new ReportResponse() : new ReportResponse { Desc = a.Data.Desc, Content4Imgs = a.Data.Content4Imgs, GuideData = a.Data.GuideProducts });
+			}));
+			Api.Map("order/submitreport", c =>
+			{
+				// The report is published as the user's article, marked as an order report (IsClock); a new one replaces its content.
+				var r = c.Req<SubmitReportRequest>();
+				return Act(c, r.OrderId, new[] { EnumOrderState.WAIT_USER_CONFIRM_GOODS, EnumOrderState.WAIT_USER_INIT_REPORT, EnumOrderState.WAIT_USER_UPDATE_REPORT, EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT }, o =>
+				{
+					var images = (r.AttachImg ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+					var video = o.Data.ArticleType == EnumArticleType.Video;
+					if (!video && images.Length == 0) return Fail("请至少上传一张图片");
+					if (video && string.IsNullOrWhiteSpace(r.AttachVideo)) return Fail("请上传视频");
+					var a = c.Store.Articles.FirstOrDefault(x => o.Data.HasReport && x.Data.ID == o.Data.ArticleId);
+					if (a == null)
+					{
+						a = new Article { UserId = c.User.Id, IsVideo = video };
+						a.Data.ID = (int)c.Store.NextId();
+						a.Data.CreateTime = DateTime.Now;
+						a.Data.IsClock = true;
+						c.Store.Articles.Add(a);
+					}
+					a.Data.ArticleType = o.Data.ArticleType;
+					a.Data.Desc = r.Desc;
+					a.Data.Title = o.Data.Title;
+					a.Data.Content = video ? r.AttachVideo : r.Desc;
+					a.Data.Content4Imgs = images.Select(Store.Image).ToList();
+					a.Data.Img = !string.IsNullOrEmpty(r.CoverImg) ? r.CoverImg : images.FirstOrDefault();
+					a.Data.GuideProducts = string.IsNullOrEmpty(r.GuideData) ? new List<GuideProductModel>() : Newtonsoft.Json.JsonConvert.DeserializeObject<List<GuideProductModel>>(r.GuideData);
+					o.Data.ArticleId = a.Data.ID;
+					o.Data.HasReport = true;
+					o.Data.ReportSubmitTime = DateTime.Now;
+					Move(o, EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT);
+					return Ok((long)a.Data.ID);
+				});
+			});
+			Api.Map("order/submitreport4share", c =>
+			{
+				// Screenshots proving the report was shared where the activity asks (ShareRequests).
+				var r = c.Req<SubmitReport4ShareRequest>();
+				return Act(c, r.OrderId, new[] { EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT }, o =>
+				{
+					var asked = o.Data.ShareRequests ?? new List<EnumShareChannel>();
+					if (asked.Contains(EnumShareChannel.SinaWeibo) && string.IsNullOrWhiteSpace(r.Share4Weibo)) return Fail("请上传微博分享截图");
+					if (asked.Contains(EnumShareChannel.Weixin) && string.IsNullOrWhiteSpace(r.Share4Weixin)) return Fail("请上传微信分享截图");
+					o.ShareProofs = new[] { r.Share4Weibo, r.Share4Weixin }.Where(x => !string.IsNullOrWhiteSpace(x)).ToList();
+					return Ok((long)o.Data.ArticleId);
 				});
 			});
 			Api.Map("order/report4live", c => Act(c, c.Req<BaseOrderRequest>().OrderId, null, o => Ok(o.LiveReports)));

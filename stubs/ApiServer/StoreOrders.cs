@@ -53,6 +53,8 @@ namespace ApiServer
 		/// <summary>Live orders: one entry per scheduled broadcast, filled by Order_SubmitReport4Live.</summary>
 		public List<LiveReportResponse> LiveReports = new List<LiveReportResponse>();
 		public int LiveCount;
+		/// <summary>The screenshots of the report's shares (Order_SubmitReport4Share).</summary>
+		public List<string> ShareProofs = new List<string>();
 		/// <summary>The courier's trace of the merchant's shipment (LogisticsNumber) and of the user's return, oldest first.</summary>
 		public List<KuaidiResponse> Trace = new List<KuaidiResponse>(), ReturnTrace = new List<KuaidiResponse>();
 

@@ -28,7 +28,7 @@ namespace ApiServer
 					Data = new TalentApplyResponse
 					{
 						NickName = r.NickName, Sex = r.Sex, Birthday = r.Birthday, AreaCode = r.AreaCode, Intro = r.Intro, Weixin = r.Weixin, QQ = r.QQ, BWH = r.BWH,
-						ShowIntro = Split(r.Images, ',').Select(Store.Image).ToList(), Styles = Split(r.Style, ' ', ','),
+						ShowIntro = Split(r.Images, ',').Select(Store.Image).ToList(), Styles = StyleNames(c.Store, r.Style),
 					},
 				};
 				// true: queued for review; false: saved, real-name certification comes next.
@@ -132,7 +132,7 @@ namespace ApiServer
 					else if (f == EnumChangeField.Weight) u.Weight = (int)n;
 					else if (f == EnumChangeField.ProjectItem) project = (int)n;
 					else if (f == EnumChangeField.QuotePrice) u.Quotes[project] = n;
-					else if (f == EnumChangeField.Style) u.Styles = Split(v, ',').Select(x => (string)c.Store.Seed["categories"].FirstOrDefault(y => (string)y["ID"] == x)?["Name"]).Where(x => x != null).ToList();
+					else if (f == EnumChangeField.Style) u.Styles = StyleNames(c.Store, v);
 					else if (f == EnumChangeField.Address) u.AreaCode = v;
 					else if (f == EnumChangeField.AddressName) u.AreaName = v;
 				}
@@ -196,6 +196,8 @@ namespace ApiServer
 			return null;
 		}
 
+		/// <summary>The names of the style categories whose ids are comma-joined in ids.</summary>
+		static List<string> StyleNames(Store store, string ids) => Split(ids, ',').Select(x => (string)store.Seed["categories"].FirstOrDefault(y => (string)y["ID"] == x)?["Name"]).Where(x => x != null).ToList();
 		static Apply<TalentApplyResponse> Get(User u, int tier) => u.Applications.TryGetValue(tier, out var a) ? a : null;
 		static string Status(User u, int tier) => Get(u, tier)?.Status;
 		static List<string> Split(string s, params char[] by) => (s ?? "").Split(by, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).ToList();

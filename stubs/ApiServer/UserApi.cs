@@ -13,11 +13,11 @@ namespace ApiServer
 			Api.Map("user/regist", c =>
 			{
 				var r = c.Req<RegistRequest>();
-				if (!c.Store.UseCode(r.Phone, EnumCodeType._1_Regist, r.Code)) return Fail("验证码错误或已过期");
 				var kind = Kind(r.AccountType);
 				var user = c.Store.UserByPhone(r.Phone);
 				if (user != null && string.IsNullOrEmpty(r.OpenID)) return Fail("该手机号码已注册");
 				if (kind != null && !string.IsNullOrEmpty(r.OpenID) && BoundUser(c.Store, kind, r.OpenID) != null) return Fail("该账号已绑定其他手机号码");
+				if (!c.Store.UseCode(r.Phone, EnumCodeType._1_Regist, r.Code)) return Fail("验证码错误或已过期");
 				if (user == null)
 				{
 					user = new User { Id = c.Store.NextId(), Phone = r.Phone, NickName = string.IsNullOrWhiteSpace(r.NickName) ? "用户" + r.Phone.Substring(Math.Max(0, r.Phone.Length - 4)) : r.NickName, Avatar = r.Avatar };
@@ -43,10 +43,9 @@ namespace ApiServer
 			}, false);
 			Api.Map("user/loginforprivate", c =>
 			{
-				// Item1 the phone, Item2 the password as typed; the server hashes it as the app does.
-				var r = c.Req<IdRequest<string, string>>();
-				var user = c.Store.UserByPhone(r.Item1);
-				if (user == null || !string.Equals(user.Password, Md5(r.Item2 ?? ""), StringComparison.OrdinalIgnoreCase)) return Fail("手机号码或密码错误");
+				// The app's developer no-password mode: Item1 the phone; Item2 (what the password box holds) is not checked.
+				var user = c.Store.UserByPhone(c.Req<IdRequest<string, string>>().Item1);
+				if (user == null) return Fail("该手机号码尚未注册");
 				return Ok(c.Store.SignIn(user, c.Request.Headers["deviceId"]));
 			}, false);
 			Api.Map("user/resetpwd", c =>
@@ -156,7 +155,5 @@ namespace ApiServer
 
 		static User BoundUser(Store store, string kind, string openId) =>
 			store.Users.FirstOrDefault(u => u.Bindings.TryGetValue(kind, out var id) && id == openId);
-
-		public static string Md5(string s) => Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(s))).ToLowerInvariant();
 	}
 }

@@ -48,19 +48,21 @@ namespace PrivaRel.Host
 
         public void ProductFromClipboard(ProductModel product, Action<bool> onResult) => onResult(false);
 
-        /// <summary>On a phone the media picker opens; here the person types the picked files.</summary>
+        /// <summary>On a phone the media picker opens (ImportMediaService), then MainView's ToEditVideo; here the person types the picked files.</summary>
         public async void PublishVideoArticle()
         {
-            var path = await HostConsole.Ask("video file to publish");
-            if (!string.IsNullOrWhiteSpace(path))
-                Presenter.Instance.Show<PrivaRel.Core.ViewModels.Import.Video.EditViewModel>(new { videoUrl = path.Trim() });
+            var video = await HostImportMedia.Video();
+            if (video == null)
+                return;
+            Presenter.Instance.Show<PrivaRel.Core.ViewModels.Shoot.Video.EditViewModel>(new { });
+            HostImportMedia.VideoExtras(Presenter.Instance.Current, video);
         }
 
         public async void PublishContentArticle()
         {
-            var paths = await HostConsole.Ask("image files to publish, separated by ','");
-            if (!string.IsNullOrWhiteSpace(paths))
-                Presenter.Instance.Show<PrivaRel.Core.ViewModels.Shoot.Image.EditViewModel>(new { urls = paths.Trim() });
+            var urls = await HostImportMedia.Images();
+            if (urls != null)
+                Presenter.Instance.Show<PrivaRel.Core.ViewModels.Shoot.Image.EditViewModel>(new { urls = urls });
         }
     }
 
@@ -95,8 +97,14 @@ namespace PrivaRel.Host
             callback(true);
         }
 
-        /// <summary>The path the image is kept under; this machine does not download it.</summary>
-        public override string SaveImageToCache(string fileName, string imageUrl) => Path.Combine(_folder, "picture", fileName);
+        /// <summary>Keeps the picture in the cache and answers its path; the pictures' own addresses are not served here, so the file holds the address.</summary>
+        public override string SaveImageToCache(string fileName, string imageUrl)
+        {
+            var path = Path.Combine(_folder, "picture", fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, imageUrl);
+            return path;
+        }
     }
 
     public class HostSecurityService : ISecurityService

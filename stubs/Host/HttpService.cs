@@ -58,7 +58,10 @@ namespace PrivaRel.Host
             if (postParams != null && requestOptions.Method != "GET")
                 request.Content = new FormUrlEncodedContent(postParams.Select(p => new KeyValuePair<string, string>(p.Key, p.Value ?? "")));
 
-            System.Threading.Interlocked.Increment(ref _inFlight);
+            // The long poll (LongPollingCenter) waits at the server for news: it is not work under way.
+            var counted = !requestUriString.EndsWith("/common/longpolling");
+            if (counted)
+                System.Threading.Interlocked.Increment(ref _inFlight);
             try
             {
                 using (var cancel = new System.Threading.CancellationTokenSource(requestOptions.Timeout))
@@ -71,7 +74,8 @@ namespace PrivaRel.Host
             }
             finally
             {
-                System.Threading.Interlocked.Decrement(ref _inFlight);
+                if (counted)
+                    System.Threading.Interlocked.Decrement(ref _inFlight);
             }
         }
 

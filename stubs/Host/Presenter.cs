@@ -123,6 +123,7 @@ namespace PrivaRel.Host
         private static async Task Appear(IMvxViewModel viewModel)
         {
             var command = (viewModel as PrivaRel.Core.ViewModels.BaseViewModel)?.ViewApearCommand as IMvxAsyncCommand;
+            ComponentViews.Attach(viewModel);
             try
             {
                 if (command != null)
@@ -248,6 +249,7 @@ namespace PrivaRel.Host
                 throw new ArgumentException("no command " + path);
             var parameterType = command.GetType().IsGenericType ? command.GetType().GetGenericArguments()[0] : null;
             var parameter = text == null ? null : parameterType == null ? text : Simple(parameterType) ? Convert(text, parameterType)
+                : parameterType.GetConstructor(new[] { typeof(string) }) != null ? Activator.CreateInstance(parameterType, text) // e.g. the link a web page goes to
                 : Resolve(path.Contains('.') ? Resolve(target, path.Substring(0, path.LastIndexOf('.'))) : target, text); // an item: its path from the command's owner
             var async = command as IMvxAsyncCommand;
             if (async != null)

@@ -11,7 +11,7 @@ namespace PrivaRel.Host
 {
     public static class Program
     {
-        private const string Help = "Type: <field> = <text> | <command> [parameter] | tab <0-4> | show [<path>] | back | quit";
+        private const string Help = "Type: <field> = <text> | <command> [parameter] | tab <0-4> | import | show [<path>] | back | quit";
 
         public static async Task Main(string[] args)
         {
@@ -78,8 +78,14 @@ namespace PrivaRel.Host
                 var main = host.Presenter.Stack.OfType<PrivaRel.Core.ViewModels.MainViewModel>().LastOrDefault();
                 var index = int.Parse(line.Substring(4).Trim());
                 if (main != null && (main.CanChange == null || main.CanChange(index)))
+                {
                     main.TabChangedCommand?.Execute(index);
+                    if (index == 2)
+                        HostImportMedia.Shoot();
+                }
             }
+            else if (line == "import")
+                HostImportMedia.ForOrder(current); // an order screen's report button: pick the media, then the report editor
             else if (line.Contains("="))
             {
                 var at = line.IndexOf('=');

@@ -41,10 +41,13 @@ namespace PrivaRel.Host
             completeCallback(true);
         }
 
-        /// <summary>The keys that the platform's sign-in hands back on Android; an empty line cancels.</summary>
+        /// <summary>The keys that the platform's sign-in hands back on Android; an empty line cancels. A number after the id is the account's followers count.</summary>
         public override async void OAuth(SharePlatformType sharePlatformType, Action<IDictionary<string, string>> completeCallback)
         {
-            var id = (await HostConsole.Ask(sharePlatformType + " account id to sign in with"))?.Trim();
+            var typed = (await HostConsole.Ask(sharePlatformType + " account id to sign in with"))?.Trim().Split(' ', 2);
+            var id = typed?[0];
+            int followers;
+            int.TryParse(typed?.Length > 1 ? typed[1] : null, out followers);
             if (string.IsNullOrEmpty(id))
             {
                 completeCallback(new Dictionary<string, string>());
@@ -52,9 +55,9 @@ namespace PrivaRel.Host
             }
             completeCallback(new Dictionary<string, string>
             {
-                { "openid", id }, { "uid", id }, { "nickname", id }, { "screen_name", id }, { "name", id },
-                { "headimgurl", "" }, { "profile_image_url", "" }, { "iconurl", "" },
-                { "result", Newtonsoft.Json.JsonConvert.SerializeObject(new { name = id, avatar_hd = "" }) }
+                { "openid", id }, { "uid", id }, { "usid", id }, { "nickname", id }, { "screen_name", id }, { "name", id },
+                { "headimgurl", "" }, { "profile_image_url", "" }, { "iconurl", "" }, { "followers_count", followers.ToString() },
+                { "result", Newtonsoft.Json.JsonConvert.SerializeObject(new { name = id, avatar_hd = "", followers_count = followers }) }
             });
         }
 

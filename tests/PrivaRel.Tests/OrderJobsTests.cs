@@ -91,7 +91,7 @@ namespace PrivaRel.Tests
             Assert.Equal(EnumOrderState.WAIT_USER_INIT_REPORT, ((IndexViewModel)app.Current).PagerItems.Value.Single(r => r.ActivityId == 302).State.Value);
 
             await app.Run(Row(app, 304) + ".ComfirmTakeCommand");
-            Assert.Contains("[toast] 列表已过时, 请下拉刷新", HostConsole.Shown);
+            Assert.Contains("[toast] 列表已过时, 请下拉刷新", WalletPayJobsTests.Shown());
         }
 
         [Fact]
@@ -99,7 +99,7 @@ namespace PrivaRel.Tests
         {
             await using var app = await Orders();
             await app.Run(Row(app, 306) + ".LogisticsInfoCommand");
-            Assert.Contains("[toast] 没有物流信息", HostConsole.Shown);
+            Assert.Contains("[toast] 没有物流信息", WalletPayJobsTests.Shown());
 
             await app.Run(Row(app, 302) + ".LogisticsInfoCommand");
             var trace = Assert.IsType<LogisticsViewModel>(app.Current).Trace.Value;
@@ -116,7 +116,7 @@ namespace PrivaRel.Tests
             await app.Run(Row(app, 306) + ".ResetOrderCommand");
             Assert.Equal(EnumOrderState.CLOSED_TIMEOUT_APPLYRRSTART, Order(app, 306).State);
             await app.Run(Row(app, 306) + ".ResetOrderCommand");
-            Assert.Contains("[toast] 订单状态已变更, 请刷新后重试", HostConsole.Shown);
+            Assert.Contains("[toast] 订单状态已变更, 请刷新后重试", WalletPayJobsTests.Shown());
         }
 
         [Fact]
@@ -128,7 +128,7 @@ namespace PrivaRel.Tests
             var appeal = Assert.IsType<AppealViewModel>(app.Current);
             Assert.Equal("商家未按约定发货", appeal.AppealReason.Value.Value);
             await app.Run("SubmitButton.ClickCommand");
-            Assert.Contains("[toast] 请输入具体申诉原因", HostConsole.Shown);
+            Assert.Contains("[toast] 请输入具体申诉原因", WalletPayJobsTests.Shown());
 
             app.Set("AppealReasonDetail", "超过约定时间仍未收到商品");
             HostConsole.Answer("1");
@@ -153,7 +153,7 @@ namespace PrivaRel.Tests
             var postback = Assert.IsType<PostbackViewModel>(app.Current);
             Assert.Equal("花漾售后", postback.Consignee.Value);
             await app.Run("SubmitCommand");
-            Assert.Contains("[toast] 请填写快递单号", HostConsole.Shown);
+            Assert.Contains("[toast] 请填写快递单号", WalletPayJobsTests.Shown());
 
             app.Set("LogisticsNum", "YT9000001");
             await app.Run("SubmitCommand");

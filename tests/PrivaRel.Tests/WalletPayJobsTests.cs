@@ -14,10 +14,15 @@ namespace PrivaRel.Tests
     /// <summary>Wallet (W1–W6) and pay (Y1–Y2) jobs, run from the app's start as the seeded test user (13800000000).</summary>
     public class WalletPayJobsTests
     {
+        static int _mark;
+
+        /// <summary>What the app printed since the test signed in (a copy: background tasks print too).</summary>
+        internal static string[] Shown() => HostConsole.Shown.ToArray().Skip(_mark).ToArray();
+
         /// <summary>The app started, past the welcome screen, signed in from the Mine tab.</summary>
         internal static async Task<TestApp> SignedIn()
         {
-            HostConsole.Shown.Clear();
+            _mark = HostConsole.Shown.Count;
             var app = await TestApp.Start();
             await app.Run("OpenCommand");
             var main = (MainViewModel)app.Current;
@@ -112,12 +117,12 @@ namespace PrivaRel.Tests
             app.Set("WithdrawAmountStr", "100");
             HostConsole.Answer("654321");
             await app.Run("SubmitButton.ClickCommand");
-            Assert.Contains("[alert] 支付密码错误", HostConsole.Shown);
+            Assert.Contains("[alert] 支付密码错误", Shown());
 
             TestUser(app).Frozen = 150;
             HostConsole.Answer("123456");
             await app.Run("SubmitButton.ClickCommand");
-            Assert.Contains("[alert] 可提现金额不足", HostConsole.Shown);
+            Assert.Contains("[alert] 可提现金额不足", Shown());
             Assert.Equal(200.0, TestUser(app).Sum("deposit"));
         }
 
@@ -136,9 +141,9 @@ namespace PrivaRel.Tests
             HostConsole.Answer("444444");
             HostConsole.Answer("333333");
             await app.Run("ChangePayPwdCommand");
-            Assert.Contains(HostConsole.Shown, l => l.StartsWith("? [confirm] 支付密码错误"));
+            Assert.Contains(Shown(), l => l.StartsWith("? [confirm] 支付密码错误"));
             Assert.Equal("333333", TestUser(app).PayPin);
-            Assert.Contains("[toast] 设置成功", HostConsole.Shown);
+            Assert.Contains("[toast] 设置成功", Shown());
             Assert.NotSame(security, app.Current);
         }
 
@@ -185,15 +190,15 @@ namespace PrivaRel.Tests
             HostConsole.Answer("000000");
             HostConsole.Answer("");
             await app.Run("PayCommand");
-            Assert.Contains("[toast] 支付密码错误", HostConsole.Shown);
+            Assert.Contains("[toast] 支付密码错误", Shown());
 
             await app.Run("PayWayChangedCommand", "2");
             await app.Run("PayCommand");
-            Assert.Contains("[alipay] unpaid", HostConsole.Shown);
+            Assert.Contains("[alipay] unpaid", Shown());
 
             pay.Address = null;
             await app.Run("PayCommand");
-            Assert.Contains("[toast] 请选择收货地址", HostConsole.Shown);
+            Assert.Contains("[toast] 请选择收货地址", Shown());
             Assert.Same(pay, app.Current);
             Assert.False(app.Server.Store.Orders.Single(o => o.Data.ActivityId == 301).Paid);
         }

@@ -37,7 +37,6 @@ namespace MvvmCross.Binding.Droid.BindingContext
 
 	public static class MvxBindingContextOwnerExtensions
 	{
-		public static View BindingInflate (this IMvxBindingContextOwner owner, int resourceId, ViewGroup viewGroup) => null;
 		public static View BindingInflate (this IMvxBindingContextOwner owner, int resourceId, ViewGroup viewGroup, bool attachToRoot) => null;
 	}
 }
@@ -66,13 +65,11 @@ namespace MvvmCross.Binding.Droid.Views
 		public MvxListView (Context context, IAttributeSet attrs) : base (context, attrs) {}
 		public MvxListView (Context context, IAttributeSet attrs, IMvxAdapter adapter) : base (context, attrs) {}
 		public new IMvxAdapter Adapter { get; set; }
-		public IEnumerable ItemsSource { get; set; }
 	}
 
 	public class MvxGridView : Android.Widget.GridView
 	{
 		public MvxGridView (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		public MvxGridView (Context context, IAttributeSet attrs, IMvxAdapter adapter) : base (context, attrs) {}
 		protected MvxGridView (IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		public new IMvxAdapter Adapter { get; set; }
 		public IEnumerable ItemsSource { get; set; }

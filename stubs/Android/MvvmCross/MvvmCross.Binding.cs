@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace MvvmCross.Binding
 {
-	public enum MvxBindingMode { Default, TwoWay, OneWay, OneTime, OneWayToSource }
+	public enum MvxBindingMode { TwoWay = 1, OneWay = 2 }
 }
 
 namespace MvvmCross.Platform.Core
@@ -50,15 +50,13 @@ namespace MvvmCross.Binding.BindingContext
 	{
 		public MvxFluentBindingDescription<TTarget, TSource> For (string targetPropertyName) => this;
 		public MvxFluentBindingDescription<TTarget, TSource> For (Expression<Func<TTarget, object>> targetPropertyPath) => this;
-		public MvxFluentBindingDescription<TTarget, TSource> To (string sourcePropertyPath) => this;
 		public MvxFluentBindingDescription<TTarget, TSource> To (Expression<Func<TSource, object>> sourceProperty) => this;
-		public MvxFluentBindingDescription<TTarget, TSource> TwoWay () => this;
 	}
 }
 
 namespace MvvmCross.Binding.Bindings.Target
 {
-	public interface IMvxTargetBinding : IDisposable { }
+	public interface IMvxTargetBinding { }
 
 	public abstract class MvxTargetBinding : IMvxTargetBinding
 	{
@@ -68,7 +66,6 @@ namespace MvvmCross.Binding.Bindings.Target
 		public virtual MvxBindingMode DefaultMode => MvxBindingMode.OneWay;
 		public virtual void SubscribeToEvents () {}
 		protected virtual void FireValueChanged (object newValue) {}
-		public void Dispose () {}
 		protected virtual void Dispose (bool isDisposing) {}
 	}
 

@@ -22,7 +22,6 @@ namespace MvvmCross.Droid.Support.V4
 	public class MvxDialogFragment : Android.Support.V4.App.DialogFragment, IMvxBindingContextOwner
 	{
 		public MvxDialogFragment () {}
-		public object DataContext { get; set; }
 		public IMvxViewModel ViewModel { get; set; }
 		public MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext BindingContext { get; set; }
 		IMvxBindingContext IMvxBindingContextOwner.BindingContext { get => BindingContext; set => BindingContext = (MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext)value; }
@@ -31,7 +30,6 @@ namespace MvvmCross.Droid.Support.V4
 	public class MvxFragmentActivity : Android.Support.V4.App.FragmentActivity, IMvxBindingContextOwner
 	{
 		protected MvxFragmentActivity () {}
-		public object DataContext { get; set; }
 		public IMvxViewModel ViewModel { get; set; }
 		public MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext BindingContext { get; set; }
 		IMvxBindingContext IMvxBindingContextOwner.BindingContext { get => BindingContext; set => BindingContext = (MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext)value; }
@@ -42,10 +40,7 @@ namespace MvvmCross.Droid.Support.V4
 	{
 		public new TViewModel ViewModel { get => (TViewModel)base.ViewModel; set => base.ViewModel = value; }
 	}
-}
 
-namespace MvvmCross.Droid.Support.V4
-{
 	public class MvxSwipeRefreshLayout : Android.Support.V4.Widget.SwipeRefreshLayout
 	{
 		public MvxSwipeRefreshLayout (Context context, IAttributeSet attrs) : base (context, attrs) {}
@@ -66,11 +61,8 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
 
 namespace MvvmCross.Droid.Support.V7.RecyclerView.ItemTemplates
 {
-	public interface IMvxTemplateSelector { int GetItemViewType (object forItemObject); int GetItemLayoutId (int fromViewType); }
-
-	public abstract class MvxTemplateSelector<TItem> : IMvxTemplateSelector where TItem : class
+	public abstract class MvxTemplateSelector<TItem> where TItem : class
 	{
-		public int GetItemViewType (object forItemObject) => SelectItemViewType ((TItem)forItemObject);
 		public abstract int GetItemLayoutId (int fromViewType);
 		protected abstract int SelectItemViewType (TItem forItemObject);
 	}

@@ -14,7 +14,7 @@ using MvvmCross.Droid.Views;
 
 namespace MvvmCross.Droid.Views
 {
-	public interface IMvxAndroidView : IMvxBindingContextOwner { IMvxViewModel ViewModel { get; set; } }
+	public interface IMvxAndroidView : IMvxBindingContextOwner { }
 
 	public abstract class MvxActivity : Android.App.Activity, IMvxAndroidView
 	{
@@ -23,7 +23,6 @@ namespace MvvmCross.Droid.Views
 		public IMvxViewModel ViewModel { get; set; }
 		public MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext BindingContext { get; set; }
 		IMvxBindingContext IMvxBindingContextOwner.BindingContext { get => BindingContext; set => BindingContext = (MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext)value; }
-		protected virtual void OnViewModelSet () {}
 	}
 
 	public abstract class MvxSplashScreenActivity : MvxActivity
@@ -81,7 +80,7 @@ namespace MvvmCross.Platform.Droid.Views
 
 namespace MvvmCross.Platform.Platform
 {
-	public enum MvxTraceLevel { Diagnostic, Warning, Error }
+	public enum MvxTraceLevel { Error = 2 }
 
 	public interface IMvxTrace
 	{

@@ -12,5 +12,5 @@ namespace AndroidHUD
 		public void Dismiss (Context context = null) {}
 	}
 
-	public enum MaskType { None = 1, Clear, Black }
+	public enum MaskType { Black = 3 }
 }

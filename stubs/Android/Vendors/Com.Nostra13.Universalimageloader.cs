@@ -55,7 +55,7 @@ namespace Com.Nostra13.Universalimageloader.Core
 
 namespace Com.Nostra13.Universalimageloader.Core.Assist
 {
-	public sealed class QueueProcessingType : Java.Lang.Object { public static QueueProcessingType Fifo => null; public static QueueProcessingType Lifo => null; }
+	public sealed class QueueProcessingType : Java.Lang.Object { public static QueueProcessingType Lifo => null; }
 	public class FailReason : Java.Lang.Object { }
 	public sealed class LoadedFrom : Java.Lang.Object { public static LoadedFrom Network => null; public static LoadedFrom DiscCache => null; public static LoadedFrom MemoryCache => null; }
 }
@@ -84,7 +84,7 @@ namespace Com.Nostra13.Universalimageloader.Core.Display
 	public class RoundedBitmapDisplayer : Java.Lang.Object, IBitmapDisplayer
 	{
 		public RoundedBitmapDisplayer (int cornerRadiusPixels) {}
-		public void Display (Bitmap p0, Imageaware.IImageAware p1, Assist.LoadedFrom p2) {}
+		void IBitmapDisplayer.Display (Bitmap p0, Imageaware.IImageAware p1, Assist.LoadedFrom p2) {}
 	}
 }
 

@@ -63,7 +63,7 @@ namespace PrivaRel.Core.Controllers.Components
 
         #region Tap
 
-        public void OnUmengShareTap(ShareOption option)
+        public async void OnUmengShareTap(ShareOption option)
         {
             var data = ViewModel.ShareData;
             if (data == null)
@@ -72,8 +72,8 @@ namespace PrivaRel.Core.Controllers.Components
                 return;
             }
             // option.Tag must be the exact name of a SharePlatformType member, or Enum.Parse
-            // throws. Null fields are sent as empty strings.
-            Mvx.Resolve<IUmengSocialService>().ShareAsync(new ShareData()
+            // throws. Null fields are sent as empty strings. CompleteCallback gets the share's result.
+            var done = await Mvx.Resolve<IUmengSocialService>().ShareAsync(new ShareData()
             {
                 SharePlatformType = (SharePlatformType)Enum.Parse(typeof(SharePlatformType), option.Tag),
                 Title = data.Title ?? "",
@@ -83,6 +83,7 @@ namespace PrivaRel.Core.Controllers.Components
                 ShareMediaType = data.ShareMediaType,
                 MediaUrl = data.MediaUrl ?? "",
             });
+            ViewModel.CompleteCallback?.Invoke(done);
         }
 
         public void OnMeiPaiShareTap(ShareOption option)
@@ -115,10 +116,10 @@ namespace PrivaRel.Core.Controllers.Components
                 return;
             }
             // The command is rebuilt on every tap, so the claim is sent only when the user
-            // confirms in the report dialog. The reason is Results with a leading comma.
+            // confirms in the report dialog. The reason is the chosen Results with a leading comma.
             ViewModel.ReportViewModel.OkCommand = new MvxCommand(async () =>
             {
-                ViewModel.ReportData.Reason = "," + this.ViewModel.ReportViewModel.Results;
+                ViewModel.ReportData.Reason = "," + string.Join(",", this.ViewModel.ReportViewModel.Results);
                 var r = await Api.Common_Claim(ViewModel.ReportData);
                 // On failure the helper has already shown an error toast, so only success shows a
                 // toast here.

@@ -124,7 +124,7 @@ namespace PrivaRel.Core.Controllers.Components
             }
 
             args.Cancel = true;
-            ShowViewModel<WebViewModel>(new { source = args.Url });
+            ShowViewModel<WebViewModel>(new { url = args.Url });
         }
         private static bool IsTrustedHost(string url, List<string> trustDomains)
         {

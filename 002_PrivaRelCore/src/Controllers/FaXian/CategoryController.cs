@@ -31,7 +31,8 @@ namespace PrivaRel.Core.Controllers.FaXian
         {
             await this.DoRefresh(async () =>
             {
-                await ViewModel.IndexViewModel.RefreshCommand.ToAsyncCommand().ExecuteAsync();
+                if (ViewModel.IndexViewModel != null)
+                    await ViewModel.IndexViewModel.RefreshCommand.ToAsyncCommand().ExecuteAsync();
                 await OnPagerDataLoad();
             });
         }

@@ -80,10 +80,10 @@ namespace PrivaRel.Core.Controllers.Import
         {
             ShowViewModel<UploadProofViewModel>(new
             {
-                orderId = ViewModel.OrderId,
-                needShareToSina = ViewModel.NeedShareToSina.Value,
-                needShareToWeixin = ViewModel.NeedShareToWeixin.Value,
-                needShareToTaobao = ViewModel.NeedShareToTaobao.Value
+                orderid = ViewModel.OrderId,
+                needWeiboProof = ViewModel.NeedShareToSina.Value,
+                needWeixinProof = ViewModel.NeedShareToWeixin.Value,
+                needTaobaoProof = ViewModel.NeedShareToTaobao.Value
             });
         }
 

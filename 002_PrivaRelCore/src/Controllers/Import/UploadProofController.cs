@@ -109,7 +109,7 @@ namespace PrivaRel.Core.Controllers.Import
             await Task.Delay(2000);
 
             // Navigates to the view model named "OrderView".
-            ChangePresentation(new PrivaRel.Core.ViewModels.Components.NavigationPresentationHint(new { viewModelName = "OrderView" }));
+            ChangePresentation(new PrivaRel.Core.ViewModels.Components.NavigationPresentationHint(new { NavigationView = "OrderView" }));
         }
     }
 }

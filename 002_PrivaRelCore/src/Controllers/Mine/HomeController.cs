@@ -90,9 +90,9 @@ namespace PrivaRel.Core.Controllers.Mine
 				this.ShowViewModel<MyLevelViewModel>(new
 				{
 					avatar = UserContext.ExtProfile.Avatar,
-					nickname = UserContext.ExtProfile.NickName,
-					grade = UserContext.ExtProfile.UserScore,
-					level = UserContext.ExtProfile.UserGrade,
+					nickName = UserContext.ExtProfile.NickName,
+					userScore = UserContext.ExtProfile.UserScore,
+					userGrade = UserContext.ExtProfile.UserGrade,
 					userLevel = UserContext.ExtProfile.UserLevel,
 
 				});
@@ -250,7 +250,7 @@ namespace PrivaRel.Core.Controllers.Mine
 				ShowViewModel<VideoViewModel>(
 					new
 					{
-						id = item.ID
+						articleId = item.ID
 					});
 			}
 			else
@@ -258,7 +258,7 @@ namespace PrivaRel.Core.Controllers.Mine
 				ShowViewModel<ImageViewModel>(
 					new
 					{
-						id = item.ID
+						articleId = item.ID
 					});
 			}
 
@@ -334,7 +334,7 @@ namespace PrivaRel.Core.Controllers.Mine
 							return;
 						}
 
-						ShowViewModel<EditViewModel>(new { id = item.ID });
+						ShowViewModel<EditViewModel>(new { articleId = item.ID });
 					});
 					// The old Delete option is still present here, so Edit is inserted ahead of
 					// it. Delete is then rebuilt at the end, which keeps Edit listed before

@@ -47,11 +47,11 @@ namespace PrivaRel.Core.Controllers.Mine
 					else
 						ShowViewModel<MyLevelViewModel>(new
 						{
-							Avatar = ViewModel.Avatar.Value,
-							Nickname = ViewModel.Nickname.Value,
-							Score = ViewModel.UserScore.Value,
-							Level = ViewModel.UserGrade.Value,
-							Type = ViewModel.UserLevel.Value,
+							avatar = ViewModel.Avatar.Value,
+							nickName = ViewModel.Nickname.Value,
+							userScore = ViewModel.UserScore.Value,
+							userGrade = ViewModel.UserGrade.Value,
+							userLevel = ViewModel.UserLevel.Value,
 						});
 				});
 
@@ -73,32 +73,32 @@ namespace PrivaRel.Core.Controllers.Mine
 			ViewModel.EnterOrderViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>());
 			ViewModel.EnterOrderWaitPayViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.WAIT_USER_PAY
+					tabid = EnumOrderState.WAIT_USER_PAY
 				}));
 			ViewModel.EnterOrderWaitTakeViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.WAIT_USER_CONFIRM_GOODS
+					tabid = EnumOrderState.WAIT_USER_CONFIRM_GOODS
 				}));
 			ViewModel.EnterOrderWaitCommitViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.WAIT_USER_INIT_REPORT
+					tabid = EnumOrderState.WAIT_USER_INIT_REPORT
 				}));
 			ViewModel.EnterOrderWaitPostbackViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.WAIT_USER_SEND_GOODS
+					tabid = EnumOrderState.WAIT_USER_SEND_GOODS
 				}));
 			ViewModel.EnterOrderAppealViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.Order.IndexViewModel>(new
 				{
-					State = EnumOrderState.WAIT_CHECK_APPEAL
+					tabid = EnumOrderState.WAIT_CHECK_APPEAL
 				}));
 			ViewModel.EnterMokaViewCommand = new MvxCommand(() => ShowViewModel<MokaViewModel>(new
 				{
-					uid = AppGlobal.User.UserId
+					userId = AppGlobal.User.UserId
 				}));
 
 			ViewModel.EnterMyHomeViewCommand = new MvxCommand(() => ShowViewModel<HomeViewModel>(new
 				{
-					uid = AppGlobal.User.UserId
+					userId = AppGlobal.User.UserId
 				}));
 			ViewModel.EnterCustomServiceViewCommand = new MvxCommand(() => ShowViewModel<ViewModels.CustomService.IndexViewModel>());
 

@@ -275,11 +275,11 @@ namespace PrivaRel.Core.Controllers.Mine
             // Videos open in the video viewer. Everything else opens in the image viewer.
             if (item.ArticleType == EnumArticleType.Video)
             {
-                this.ShowViewModel<VideoViewModel>(new { id = item.ID });
+                this.ShowViewModel<VideoViewModel>(new { articleId = item.ID });
             }
             else
             {
-                this.ShowViewModel<ImageViewModel>(new { id = item.ID });
+                this.ShowViewModel<ImageViewModel>(new { articleId = item.ID });
             }
         }
         /// <summary>
@@ -298,8 +298,8 @@ namespace PrivaRel.Core.Controllers.Mine
             {
                 this.ShowViewModel<ArticleChooserViewModel>(new
                 {
-                    uid = this.ViewModel.UserId,
-                    allowCount = 4 - this.ViewModel.Gallery.Value.Count(x => !string.IsNullOrWhiteSpace(x.Img))
+                    userId = this.ViewModel.UserId,
+                    selectableCount = 4 - this.ViewModel.Gallery.Value.Count(x => !string.IsNullOrWhiteSpace(x.Img))
                 });
             }
         }

@@ -35,7 +35,7 @@ namespace PrivaRel.Core.Controllers.Mine
             });
             ViewModel.EnterStructureView2Command = new MvxCommand(() =>
             {
-                this.ShowViewModel<StructureViewModel>(new { IsFromStructureView = true });
+                this.ShowViewModel<StructureViewModel>(new { toIdentityAuth = true });
             });
             // Uses whatever grade the view model already holds, which must be at least 1.
             ViewModel.UserGradeIcon.Value = UserGradeIcons[ViewModel.UserGrade.Value - 1];

@@ -52,13 +52,13 @@ namespace PrivaRel.Core.Controllers.Settings
             ViewModel.AgreementCommand =
                 new MvxCommand(() =>
                 {
-                    // The agreement page hides its share option because showShare is passed as
+                    // The agreement page hides its share option because withShare is passed as
                     // false; the anonymous object's member names must match what the web view
                     // model reads.
                     ShowViewModel<WebViewModel>(new
                     {
                         url = UrlFactory.Protocol(),
-                        showShare = false,
+                        withShare = false,
                     });
                 });
 

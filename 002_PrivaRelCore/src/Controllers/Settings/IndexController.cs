@@ -61,7 +61,7 @@ namespace PrivaRel.Core.Controllers.Settings
 			AppGlobal.User.Clear();
 			MvvmCross.Platform.Mvx.Resolve<IOpenIMService>().LoginOutAsync(null);
 			// After logout, navigation is reset to the view named "FaXianView".
-			this.ChangePresentation(new PrivaRel.Core.ViewModels.Components.NavigationPresentationHint(new { Name = "FaXianView" }));
+			this.ChangePresentation(new PrivaRel.Core.ViewModels.Components.NavigationPresentationHint(new { NavigationView = "FaXianView" }));
 		}
 
 		/// <summary>

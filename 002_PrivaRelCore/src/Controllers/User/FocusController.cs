@@ -33,7 +33,7 @@ namespace PrivaRel.Core.Controllers.User
             ViewModel.Header.RightButton.Text.Value = "跳过";
             // Skipping leaves by a different navigation target per device type: mobile dismisses,
             // other devices go to the main view.
-            ViewModel.Header.RightButton.ClickCommand = new MvxCommand(() => { ChangePresentation(new NavigationPresentationHint(new { NavigationController = DeviceInfo.DeviceType == DeviceType.Mobile ? "Dismiss" : "MainView" })); });
+            ViewModel.Header.RightButton.ClickCommand = new MvxCommand(() => { ChangePresentation(new NavigationPresentationHint(new { NavigationView = DeviceInfo.DeviceType == DeviceType.Mobile ? "Dismiss" : "MainView" })); });
             ViewModel.FocusAllButton.ClickCommand = new MvxAsyncCommand(OnFocusAll);
             return base.OnControllerInitialize();
         }
@@ -132,7 +132,7 @@ namespace PrivaRel.Core.Controllers.User
             // The delay keeps the success toast visible before the screen closes.
             await Task.Delay(2000);
 
-            ChangePresentation(new NavigationPresentationHint(new { NavigationController = DeviceInfo.DeviceType == DeviceType.Mobile ? "Dismiss" : "MainView" }));
+            ChangePresentation(new NavigationPresentationHint(new { NavigationView = DeviceInfo.DeviceType == DeviceType.Mobile ? "Dismiss" : "MainView" }));
         }
     }
 }

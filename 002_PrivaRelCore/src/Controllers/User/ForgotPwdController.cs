@@ -69,7 +69,7 @@ namespace PrivaRel.Core.Controllers.User
 			}
 			
             await new DoLoginService ().DoLogin (result.Obj.UserID, ViewModel.Phone.Value,ViewModel.NewPwd.Value,result.Obj.Token,result.Obj.Secret);
-            ChangePresentation (new NavigationPresentationHint (DeviceInfo.DeviceType==Cheesebaron.MvxPlugins.DeviceInfo.DeviceType.Phone?"Dismiss":"MainView"));
+            ChangePresentation (new NavigationPresentationHint (new { NavigationView = DeviceInfo.DeviceType==Cheesebaron.MvxPlugins.DeviceInfo.DeviceType.Phone?"Dismiss":"MainView" }));
         }
     }
 }

@@ -52,7 +52,7 @@ namespace PrivaRel.Core.Controllers.User
 				{
 					new TupleModel<EnumChangeField,string>(EnumChangeField.Avatar,ViewModel.Avatar.Value),
 					new TupleModel<EnumChangeField,string>(EnumChangeField.NickName,ViewModel.NickName.Value),
-					new TupleModel<EnumChangeField,string>(EnumChangeField.Sex,
+					new TupleModel<EnumChangeField,string>(EnumChangeField.Style,
 						string.Join(",",ViewModel.Styles.Value.Where(x=>x.IsCurrent).Select(x=>x.ID))),
 				};
 			// The whole change list travels as one JSON string in the request's ID.

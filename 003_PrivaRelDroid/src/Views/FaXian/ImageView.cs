@@ -25,7 +25,6 @@ using Cynovio.MvvmCross.Droid.Views.RecycleView.ItemDivider;
 using System.Linq;
 using Cynovio.MvvmCross.Droid.Views;
 using System.Text;
-using Android.Support.V7.Widget.Helper;
 using PrivaRel.Core.ViewModels.FaXian;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 

@@ -18,7 +18,6 @@ using PrivaRel.Core.ViewModels.Mine;
 using PrivaRel.Droid.Controls;
 using Cynovio.MvvmCross.Droid.Views.RecycleView;
 using Android.Support.V7.Widget;
-using Android.Support.V7.Widget.Helper;
 using MvvmCross.Droid.Support.V7.RecyclerView.ItemTemplates;
 
 namespace PrivaRel.Droid.Views.Mine

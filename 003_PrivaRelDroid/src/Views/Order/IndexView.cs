@@ -19,7 +19,6 @@ using Cynovio.MvvmCross.Droid.Views.RecycleView;
 using Android.Support.V7.Widget;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 using MvvmCross.Droid.Support.V7.RecyclerView.ItemTemplates;
-using Android.Support.V7.Widget.Helper;
 using Android.Support.V4.View;
 using SQLite.Net;
 using Newtonsoft.Json;

@@ -9,7 +9,7 @@ namespace PrivaRel.Droid.Views.Shoot
     /// </summary>
     public class ShootDialog : MDialog
     {
-        public ShootDialog(int layoutId, GravityFlags gravity = GravityFlags.Bottom) : base(layoutId, gravity)
+        public ShootDialog(int layoutId, GravityFlags gravity) : base(layoutId, gravity)
         {
         }
     }

@@ -241,7 +241,7 @@ namespace PrivaRel.Core.Controllers.Import.Image
 
             if (!(Order.ShareRequests?.Any() ?? false))
             {
-                ChangePresentation(new NavigationPresentationHint(new { target = "OrderView" }));
+                ChangePresentation(new NavigationPresentationHint(new { NavigationView = "OrderView" }));
                 return;
             }
 
@@ -251,11 +251,11 @@ namespace PrivaRel.Core.Controllers.Import.Image
             ShowViewModel<ShareToViewModel>(new
             {
                 orderId = ViewModel.OrderId.Value,
-                img = img,
-                cover = ViewModel.SelectedImages.Value[0].Url.Value,
-                desc=ViewModel.Content.Value,
+                mediaUri = img,
+                coverUri = ViewModel.SelectedImages.Value[0].Url.Value,
+                content=ViewModel.Content.Value,
                 articleType = EnumArticleType.GuideBlogPost,
-                submitId = resp.Obj
+                articleId = resp.Obj
             });
         }
 

@@ -47,8 +47,8 @@ namespace PrivaRel.Core.Controllers.Import.Video
 			ViewModel.HowToCopyLinkCommand = new MvvmCross.Core.ViewModels.MvxCommand (() => 
 				{
 	                ShowViewModel<WebViewModel>(new {
-						Url = UrlFactory.HowToCopyLink(),
-						IsShare = false,
+						url = UrlFactory.HowToCopyLink(),
+						withShare = false,
 					});
 				});
 			ViewModel.UserUploadShotCommand = new MvvmCross.Core.ViewModels.MvxCommand (() => 
@@ -122,8 +122,8 @@ namespace PrivaRel.Core.Controllers.Import.Video
 				},
 				OnItemUpload = (item) => {
 					ShowViewModel<WebViewModel>(new {
-						Url = item.Url.Value,
-						IsShare = false,
+						url = item.Url.Value,
+						withShare = false,
 					});
 				}
 			}).ToList() ?? new List<ImageUploadModel>();
@@ -245,18 +245,18 @@ namespace PrivaRel.Core.Controllers.Import.Video
 			// This matches the "提交" label set at load time.
 			if(!(Order.ShareRequests?.Any() ?? false))
 			{
-				this.ChangePresentation(new NavigationPresentationHint(new { Target = "OrderView" }));
+				this.ChangePresentation(new NavigationPresentationHint(new { NavigationView = "OrderView" }));
 				return;
 			}
 
 			this.ShowViewModel<ShareToViewModel>(new {
-				OrderID = ViewModel.OrderId.Value,
-				AttachVideo = model.AttachVideo,
-				CoverImg = model.CoverImg,
-				Title = ViewModel.CommentContent.Value,
-				ArticleType = EnumArticleType.VideoWithGoods,
-				ArticleID = result.Obj,
-				CallbackAttach = model.AttachVideo,
+				orderId = ViewModel.OrderId.Value,
+				mediaUri = model.AttachVideo,
+				coverUri = model.CoverImg,
+				content = ViewModel.CommentContent.Value,
+				articleType = EnumArticleType.VideoWithGoods,
+				articleId = result.Obj,
+				videoUrl = model.AttachVideo,
 			});
 		}
 
@@ -300,8 +300,8 @@ namespace PrivaRel.Core.Controllers.Import.Video
 				},
 				OnItemUpload = (_item) => {
 					ShowViewModel<WebViewModel>(new {
-						Url = _item.Url.Value,
-						IsShare = false,
+						url = _item.Url.Value,
+						withShare = false,
 					});
 				},
 			};

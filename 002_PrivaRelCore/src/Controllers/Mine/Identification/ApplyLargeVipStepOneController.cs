@@ -69,10 +69,10 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                 ShowViewModel<ApplyLargeVipStepTwoViewModel>(new
                 {
                     job = ViewModel.Model.Job.Value,
-                    jobCertificateImgUrl = ViewModel.Model.JobCertificateImage.Url.Value,
-                    taobaoLargeVipImgUrl = ViewModel.Model.TaobaoLargeVipImage.Url.Value,
-                    elseFansCountImgUrl = ViewModel.Model.ElseFansCountImage.Url.Value,
-                    introduce = ViewModel.Model.Introduce.Value
+                    jobimg = ViewModel.Model.JobCertificateImage.Url.Value,
+                    taobaoimg = ViewModel.Model.TaobaoLargeVipImage.Url.Value,
+                    elseimg = ViewModel.Model.ElseFansCountImage.Url.Value,
+                    intro = ViewModel.Model.Introduce.Value
                 });
             });
 
@@ -240,8 +240,8 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             ShowViewModel<ApplyResultViewModel>(new
             {
                 status = EnumCheckStatus.Checking,
-                resultText = "我们将会在3个工作日内审核您的信息",
-                userLevel = EnumUserLevel.LargeV
+                message = "我们将会在3个工作日内审核您的信息",
+                applyLevel = EnumUserLevel.LargeV
             });
         }
     }

@@ -15,7 +15,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 		{
 			ViewModel.Header.Title.Value = "提交结果";
 			ViewModel.Header.LeftButton.Text.Value = "\uE663";
-			ViewModel.Header.LeftButton.ClickCommand = new MvxCommand (() => ChangePresentation (new NavigationPresentationHint (new { FragmentName = "StructureView" })));
+			ViewModel.Header.LeftButton.ClickCommand = new MvxCommand (() => ChangePresentation (new NavigationPresentationHint (new { NavigationView = "StructureView" })));
 			ViewModel.ReApplyCommand = new MvxCommand(()=>{
 				// A positive identity id means an identity application, and step one reopens with
 				// that id.
@@ -24,7 +24,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 						Dialog.Toast("请先认证成为颜值达人", true);
 						return;
 					}
-					ShowViewModel<TaobaoAnchorStepOneViewModel>(new { Id = ViewModel.ApplyIdentityId.Value });
+					ShowViewModel<TaobaoAnchorStepOneViewModel>(new { identity = ViewModel.ApplyIdentityId.Value });
 					return;
 				}
 				// Otherwise the route depends on the applied level; any other level does nothing.

@@ -49,13 +49,13 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                         // Back goes to the structure page through a presentation hint, not by
                         // closing this view.
                         this.ChangePresentation(
-                            new NavigationPresentationHint(new { ViewModel = "StructureView" }));
+                            new NavigationPresentationHint(new { NavigationView = "StructureView" }));
                     });
             this.ViewModel.Header.RightButton.Text.Value = "\ue609";
             this.ViewModel.Header.RightButton.ClickCommand = new MvxCommand(
                 () =>
                     {
-                        this.ShowViewModel<WebViewModel>(new { Url = UrlFactory.Rule(), IsShowHeader = false });
+                        this.ShowViewModel<WebViewModel>(new { url = UrlFactory.Rule(), IsShowHeader = false });
                     });
 
             // The chooser sends back the full selection, so it replaces the old one. The display
@@ -117,9 +117,9 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                 {
                     this.ShowViewModel<EditCWHViewModel>(new
                         {
-                            Circumference = this.ViewModel.Model.Circumference.Value,
-                            Waistline = this.ViewModel.Model.Waistline.Value,
-                            Hipline = this.ViewModel.Model.Hipline.Value
+                            c = this.ViewModel.Model.Circumference.Value,
+                            w = this.ViewModel.Model.Waistline.Value,
+                            h = this.ViewModel.Model.Hipline.Value
                         });
                 });
 
@@ -138,23 +138,23 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     // values.
                     this.ShowViewModel<ApplyTalentStepTwoViewModel>(new
                         {
-                            Nickname = this.ViewModel.Model.Nickname.Value,
-                            Sex = this.ViewModel.Model.Sex.Value,
-                            Birthday_Year = this.ViewModel.Model.Birthday_Year.Value,
-                            Birthday_Month = this.ViewModel.Model.Birthday_Month.Value,
-                            Birthday_Day = this.ViewModel.Model.Birthday_Day.Value,
-                            Circumference = this.ViewModel.Model.Circumference.Value,
-                            Waistline = this.ViewModel.Model.Waistline.Value,
-                            Hipline = this.ViewModel.Model.Hipline.Value,
-                            Styles = string.Join(",", this.ViewModel.Model.SelectedStyles.Value.Select(x => x.ID)),
-                            AreaCode = this.ViewModel.Model.AreaCode.Value,
-                            FullName = this.ViewModel.Model.FullName.Value,
-                            Intro = this.ViewModel.Model.Intro.Value,
-                            Weixin = this.ViewModel.Model.Weixin.Value,
-                            QQ = this.ViewModel.Model.QQ.Value,
-                            BodyPicture = this.ViewModel.Model.BodyPicture.PreUrl.Value,
-                            FacePicture = this.ViewModel.Model.FacePicture.PreUrl.Value,
-                            SelfiePicture = this.ViewModel.Model.SelfiePicture.PreUrl.Value
+                            nickname = this.ViewModel.Model.Nickname.Value,
+                            sex = this.ViewModel.Model.Sex.Value,
+                            b_year = this.ViewModel.Model.Birthday_Year.Value,
+                            b_month = this.ViewModel.Model.Birthday_Month.Value,
+                            b_day = this.ViewModel.Model.Birthday_Day.Value,
+                            c = this.ViewModel.Model.Circumference.Value,
+                            w = this.ViewModel.Model.Waistline.Value,
+                            h = this.ViewModel.Model.Hipline.Value,
+                            styles = string.Join(",", this.ViewModel.Model.SelectedStyles.Value.Select(x => x.ID)),
+                            areaCode = this.ViewModel.Model.AreaCode.Value,
+                            fullName = this.ViewModel.Model.FullName.Value,
+                            intro = this.ViewModel.Model.Intro.Value,
+                            weixin = this.ViewModel.Model.Weixin.Value,
+                            qq = this.ViewModel.Model.QQ.Value,
+                            bodyPic = this.ViewModel.Model.BodyPicture.PreUrl.Value,
+                            facePic = this.ViewModel.Model.FacePicture.PreUrl.Value,
+                            selfiePic = this.ViewModel.Model.SelfiePicture.PreUrl.Value
                         });
                 });
 

@@ -149,9 +149,9 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     {
                 this.ShowViewModel<ApplyResultViewModel>(new
                     {
-                        Status = EnumCheckStatus.待审核,
-                        Message = "我们将会在3个工作日内审核您的信息",
-                        Level = EnumUserLevel.DaRen
+                        status = EnumCheckStatus.待审核,
+                        message = "我们将会在3个工作日内审核您的信息",
+                        applyLevel = EnumUserLevel.DaRen
                     });
             }
             else

@@ -102,7 +102,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     {
                         // The result page receives the status, the rejection reason and the
                         // identity ID.
-                        ShowViewModel<ApplyResultViewModel>(new { status = EnumCheckStatus.NotPass, rejectMessage = item.NotPassReason, type = item.ID });
+                        ShowViewModel<ApplyResultViewModel>(new { status = EnumCheckStatus.NotPass, message = item.NotPassReason, applyIdentityId = item.ID });
                     });
                     break;
 
@@ -141,7 +141,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                         }
                         else
                         {
-                            ShowViewModel<TaobaoAnchorStepOneViewModel>(new { type = item.ID });
+                            ShowViewModel<TaobaoAnchorStepOneViewModel>(new { identity = item.ID });
                         }
                     });
                     break;

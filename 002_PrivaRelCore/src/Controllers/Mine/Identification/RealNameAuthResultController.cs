@@ -27,7 +27,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             // the completed steps.
             ViewModel.Header.LeftButton.ClickCommand = new MvxCommand(() =>
             {
-                ChangePresentation(new NavigationPresentationHint(new { target = "StructureView" }));
+                ChangePresentation(new NavigationPresentationHint(new { NavigationView = "StructureView" }));
             });
 
             // Published on entry so subscribers can refresh their verification status.

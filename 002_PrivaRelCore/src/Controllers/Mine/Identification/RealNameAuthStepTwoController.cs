@@ -57,7 +57,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     bankCode = ViewModel.Model.BankCode.Value,
                     bankName = ViewModel.Model.BankName.Value,
                     realName = ViewModel.Model.RealName.Value,
-                    idCard = ViewModel.Model.IdCard.Value,
+                    idcard = ViewModel.Model.IdCard.Value,
                     phone = ViewModel.Model.Phone.Value
                 });
             });

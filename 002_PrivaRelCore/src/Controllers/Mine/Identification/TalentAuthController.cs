@@ -271,7 +271,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                         renquirementModel.Button = new ButtonModel("完善资料", true);
                         renquirementModel.Button.ClickCommand = new MvxCommand(() =>
                         {
-                            ShowViewModel<ApplyTalentStepOneViewModel>(new { isClick = true });
+                            ShowViewModel<ApplyTalentStepOneViewModel>(new { firstApply = true });
                         });
                         break;
 
@@ -360,7 +360,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     card.Button.Enabled.Value = true;
                     card.Button.ClickCommand = new MvxCommand(() =>
                     {
-                        ShowViewModel<ApplyResultViewModel>(new { CheckStatus = EnumCheckStatus.Failure, Result = response.NotPassReason, UserLevel = response.UserLevel });
+                        ShowViewModel<ApplyResultViewModel>(new { status = EnumCheckStatus.Failure, message = response.NotPassReason, applyLevel = response.UserLevel });
                     });
                     break;
 
@@ -421,7 +421,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 		{
 			if (card.Type.Value == 1)
 			{
-				ShowViewModel<ApplyTalentStepOneViewModel>(new { isClick = response.CheckStatus != EnumCheckStatus.Failure });
+				ShowViewModel<ApplyTalentStepOneViewModel>(new { firstApply = response.CheckStatus != EnumCheckStatus.Failure });
 				return;
 			}
 			if (card.Type.Value == 2)
@@ -450,7 +450,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                     return;
 				}
                 await OnRefresh();
-                ShowViewModel<ApplyResultViewModel>(new { CheckStatus = EnumCheckStatus.Pending, Result = "我们将会在3个工作日内审核您的信息", UserLevel = EnumUserLevel.SuperStar });
+                ShowViewModel<ApplyResultViewModel>(new { status = EnumCheckStatus.Pending, message = "我们将会在3个工作日内审核您的信息", applyLevel = EnumUserLevel.SuperStar });
 			}
 		}
 	}

@@ -57,14 +57,14 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 				// MvvmCross matches these properties to step two's parameters by name, so the
 				// names must stay in step.
 				ShowViewModel<TaobaoAnchorStepTwoViewModel> (new {
-					TalentNickname=ViewModel.Model.TalentNickname.Value,
-					WangName=ViewModel.Model.WangName.Value,
-					TalentQrcodeImgUrl=ViewModel.Model.TalentQrcodeImage.Url.Value,
-					WeiboNickname=ViewModel.Model.WeiboNickname.Value,
-					WeiboFansCount=ViewModel.Model.WeiboFansCount.Value,
-					QQ=ViewModel.Model.QQ.Value,
-					Weixin=ViewModel.Model.Weixin.Value,
-					DaRenIdentity=ViewModel.Model.DaRenIdentity.Value
+					talentNickname=ViewModel.Model.TalentNickname.Value,
+					wangName=ViewModel.Model.WangName.Value,
+					qrcode=ViewModel.Model.TalentQrcodeImage.Url.Value,
+					weiboNickname=ViewModel.Model.WeiboNickname.Value,
+					weiboFansCount=ViewModel.Model.WeiboFansCount.Value,
+					qq=ViewModel.Model.QQ.Value,
+					weixin=ViewModel.Model.Weixin.Value,
+					identityId=ViewModel.Model.DaRenIdentity.Value
 				});
 			});
 			return base.OnControllerInitialize ();

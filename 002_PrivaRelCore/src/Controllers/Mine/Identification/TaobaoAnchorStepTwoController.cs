@@ -34,9 +34,9 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
 				// Reached only after the API reports success; the result screen is told the
 				// application is pending.
 				ShowViewModel<ApplyResultViewModel> (new {
-					Status = EnumCheckStatus.Submited,
-					ResultMessage = "我们将会在3个工作日内审核您的信息",
-					DaRenIdentityValue = ViewModel.Model.DaRenIdentity.Value,
+					status = EnumCheckStatus.Submited,
+					message = "我们将会在3个工作日内审核您的信息",
+					applyIdentityId = ViewModel.Model.DaRenIdentity.Value,
 				});
 			});
 			return base.OnControllerInitialize ();

@@ -22,6 +22,10 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
 
 		protected async Task OnSubmit()
 		{
+			if (!this.ValidateViewModelWithToastErrorMessage())
+			{
+				return;
+			}
 			var values = new List<TupleModel<EnumChangeField, string>>();
 			// The three values are joined as "Circumference-Waistline-Hipline", e.g. 86, 60 and 90
 			// give "86-60-90". This string is sent as a JSON list of field/value pairs in ID.

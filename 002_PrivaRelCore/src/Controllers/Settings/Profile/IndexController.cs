@@ -114,9 +114,9 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
             {
                 ShowViewModel<EditCWHViewModel>(new
                 {
-                    Circumference = ViewModel.Circumference.Value,
-                    Waistline = ViewModel.Waistline.Value,
-                    Hipline = ViewModel.Hipline.Value,
+                    c = ViewModel.Circumference.Value,
+                    w = ViewModel.Waistline.Value,
+                    h = ViewModel.Hipline.Value,
                 });
             });
             ViewModel.EditUnderwearSizeAndCupCommand = new MvxCommand(async () =>

@@ -69,7 +69,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Image
 
             ViewModel.HowToCopyLinkCommand = new MvxCommand(() =>
             {
-                ShowViewModel<WebViewModel>(new { url = UrlFactory.HowToCopyLink(), isShare = false });
+                ShowViewModel<WebViewModel>(new { url = UrlFactory.HowToCopyLink(), withShare = false });
             });
 
             ViewModel.UploadImgCommand = new MvxCommand(OnUploadImg);
@@ -175,7 +175,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Image
                     },
                     OnItemUpload = item =>
                     {
-                        this.ShowViewModel<WebViewModel>(new { url = item.Url.Value, isShare = false });
+                        this.ShowViewModel<WebViewModel>(new { url = item.Url.Value, withShare = false });
                     }
                 }).ToList()
                 : new List<ImageUploadModel>();
@@ -290,7 +290,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Image
                 await Mvx.Resolve<IMeipaiShareService>().ShareAsync(shareData);
             }
 
-            ShowViewModel<ImageViewModel>(new { id = result.Obj, from = "MainView" });
+            ShowViewModel<ImageViewModel>(new { articleId = result.Obj, from = "MainView" });
         }
 
         protected async Task PreUpload()
@@ -440,7 +440,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Image
                 },
                 OnItemUpload = item =>
                 {
-                    this.ShowViewModel<WebViewModel>(new { url = item.Url.Value, isShare = false });
+                    this.ShowViewModel<WebViewModel>(new { url = item.Url.Value, withShare = false });
                 }
             };
 

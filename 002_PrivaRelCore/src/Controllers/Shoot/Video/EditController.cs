@@ -38,7 +38,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Video
         protected override Task OnControllerInitialize()
         {
             ViewModel.Header.Title.Value = "编辑详情";
-            ViewModel.HowToCopyLinkCommand = new MvvmCross.Core.ViewModels.MvxCommand(() => ShowViewModel<WebViewModel>(new { url = UrlFactory.HowToCopyLink(), share = false }));
+            ViewModel.HowToCopyLinkCommand = new MvvmCross.Core.ViewModels.MvxCommand(() => ShowViewModel<WebViewModel>(new { url = UrlFactory.HowToCopyLink(), withShare = false }));
             ViewModel.UserUploadShotCommand = new MvvmCross.Core.ViewModels.MvxCommand(OnUserUploadShot);
             ViewModel.SubmitButton.ClickCommand = new MvvmCross.Core.ViewModels.MvxAsyncCommand(OnSubmit);
 
@@ -212,7 +212,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Video
             }
 
             // Opens the published post only after every chosen share has been awaited.
-            this.ShowViewModel<VideoViewModel>(new { id = result.Obj, close = "MainView" });
+            this.ShowViewModel<VideoViewModel>(new { articleId = result.Obj, from = "MainView" });
         }
 
         protected void OnAddProduct()
@@ -269,7 +269,7 @@ namespace PrivaRel.Core.Controllers.Shoot.Video
                 },
                 OnItemUpload = p =>
                 {
-                    ShowViewModel<WebViewModel>(new { url = p.Url.Value, share = false });
+                    ShowViewModel<WebViewModel>(new { url = p.Url.Value, withShare = false });
                 },
             };
             item.Url.Value = product.Image;

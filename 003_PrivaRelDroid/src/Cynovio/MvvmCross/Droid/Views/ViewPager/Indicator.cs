@@ -65,7 +65,7 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
     }
 
     /// <summary>
-    /// 平分宽度的 tab 条；点击 tab 先问 CanSelected，再切换并回调 OnItemSelected。
+    /// 横排的 tab 条，多出的宽度平分给各 tab；点击 tab 先问 CanSelected，再切换并回调 OnItemSelected。
     /// </summary>
     public class FixedIndicatorView : LinearLayout, IIndicator
     {
@@ -127,7 +127,8 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
                 var view = mAdapter.GetView(i, i < oldViews.Length ? oldViews[i] : null, this);
                 view.Click -= Tab_Click;
                 view.Click += Tab_Click;
-                AddView(view, new LinearLayout.LayoutParams(0, ViewGroup.LayoutParams.MatchParent, 1));
+                // 宽度按内容，多出的宽度平分给各 tab。
+                AddView(view, new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent, 1));
             }
             if (mSelectedTabIndex >= count)
                 mSelectedTabIndex = count - 1;
@@ -159,7 +160,7 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
 
         public void SetCurrentItem(int item, bool anim)
         {
-            if (item < 0 || (mAdapter != null && item >= mAdapter.GetCount() && mAdapter.GetCount() > 0))
+            if (item < 0)
                 return;
             mSelectedTabIndex = item;
             mPosition = item;
@@ -245,7 +246,7 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
     }
 
     /// <summary>
-    /// 可横向滚动的 tab 条：IsSplitAuto 为 true 且 tab 总宽度不足一屏时平分宽度，否则按内容宽度排列并可滚动。
+    /// 可横向滚动的 tab 条：IsSplitAuto 为 true 时 tab 总宽度不足一屏就撑满并平分，超出时按内容宽度排列并可滚动。
     /// </summary>
     public class ScrollIndicatorView : HorizontalScrollView, IIndicator
     {
