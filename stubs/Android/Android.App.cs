@@ -124,13 +124,3 @@ namespace Android.App
 		public Android.Views.SoftInput WindowSoftInputMode { get; set; }
 	}
 }
-
-namespace Android.Database
-{
-	public interface ICursor
-	{
-		bool MoveToFirst ();
-		int GetColumnIndex (string columnName);
-		int GetInt (int columnIndex);
-	}
-}

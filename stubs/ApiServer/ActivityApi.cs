@@ -92,8 +92,8 @@ namespace ApiServer
 		{
 			var allow = c.Store.ActivityOut(a, c.User).AllowType;
 			if (allow == EnumAllowApplyType.HeardText || allow == EnumAllowApplyType.YetApplied) return Fail("您已抢过该通告, 请查看订单");
-			// Deposits and commissions go to a real name: only a certified talent takes activities.
-			if (c.User.Certify == null) return Fail("完成实名认证后才能抢单", ResultCode.ERROR_DATA_NO_BIND);
+			// Deposits and commissions go to a real name: an account that is neither a talent nor real-name certified takes none.
+			if (c.User.Level == EnumUserLevel.Unauthorized && c.User.Certify == null) return Fail("完成达人认证或实名认证后才能抢单", ResultCode.ERROR_DATA_NO_BIND);
 			if (allow == EnumAllowApplyType.ActivityIsOver) return Fail("活动尚未开始");
 			if (allow == EnumAllowApplyType.IsFinished) return Fail("活动已结束", ResultCode.ActivityOutOnSale);
 			if (a.Stock <= 0) return Fail("手慢了, 该通告已被抢光", ResultCode.ActivityOutOnSale);

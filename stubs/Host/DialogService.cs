@@ -77,9 +77,34 @@ namespace PrivaRel.Host
                 var pin = (await HostConsole.Ask("[PIN] " + config.Title + " " + config.Message + " (empty cancels)"))?.Trim();
                 result.OK = !string.IsNullOrEmpty(pin);
                 result.Password = pin;
-                config.OnVerify?.Invoke(result);
                 if (!result.OK)
+                {
+                    config.OnVerify?.Invoke(result);
                     break;
+                }
+                // The app checks the PIN with the server before it closes the pad or asks again.
+                System.Threading.Interlocked.Increment(ref HostConsole.Working);
+                try
+                {
+                    config.OnVerify?.Invoke(result);
+                    await Quiet();
+                }
+                finally
+                {
+                    System.Threading.Interlocked.Decrement(ref HostConsole.Working);
+                }
+            }
+        }
+
+        private static async Task Quiet()
+        {
+            var http = MvvmCross.Platform.Mvx.Resolve<PrivaRel.Core.Services.IHttpService>() as HostHttpService;
+            var quiet = System.Diagnostics.Stopwatch.StartNew();
+            for (var waited = 0; waited < 30000 && quiet.ElapsedMilliseconds < 150; waited += 20)
+            {
+                if (http != null && http.InFlight > 0)
+                    quiet.Restart();
+                await Task.Delay(20);
             }
         }
 

@@ -67,7 +67,7 @@ namespace PrivaRel.Host
             while (clock.Elapsed < TimeSpan.FromSeconds(60))
             {
                 await Presenter.WaitForLoads();
-                if (Http.InFlight > 0)
+                if (Http.InFlight > 0 || HostConsole.Working > 0)
                     quiet.Restart();
                 else if (quiet.ElapsedMilliseconds >= quietMilliseconds)
                     return;

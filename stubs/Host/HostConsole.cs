@@ -16,6 +16,9 @@ namespace PrivaRel.Host
 
         public static TextWriter Out { get; set; } = Console.Out;
 
+        /// <summary>Dialogs whose answer the app is still working on.</summary>
+        public static int Working;
+
         /// <summary>Every line printed, so that a test can look at what was shown.</summary>
         public static List<string> Shown { get; } = new List<string>();
 

@@ -86,7 +86,7 @@ namespace PrivaRel.Host
             }
             else if (line == "import")
                 HostImportMedia.ForOrder(current); // an order screen's report button: pick the media, then the report editor
-            else if (line.Contains("="))
+            else if (line.Contains("=") && !line.Substring(0, line.IndexOf('=')).Trim().Contains(' '))
             {
                 var at = line.IndexOf('=');
                 host.Set(line.Substring(0, at).Trim(), line.Substring(at + 1).Trim());

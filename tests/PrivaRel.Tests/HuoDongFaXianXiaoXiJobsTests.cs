@@ -19,7 +19,7 @@ namespace PrivaRel.Tests
     {
         #region steps
 
-        /// <summary>The app on its main screen; signed in (a tab that needs it opens the login screen) and, if asked, real-name certified.</summary>
+        /// <summary>The app on its main screen; signed in (a tab that needs it opens the login screen) and, if asked, real-name certified (the test user is no talent).</summary>
         private static async Task<TestApp> Main(bool signIn = true, bool certified = false)
         {
             var app = await TestApp.Start();
@@ -156,7 +156,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task H7_GrabFailsWithoutRealNameAndShowsTheFailPage()
+        public async Task H7_GrabFailsForAnUnverifiedAccountAndShowsTheFailPage()
         {
             await using (var app = await Main())
             {
@@ -164,7 +164,7 @@ namespace PrivaRel.Tests
                 var mark = HostConsole.Shown.Count;
                 await app.Run("SubmitButton.ClickCommand");
                 Assert.IsType<QiangDanFailViewModel>(app.Current);
-                Assert.Contains("[toast] 完成实名认证后才能抢单", Shown(mark));
+                Assert.Contains("[toast] 完成达人认证或实名认证后才能抢单", Shown(mark));
                 Assert.Null(OrderOf(app, 311));
             }
         }

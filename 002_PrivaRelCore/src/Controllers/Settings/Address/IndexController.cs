@@ -116,9 +116,10 @@ namespace PrivaRel.Core.Controllers.Settings.Address
             {
                 ID = item.McCode
             });
-            // The result only drives the error toast; the local flags set above stay as they are
-            // either way.
-            this.CanGetDataFromResultBaseWithToastErrorMessage(res_setDefault);
+            // The local flags set above stay as they are either way; a success goes out as a save,
+            // which the list and ChooseController expect for a default change.
+            if (this.CanGetDataFromResultBaseWithToastErrorMessage(res_setDefault))
+                this.Messenger.Publish(new AddressSaveMessage(this, item));
         }
     }
 }

@@ -1,5 +1,4 @@
-// Stand-in for the Android support library v4 (Xamarin.Android.Support.v4), namespaces Android.Support.V4.View,
-// Android.Support.V4.Content and Android.Support.V4.Widget (ViewPager, ContextCompat, SwipeRefreshLayout).
+// Stand-in for the Android support library v4 (Xamarin.Android.Support.v4), namespace Android.Support.V4.View (ViewPager, PagerAdapter).
 // Types and members only; every member returns its default.
 using System;
 using Android.Content;
@@ -42,26 +41,5 @@ namespace Android.Support.V4.View
 		public virtual void SetPrimaryItem (Android.Views.View container, int position, Java.Lang.Object @object) {}
 		public virtual int GetItemPosition (Java.Lang.Object @object) => 0;
 		public virtual void NotifyDataSetChanged () {}
-	}
-}
-
-namespace Android.Support.V4.Content
-{
-	public class ContextCompat : Java.Lang.Object
-	{
-		public static int GetColor (Context context, int id) => 0;
-		public static Android.Graphics.Drawables.Drawable GetDrawable (Context context, int id) => null;
-	}
-}
-
-namespace Android.Support.V4.Widget
-{
-	public class SwipeRefreshLayout : ViewGroup
-	{
-		public SwipeRefreshLayout (Context context, IAttributeSet attrs) : base (context, attrs) {}
-		protected SwipeRefreshLayout (IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
-		public bool Refreshing { get; set; }
-		public void SetColorSchemeColors (params int[] colors) {}
-		public void SetProgressViewOffset (bool scale, int start, int end) {}
 	}
 }
