@@ -350,6 +350,7 @@ namespace Cynovio.YanZhi.AppModel
 
     public class CategoryResponse
     {
+        public int ID { get; set; }
         public string EsUserId { get; set; }
         public int GroupId { get; set; }
     }

@@ -143,14 +143,14 @@ namespace ApiServer
 			}
 		}
 
-		/// <summary>An invitation answered: its message says so.</summary>
+		/// <summary>An invitation answered: its message says so (and counts as read).</summary>
 		public void Settle(Invitation i, string state, string text)
 		{
 			i.State = state;
 			foreach (var m in Messages.Where(m => m.Invitation == i))
 			{
 				m.Data.MsgContent = text;
-				m.Data.HasDeal = true;
+				m.Data.HasDeal = m.Data.IsRead = true;
 			}
 		}
 

@@ -25,10 +25,20 @@ namespace PrivaRel.Host
 
         public void SendSms(string phone, string content) => HostConsole.Print("[sms to " + phone + "] " + content);
 
-        public Task<bool> CheckUpdate()
+        /// <summary>As the phone's AppService: asks the server, and offers a newer version.</summary>
+        public async Task<bool> CheckUpdate()
         {
-            HostConsole.Print("[update] this build is the latest");
-            return Task.FromResult(false);
+            var result = await MvvmCross.Platform.Mvx.Resolve<IApiService>().Common_CheckUpdate(new Cynovio.YanZhi.AppModel.UpdateRequest { TargetPlatform = Cynovio.YanZhi.AppModel.EnumPlatform.Android });
+            if (!result.Success || result.Obj == null || PrivaRel.Core.ExtTools.CompareVersion(result.Obj.VersionCode, Version) <= 0)
+                return false;
+            MvvmCross.Platform.Mvx.Resolve<ITempService>().ConfirmUpdate(new ConfirmUpdateConfig
+            {
+                Title = "发现新版本",
+                Message = result.Obj.UpdateLog,
+                MessageSpan = $"新版本({result.Obj.VersionCode})",
+                OnConfirm = ok => { if (ok) OpenUri(result.Obj.DownUrl); }
+            });
+            return true;
         }
 
         public Task<bool> CheckUpdateByPeriod() => Task.FromResult(false);

@@ -6,12 +6,14 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using ApiServer;
+using MvvmCross.Platform;
+using PrivaRel.Core.Services;
 
 namespace PrivaRel.Host
 {
     public static class Program
     {
-        private const string Help = "Type: <field> = <text> | <command> [parameter] | tab <0-4> | import | show [<path>] | back | quit";
+        private const string Help = "Type: <field> = <text> | <command> [parameter] | tab <0-4> | import | update | show [<path>] | back | quit";
 
         public static async Task Main(string[] args)
         {
@@ -71,6 +73,12 @@ namespace PrivaRel.Host
                 var path = line.Substring(4).Trim();
                 Print(path.Length == 0 ? current : Presenter.Resolve(current, path));
                 return;
+            }
+            else if (line == "update")
+            {
+                // The about screen's check-for-updates button.
+                if (!await Mvx.Resolve<IAppService>().CheckUpdate())
+                    Mvx.Resolve<Cynovio.MvvmCross.Plugin.Dialogs.IMvxDialogService>().Toast("已是最新版本", true);
             }
             else if (line.StartsWith("tab "))
             {

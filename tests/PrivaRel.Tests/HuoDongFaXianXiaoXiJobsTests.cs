@@ -421,7 +421,13 @@ namespace PrivaRel.Tests
         {
             await using (var app = await Main())
             {
+                // The tab's badge: the unread count that the long poll brings (2 system, 1 comment, 1 like, 3 invitations).
+                var main = (MainViewModel)app.Current;
+                for (var i = 0; i < 100 && main.XiaoXiCount.Value != 7; i++)
+                    await Task.Delay(50);
+                Assert.Equal(7, main.XiaoXiCount.Value);
                 await MessageCenter(app);
+                Assert.Equal(0, main.XiaoXiCount.Value);
                 Assert.Equal(2, app.Get("TabXiaoXi.SystemMessage.NotReadCount"));
                 Assert.Equal("文末有链接哦", ((string)app.Get("TabXiaoXi.CommentMessage.FirstMsgDetail.MsgContent")).Split(": ")[1]);
                 Assert.Equal(1, app.Get("TabXiaoXi.LikeMessage.NotReadCount"));
@@ -448,6 +454,10 @@ namespace PrivaRel.Tests
                 Assert.Equal(EnumOrderState.WAIT_USER_PAY, OrderOf(app, 312).State);
                 await Back(app);
                 Assert.Equal("您已接受该邀约", app.Get("TabXiaoXi.PagerItems." + RowOf(app, 312) + ".FirstMsgDetail.MsgContent"));
+                var mark = HostConsole.Shown.Count;
+                HostConsole.Answer("y");
+                await app.Run("TabXiaoXi.PagerItems." + RowOf(app, 312) + ".ItemAcceptCommand");
+                Assert.Contains("[toast] 该邀约已失效", Shown(mark));
 
                 HostConsole.Answer("n");
                 await app.Run("TabXiaoXi.PagerItems." + RowOf(app, 319) + ".ItemRejectCommand");

@@ -56,6 +56,7 @@ namespace MvvmCross.Droid.Platform
 		protected virtual IDictionary<string, string> ViewNamespaceAbbreviations => null;
 		protected virtual IMvxAndroidViewPresenter CreateViewPresenter () => null;
 		protected virtual MvvmCross.Platform.Platform.IMvxTrace CreateDebugTrace () => null;
+		protected abstract IMvxApplication CreateApp ();
 	}
 }
 

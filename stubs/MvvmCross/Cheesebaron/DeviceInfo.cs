@@ -11,6 +11,7 @@ namespace Cheesebaron.MvxPlugins.DeviceInfo
     {
         Android,
         Phone,
+        Tablet,
         iOS,
         Ios,
         Mobile

@@ -12,7 +12,12 @@ namespace MvvmCross.Core.ViewModels
         void Start(object hint = null);
     }
 
-    public abstract class MvxApplication
+    /// <summary>What a platform's setup creates (003 Setup.CreateApp).</summary>
+    public interface IMvxApplication
+    {
+    }
+
+    public abstract class MvxApplication : IMvxApplication
     {
         private IMvxViewModelLocator _defaultLocator;
 

@@ -28,6 +28,19 @@ namespace MvvmCross.Platform
             Register(typeof(TInterface), () => IocConstruct(typeof(TType)));
         }
 
+        /// <summary>Each Resolve calls constructor.</summary>
+        public static void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class
+        {
+            Register(typeof(TInterface), constructor);
+        }
+
+        /// <summary>constructor runs on the first Resolve; later ones get the same instance.</summary>
+        public static void LazyConstructAndRegisterSingleton<TInterface>(Func<TInterface> constructor) where TInterface : class
+        {
+            var lazy = new Lazy<TInterface>(constructor);
+            Register(typeof(TInterface), () => lazy.Value);
+        }
+
         public static void RegisterSingleton<TInterface>(TInterface theObject) where TInterface : class
         {
             Register(typeof(TInterface), () => theObject);

@@ -11,6 +11,16 @@ namespace ZXing.Mobile
         public string BottomText { get; set; }
         public string CancelButtonText { get; set; }
         public string FlashButtonText { get; set; }
+        public bool UseCustomOverlay { get; set; }
+        public object CustomOverlay { get; set; }
+
+        public void ToggleTorch()
+        {
+        }
+
+        public void Cancel()
+        {
+        }
 
         public Task<Result> Scan()
         {

@@ -24,8 +24,8 @@ namespace PrivaRel.Core.Controllers.FaXian
         }
 
         /// <summary>
-        /// Reloads the shared index first, then this category's current page, so both refresh
-        /// together.
+        /// Reloads the shared index first (when one is set), then this category's current page, so
+        /// both refresh together.
         /// </summary>
         protected async override Task OnRefresh()
         {
