@@ -68,7 +68,7 @@ namespace PrivaRel.Droid.Views.Order
         {
             // OrderId must have a value here, since .Value throws on null. The edit screen gets
             // the order id and report flag as navigation parameters.
-            var viewModel = ((this.ViewModel.Controller as BaseController<DetailsForCheckedFailViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Video.EditViewModel>(new { workId = ViewModel.OrderId.Value, isReport = ViewModel.OriginOrderDetails.HasReport }));
+            var viewModel = ((this.ViewModel.Controller as BaseController<DetailsForCheckedFailViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Video.EditViewModel>(new { orderId = ViewModel.OrderId.Value, hasReport = ViewModel.OriginOrderDetails.HasReport }));
             var request = MvvmCross.Platform.Mvx.Resolve<MvvmCross.Droid.Views.IMvxAndroidViewModelRequestTranslator>()
              .GetIntentWithKeyFor(viewModel);
             // The picked video path and frames ride on the intent as extras, next to the view
@@ -80,8 +80,8 @@ namespace PrivaRel.Droid.Views.Order
 
         public override void ToEditImage(string urls)
         {
-            // The picked image urls go as the imgs parameter, so no extras are needed.
-            var vm = ((this.ViewModel.Controller as BaseController<DetailsForCheckedFailViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Image.EditViewModel>(new { workId = ViewModel.OrderId.Value, isReport = ViewModel.OriginOrderDetails.HasReport, imgs = urls }));
+            // The picked image urls go as the urls parameter, so no extras are needed.
+            var vm = ((this.ViewModel.Controller as BaseController<DetailsForCheckedFailViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Image.EditViewModel>(new { orderId = ViewModel.OrderId.Value, hasReport = ViewModel.OriginOrderDetails.HasReport, urls }));
             var request = MvvmCross.Platform.Mvx.Resolve<MvvmCross.Droid.Views.IMvxAndroidViewModelRequestTranslator>()
              .GetIntentWithKeyFor(vm);
             StartActivity(request.Item1);

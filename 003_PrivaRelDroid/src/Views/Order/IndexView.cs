@@ -102,7 +102,7 @@ namespace PrivaRel.Droid.Views.Order
             // First throws if EditingOrderId is not in the current page, so the editing order must
             // still be in PagerItems when the picker returns.
             var order = this.ViewModel.PagerItems.Value.First(x => x.OrderId == this.ViewModel.EditingOrderId);
-            var viewModel = ((this.ViewModel.Controller as BaseController<IndexViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Video.EditViewModel>(new { workId = order.OrderId, isReport = order.HasReport }));
+            var viewModel = ((this.ViewModel.Controller as BaseController<IndexViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Video.EditViewModel>(new { orderId = order.OrderId, hasReport = order.HasReport }));
             var request = MvvmCross.Platform.Mvx.Resolve<MvvmCross.Droid.Views.IMvxAndroidViewModelRequestTranslator>()
              .GetIntentWithKeyFor(viewModel);
             request.Item1.PutExtra("video_path", videoPath);
@@ -113,7 +113,7 @@ namespace PrivaRel.Droid.Views.Order
         public override void ToEditImage(string urls)
         {
             var order = this.ViewModel.PagerItems.Value.First(x => x.OrderId == this.ViewModel.EditingOrderId);
-            var vm = ((this.ViewModel.Controller as BaseController<IndexViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Image.EditViewModel>(new { workId = order.OrderId, isReport = order.HasReport, imgs = urls }));
+            var vm = ((this.ViewModel.Controller as BaseController<IndexViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Image.EditViewModel>(new { orderId = order.OrderId, hasReport = order.HasReport, urls }));
             var request = MvvmCross.Platform.Mvx.Resolve<MvvmCross.Droid.Views.IMvxAndroidViewModelRequestTranslator>()
              .GetIntentWithKeyFor(vm);
             StartActivity(request.Item1);

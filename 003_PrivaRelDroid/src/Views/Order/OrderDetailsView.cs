@@ -202,8 +202,8 @@ namespace PrivaRel.Droid.Views.Order
         {
             var editViewModel = (Vm.Controller as BaseController<DetailsForWaitCommitViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Video.EditViewModel>(new
             {
-                OrderId = Vm.OrderId,
-                HasReport = Vm.OriginOrderDetails.HasReport,
+                orderId = Vm.OrderId.Value,
+                hasReport = Vm.OriginOrderDetails.HasReport,
             });
             // Item1 is the intent built from the view model request, so the extras go on the same
             // intent that is started.
@@ -221,8 +221,8 @@ namespace PrivaRel.Droid.Views.Order
         {
             var editViewModel = (Vm.Controller as BaseController<DetailsForWaitCommitViewModel>).LoadViewModel<PrivaRel.Core.ViewModels.Import.Image.EditViewModel>(new
             {
-                OrderId = Vm.OrderId.Value,
-                HasReport = Vm.OriginOrderDetails.HasReport,
+                orderId = Vm.OrderId.Value,
+                hasReport = Vm.OriginOrderDetails.HasReport,
                 urls = urls
             });
             var intentResult = Mvx.Resolve<IMvxAndroidViewModelRequestTranslator>().GetIntentWithKeyFor(editViewModel);
