@@ -175,7 +175,7 @@ namespace PrivaRel.Host
         }
 
         /// <summary>A list item in one line: its simple values.</summary>
-        private static string Summary(object item)
+        public static string Summary(object item)
         {
             if (item == null || item is string || item.GetType().IsPrimitive || item.GetType().IsEnum)
                 return item?.ToString() ?? "null";

@@ -118,6 +118,18 @@ namespace PrivaRel.Host
                 HostConsole.Print("(nothing)");
                 return;
             }
+            if (target is MvvmCross.FieldBinding.INotifyChange || target is System.Collections.IEnumerable && !(target is string))
+            {
+                // A field or a list: each item on its own line, with its index for a path.
+                var value = target is MvvmCross.FieldBinding.INotifyChange ? ((MvvmCross.FieldBinding.INotifyChange)target).Value : target;
+                var items = value as System.Collections.IEnumerable;
+                if (items == null || value is string)
+                    HostConsole.Print("  " + (value ?? "null"));
+                else
+                    foreach (var line in items.Cast<object>().Select((item, i) => i + ": " + Presenter.Summary(item) + "; " + string.Join("; ", Presenter.Describe(item))))
+                        HostConsole.Print("  " + line);
+                return;
+            }
             var title = Presenter.Resolve(target, "Header.Title");
             title = title is MvvmCross.FieldBinding.INotifyChange ? ((MvvmCross.FieldBinding.INotifyChange)title).Value : title;
             HostConsole.Print("== " + target.GetType().FullName.Replace("PrivaRel.Core.ViewModels.", "") + (title != null ? " — " + title : ""));
