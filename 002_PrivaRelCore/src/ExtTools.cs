@@ -184,7 +184,7 @@ namespace PrivaRel.Core
 			for (int i = 0; i < chars.Length; i++)
 			{
 				var c = chars[i];
-				if ((c >= 33) && (c <= 125))
+				if ((c >= 33) && (c <= 126))
 				{
 					chars[i] = ++c;
 				}
@@ -211,7 +211,7 @@ namespace PrivaRel.Core
 			for (int i = 0; i < chars.Length; i++)
 			{
 				var c = chars[i];
-				if ((c >= 33) && (c <= 126))
+				if ((c >= 33) && (c <= 127))
 				{
 					chars[i] = --c;
 				}

@@ -65,7 +65,7 @@ namespace PrivaRel.Core.ViewModels.Wallet
                 value = Regex.Replace(value, @"^0+(\.*)", "0$1");
                 // Keeps two digits after the point: "12.345" becomes "12.34". "12345" has no point
                 // and stays.
-                value = Regex.Replace(value, @"^(\d+)(\.?)(\d\d).*$", "$1$2$3");
+                value = Regex.Replace(value, @"^(\d+)(\.)(\d\d).*$", "$1$2$3");
                 // Drops a point typed after one decimal: "0.5." becomes "0.5".
                 value = Regex.Replace(value, @"^(0\.\d)\.", "$1");
                 _WithdrawAmountStr = value;
