@@ -24,10 +24,13 @@ namespace PrivaRel.Host
         public HostHttpService Http { get; private set; }
 
         /// <summary>The app's files (its sqlite database, saved pictures) go to dataFolder; the API to the server.</summary>
-        public static HostApp Start(string dataFolder, ApiServerHost server)
+        public static HostApp Start(string dataFolder, ApiServerHost server) => Start(dataFolder, server.Port, server.Certificate);
+
+        /// <summary>The same, against a server that runs on its own at 127.0.0.1:port with that certificate.</summary>
+        public static HostApp Start(string dataFolder, int serverPort, System.Security.Cryptography.X509Certificates.X509Certificate2 serverCertificate)
         {
             Directory.CreateDirectory(dataFolder);
-            var http = new HostHttpService(server.Port, server.Certificate);
+            var http = new HostHttpService(serverPort, serverCertificate);
 
             Mvx.RegisterSingleton<IMvxMessenger>(new MvxMessengerHub());
             Mvx.RegisterSingleton<IMvxSqliteConnectionFactory>(new HostSqliteConnectionFactory(dataFolder));

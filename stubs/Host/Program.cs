@@ -1,6 +1,8 @@
 // The program's start here: the stand-in server in-process, then the app as a phone would start it, shown
-// and driven at the console. Settings: PRIVAREL_API_PORT (the server's port on 127.0.0.1, default 5443) and
-// PRIVAREL_DATA (the app's data folder, default ~/.privarel).
+// and driven at the console. Settings: PRIVAREL_API_PORT (the server's port on 127.0.0.1, default 5443),
+// PRIVAREL_DATA (the app's data folder, default ~/.privarel) and PRIVAREL_API_CERT: the certificate file (PEM)
+// of a stand-in server that runs on its own at that port (APISERVER_CERT of stubs/ApiServer); with it, no
+// server is started here, and the server's state outlives a run of the app.
 using System;
 using System.IO;
 using System.Linq;
@@ -24,32 +26,40 @@ namespace PrivaRel.Host
             if (string.IsNullOrEmpty(data))
                 data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".privarel");
 
-            await using (var server = await ApiServerHost.StartAsync(port))
+            var certificate = Environment.GetEnvironmentVariable("PRIVAREL_API_CERT");
+            if (!string.IsNullOrEmpty(certificate))
             {
-                var host = HostApp.Start(data, server);
-                await host.Idle();
-                Print(host.Presenter.Current);
-                HostConsole.Print(Help);
-                string line;
-                while ((line = Console.ReadLine()) != null)
+                await Run(HostApp.Start(data, port, System.Security.Cryptography.X509Certificates.X509Certificate2.CreateFromPem(File.ReadAllText(certificate))));
+                return;
+            }
+            await using (var server = await ApiServerHost.StartAsync(port))
+                await Run(HostApp.Start(data, server));
+        }
+
+        private static async Task Run(HostApp host)
+        {
+            await host.Idle();
+            Print(host.Presenter.Current);
+            HostConsole.Print(Help);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                if (HostConsole.TryAnswerPending(line))
                 {
-                    if (HostConsole.TryAnswerPending(line))
-                    {
-                        await host.Idle();
-                        Print(host.Presenter.Current);
-                        continue;
-                    }
-                    line = line.Trim();
-                    if (line == "quit")
-                        break;
-                    try
-                    {
-                        await Do(host, line);
-                    }
-                    catch (Exception ex)
-                    {
-                        HostConsole.Print("[error] " + (ex.InnerException ?? ex).Message);
-                    }
+                    await host.Idle();
+                    Print(host.Presenter.Current);
+                    continue;
+                }
+                line = line.Trim();
+                if (line == "quit")
+                    break;
+                try
+                {
+                    await Do(host, line);
+                }
+                catch (Exception ex)
+                {
+                    HostConsole.Print("[error] " + (ex.InnerException ?? ex).Message);
                 }
             }
         }
