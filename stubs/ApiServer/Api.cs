@@ -44,7 +44,6 @@ namespace ApiServer
 			CommunityApi.Map();
 			MessageApi.Map();
 			ShellApi.Map();
-			// part 2 (Activity_*, Order_*, Article_*, Community_*, Relation_*, Message_*, StreetSnap_*, other Views_*) maps its areas here
 		}
 
 		/// <summary>Registers "area/name" (the app's method name with _ as /, lower-cased). auth: answer NotSignedIn without a session.</summary>
@@ -113,6 +112,9 @@ namespace ApiServer
 			page = Math.Max(page, 1);
 			return new PageData<T> { Data = list.Skip((page - 1) * rows).Take(rows).ToList(), HasMore = list.Count > page * rows };
 		}
+
+		/// <summary>The non-empty, trimmed parts of s (null: none).</summary>
+		public static List<string> Split(string s, params char[] by) => (s ?? "").Split(by, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).ToList();
 
 		/// <summary>Copies same-named members into an app type (seed rows, server records).</summary>
 		public static T Dto<T>(object source) => source == null ? default(T) : JToken.FromObject(source).ToObject<T>();

@@ -44,27 +44,14 @@ namespace ApiServer
 			Api.Map("article/publish", c =>
 			{
 				var r = c.Req<ArticlePublishRequest>();
-				var images = (r.AttachImg ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+				var images = Split(r.AttachImg, ',');
 				var video = r.ArticleType == EnumArticleType.Video;
-				if (!video && images.Length == 0) return Fail("请至少上传一张图片");
-				if (video && string.IsNullOrWhiteSpace(r.AttachVideo)) return Fail("请上传视频");
+				var error = MediaError(video, images, r.AttachVideo);
+				if (error != null) return error;
 				var a = r.ArticleId == 0 ? null : c.Store.ArticleOf(r.ArticleId);
 				if (r.ArticleId != 0 && (a == null || a.UserId != c.User.Id)) return Fail("该内容不存在或已被删除");
 				if (a?.Data.IsClock == true) return Fail("该内容为通告报告, 暂时无法编辑或删除");
-				if (a == null)
-				{
-					a = new Article { UserId = c.User.Id, IsVideo = video };
-					a.Data.ID = (int)c.Store.NextId();
-					a.Data.CreateTime = DateTime.Now;
-					c.Store.Articles.Add(a);
-				}
-				a.Data.ArticleType = video ? EnumArticleType.Video : EnumArticleType.Image;
-				a.Data.Desc = r.Desc;
-				a.Data.Title = r.Desc?.Length > 20 ? r.Desc.Substring(0, 20) : r.Desc;
-				a.Data.Content = video ? r.AttachVideo : r.Desc;
-				a.Data.Content4Imgs = images.Select(Store.Image).ToList();
-				a.Data.Img = !string.IsNullOrEmpty(r.CoverImg) ? r.CoverImg : images.FirstOrDefault();
-				a.Data.GuideProducts = string.IsNullOrEmpty(r.GuideData) ? new List<GuideProductModel>() : JsonConvert.DeserializeObject<List<GuideProductModel>>(r.GuideData);
+				a = c.Store.Write(a, c.User, video ? EnumArticleType.Video : EnumArticleType.Image, r.Desc?.Length > 20 ? r.Desc.Substring(0, 20) : r.Desc, r.Desc, r.AttachVideo, images, r.CoverImg, r.GuideData);
 				return Ok((long)a.Data.ID);
 			});
 			Api.Map("article/del", c =>
@@ -80,11 +67,36 @@ namespace ApiServer
 			Api.Map("streetsnap/mine", c => Ok(c.Store.Articles.Where(a => a.UserId == c.User.Id && a.Data.ArticleType == EnumArticleType.Street)
 				.OrderByDescending(a => a.Data.CreateTime).SelectMany(a => a.Data.Content4Imgs ?? new List<ImageAddress>()).ToList()));
 		}
+
+		/// <summary>The failure for a video article without its video, or a picture one without pictures, or null.</summary>
+		public static ResultBase MediaError(bool video, List<string> images, string videoUrl) =>
+			!video && images.Count == 0 ? Fail("请至少上传一张图片") : video && string.IsNullOrWhiteSpace(videoUrl) ? Fail("请上传视频") : null;
 	}
 
 	public partial class Store
 	{
 		public Article ArticleOf(long id) => Articles.FirstOrDefault(a => a.Data.ID == id);
+
+		/// <summary>Writes the user's article (a new one when a is null): its type, texts, video or pictures, cover and products (JSON).</summary>
+		public Article Write(Article a, User u, EnumArticleType type, string title, string desc, string video, List<string> images, string cover, string guideData)
+		{
+			if (a == null)
+			{
+				a = new Article { UserId = u.Id };
+				a.Data.ID = (int)NextId();
+				a.Data.CreateTime = DateTime.Now;
+				Articles.Add(a);
+			}
+			a.IsVideo = type == EnumArticleType.Video;
+			a.Data.ArticleType = type;
+			a.Data.Desc = desc;
+			a.Data.Title = title;
+			a.Data.Content = a.IsVideo ? video : desc;
+			a.Data.Content4Imgs = images.Select(Image).ToList();
+			a.Data.Img = !string.IsNullOrEmpty(cover) ? cover : images.FirstOrDefault();
+			a.Data.GuideProducts = string.IsNullOrEmpty(guideData) ? new List<GuideProductModel>() : JsonConvert.DeserializeObject<List<GuideProductModel>>(guideData);
+			return a;
+		}
 
 		/// <summary>seed.json "articles": each an ArticleResponse with the UserId of its author.</summary>
 		void LoadArticles()

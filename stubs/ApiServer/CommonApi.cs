@@ -27,7 +27,7 @@ namespace ApiServer
 			}, false);
 			Api.Map("common/category", c =>
 			{
-				var types = (c.Req<IdRequest<string>>().ID ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+				var types = Split(c.Req<IdRequest<string>>().ID, ',')
 					.Select(n => Enum.TryParse(n, true, out EnumCategoryType t) ? t : (EnumCategoryType?)null).ToList();
 				return Ok(c.Store.Seed["categories"].Where(x => types.Contains(x["Type"].ToObject<EnumCategoryType>()))
 					.Select(x => new TupleModel<int, string, EnumCategoryType>((int)x["ID"], (string)x["Name"], x["Type"].ToObject<EnumCategoryType>())).ToList());
@@ -65,12 +65,7 @@ namespace ApiServer
 				c.Store.Claims.Add((c.User.Id, r));
 				return Ok();
 			});
-			Api.Map("qiniu/uploadvideotoken", c =>
-			{
-				var token = Store.Random(16);
-				c.Store.UploadTokens.Add(token);
-				return Ok(token);
-			});
+			Api.Map("qiniu/uploadvideotoken", c => Ok(Store.Random(16)));
 
 			Api.Map("views/help", c => Ok(new HelpResponse
 			{

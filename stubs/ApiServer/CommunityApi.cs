@@ -75,7 +75,7 @@ namespace ApiServer
 			Api.Map("relation/subscribe", c =>
 			{
 				// ID: one user, or several comma-joined ("follow all").
-				var ids = (c.Req<IdRequest<string>>().ID ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+				var ids = Split(c.Req<IdRequest<string>>().ID, ',')
 					.Select(x => long.TryParse(x, out var id) ? c.Store.UserById(id) : null).ToList();
 				if (ids.Count == 0 || ids.Contains(null)) return Fail("该用户不存在");
 				if (ids.Contains(c.User)) return Fail("不能关注自己");

@@ -32,18 +32,6 @@ namespace ApiServer
 				Read(list);
 				return Ok(Row(r.MsgType, list));
 			});
-			Api.Map("message/read", c =>
-			{
-				var m = c.Store.MessagesOf(c.User).FirstOrDefault(x => x.Data.ID == c.Req<IdRequest<int>>().ID);
-				if (m == null) return Fail("该消息不存在");
-				Read(new[] { m });
-				return Ok();
-			});
-			Api.Map("message/readall", c =>
-			{
-				Read(c.Store.MessagesOf(c.User).Where(m => m.Type == c.Req<MsgTypeRequest>().MsgType));
-				return Ok();
-			});
 			Api.Map("message/del", c =>
 			{
 				var m = c.Store.MessagesOf(c.User).FirstOrDefault(x => x.Data.ID == c.Req<IdRequest<int>>().ID);

@@ -71,9 +71,7 @@ namespace ApiServer
 			{
 				var r = c.Req<PayForCashRequest>();
 				var o = WalletApi.UnpaidOrder(c, r.OrderId, out var error);
-				if (o == null) return error;
-				if (c.User.PayPin == null) return Fail("请先设置支付密码");
-				if (c.User.PayPin != r.Password) return Fail("支付密码错误");
+				if (o == null || (error = WalletApi.PinError(c.User, r.Password)) != null) return error;
 				if (WalletApi.Available(c.User, "deposit") < o.PayMoney) return Fail("担保金余额不足");
 				c.User.Frozen = Math.Round(c.User.Frozen + o.PayMoney, 2);
 				o.Data.FrozenTime = DateTime.Now;
@@ -99,10 +97,10 @@ namespace ApiServer
 				return Act(c, r.OrderId, running, o =>
 				{
 					var reason = c.Store.Seed["appealReasons"].ToObject<Dictionary<string, int>>().FirstOrDefault(x => x.Value == r.ReasonID).Key;
-					var images = (r.AttachImg ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+					var images = Split(r.AttachImg, ',');
 					if (reason == null) return Fail("请选择申诉原因");
 					if (string.IsNullOrWhiteSpace(r.OtherReason)) return Fail("请填写申诉说明");
-					if (images.Length == 0) return Fail("请上传凭证照片");
+					if (images.Count == 0) return Fail("请上传凭证照片");
 					o.Appeal = new AppealResponse { AppealReason = reason, OtherReason = r.OtherReason, AttachImgs = images.Select(Store.Image).ToList() };
 					Move(o, EnumOrderState.WAIT_CHECK_APPEAL);
 					return Ok();
@@ -152,7 +150,7 @@ namespace ApiServer
 				var r = c.Req<IdRequest<string, string>>();
 				return Act(c, r.Item1, new[] { EnumOrderState.WAIT_USER_CONFIRM_GOODS }, o =>
 				{
-					var slots = (r.Item2 ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).Distinct().ToList();
+					var slots = Split(r.Item2, ',').Distinct().ToList();
 					if (o.Data.ArticleType != EnumArticleType.Live) return Fail("该订单无需排期");
 					if (slots.Count != o.LiveCount) return Fail($"请选择{o.LiveCount}个直播时段");
 					var parsed = slots.Select(s => s.Split(' ')).ToList();
@@ -167,7 +165,7 @@ namespace ApiServer
 			});
 			Api.Map("order/report", c => Act(c, c.Req<BaseOrderRequest>().OrderId, null, o =>
 			{
-				var a = c.Store.Articles.FirstOrDefault(x => o.Data.HasReport && x.Data.ID == o.Data.ArticleId);
+				var a = o.Data.HasReport ? c.Store.ArticleOf(o.Data.ArticleId) : null;
 				return Ok(a == null ? new ReportResponse() : new ReportResponse { Desc = a.Data.Desc, Content4Imgs = a.Data.Content4Imgs, GuideData = a.Data.GuideProducts });
 			}));
 			Api.Map("order/submitreport", c =>
@@ -176,26 +174,12 @@ namespace ApiServer
 				var r = c.Req<SubmitReportRequest>();
 				return Act(c, r.OrderId, new[] { EnumOrderState.WAIT_USER_CONFIRM_GOODS, EnumOrderState.WAIT_USER_INIT_REPORT, EnumOrderState.WAIT_USER_UPDATE_REPORT, EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT }, o =>
 				{
-					var images = (r.AttachImg ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+					var images = Split(r.AttachImg, ',');
 					var video = o.Data.ArticleType == EnumArticleType.Video;
-					if (!video && images.Length == 0) return Fail("请至少上传一张图片");
-					if (video && string.IsNullOrWhiteSpace(r.AttachVideo)) return Fail("请上传视频");
-					var a = c.Store.Articles.FirstOrDefault(x => o.Data.HasReport && x.Data.ID == o.Data.ArticleId);
-					if (a == null)
-					{
-						a = new Article { UserId = c.User.Id, IsVideo = video };
-						a.Data.ID = (int)c.Store.NextId();
-						a.Data.CreateTime = DateTime.Now;
-						a.Data.IsClock = true;
-						c.Store.Articles.Add(a);
-					}
-					a.Data.ArticleType = o.Data.ArticleType;
-					a.Data.Desc = r.Desc;
-					a.Data.Title = o.Data.Title;
-					a.Data.Content = video ? r.AttachVideo : r.Desc;
-					a.Data.Content4Imgs = images.Select(Store.Image).ToList();
-					a.Data.Img = !string.IsNullOrEmpty(r.CoverImg) ? r.CoverImg : images.FirstOrDefault();
-					a.Data.GuideProducts = string.IsNullOrEmpty(r.GuideData) ? new List<GuideProductModel>() : Newtonsoft.Json.JsonConvert.DeserializeObject<List<GuideProductModel>>(r.GuideData);
+					var error = ArticleApi.MediaError(video, images, r.AttachVideo);
+					if (error != null) return error;
+					var a = c.Store.Write(o.Data.HasReport ? c.Store.ArticleOf(o.Data.ArticleId) : null, c.User, o.Data.ArticleType, o.Data.Title, r.Desc, r.AttachVideo, images, r.CoverImg, r.GuideData);
+					a.Data.IsClock = true;
 					o.Data.ArticleId = a.Data.ID;
 					o.Data.HasReport = true;
 					o.Data.ReportSubmitTime = DateTime.Now;

@@ -20,9 +20,8 @@ namespace ApiServer
 		/// <summary>SMS codes by phone and purpose.</summary>
 		public Dictionary<(string Phone, EnumCodeType Type), (string Code, DateTime Expires)> Codes = new Dictionary<(string, EnumCodeType), (string, DateTime)>();
 		public Dictionary<string, (byte[] Data, string ContentType)> Files = new Dictionary<string, (byte[], string)>();
-		public HashSet<string> UploadTokens = new HashSet<string>();
 		public List<(long UserId, ClaimRequest Claim)> Claims = new List<(long, ClaimRequest)>();
-		/// <summary>Shared with part 2, which owns their life cycle; part 1 reads them (counts, galleries, pay view).</summary>
+		/// <summary>The users' articles (ArticleApi) and who follows whom (CommunityApi).</summary>
 		public List<Article> Articles = new List<Article>();
 		public HashSet<(long From, long To)> Follows = new HashSet<(long, long)>();
 		long _lastId;
@@ -111,7 +110,7 @@ namespace ApiServer
 		public long Id;
 		public string Phone, Password; // Password: MD5 hex as the app sends it
 		public string NickName, Avatar, BgImg, Identity, Job, InAWord, AreaCode, AreaName, BWH, CupSize, ShoseSize;
-		public int Sex, Height, Weight, Grade = 1, Score;
+		public int Height, Weight, Grade = 1, Score;
 		public EnumUserLevel Level = EnumUserLevel.Unauthorized;
 		public List<string> Styles = new List<string>(), Experience = new List<string>(), ThirdPartAuths = new List<string>();
 		/// <summary>Moka gallery: article ids, comma-joined, in order.</summary>
@@ -132,7 +131,7 @@ namespace ApiServer
 		public Dictionary<int, Apply<TalentIdentityApplyResponse>> Identities = new Dictionary<int, Apply<TalentIdentityApplyResponse>>();
 		public List<FeedbackResponse> Feedback = new List<FeedbackResponse>();
 		public List<WalletEntry> Wallet = new List<WalletEntry>();
-		/// <summary>Part of the deposit account held for running orders (part 2 sets it).</summary>
+		/// <summary>Part of the deposit account held for paid orders (Order_PayforCash sets it).</summary>
 		public double Frozen;
 		public List<Coupon> Coupons = new List<Coupon>();
 
@@ -164,7 +163,7 @@ namespace ApiServer
 		public EnumCouponUseStatus UseStatus;
 	}
 
-	/// <summary>An article (part 2 publishes them); Data holds what every viewer sees.</summary>
+	/// <summary>An article (Article_Publish, Order_SubmitReport); Data holds what every viewer sees.</summary>
 	public class Article
 	{
 		public long UserId;

@@ -121,7 +121,6 @@ namespace ApiServer
 					else if (f == EnumChangeField.BgImg) u.BgImg = v;
 					else if (f == EnumChangeField.Avatar) u.Avatar = v;
 					else if (f == EnumChangeField.NickName) u.NickName = v;
-					else if (f == EnumChangeField.Sex) { if (v == "0" || v == "1" || v == "2") u.Sex = (int)n; }
 					else if (f == EnumChangeField.Measurements) u.BWH = v;
 					else if (f == EnumChangeField.Cup) u.CupSize = v;
 					else if (f == EnumChangeField.ShoseSize) u.ShoseSize = v;
@@ -200,6 +199,5 @@ namespace ApiServer
 		static List<string> StyleNames(Store store, string ids) => Split(ids, ',').Select(x => (string)store.Seed["categories"].FirstOrDefault(y => (string)y["ID"] == x)?["Name"]).Where(x => x != null).ToList();
 		static Apply<TalentApplyResponse> Get(User u, int tier) => u.Applications.TryGetValue(tier, out var a) ? a : null;
 		static string Status(User u, int tier) => Get(u, tier)?.Status;
-		static List<string> Split(string s, params char[] by) => (s ?? "").Split(by, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).ToList();
 	}
 }

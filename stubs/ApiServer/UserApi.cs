@@ -123,12 +123,11 @@ namespace ApiServer
 			Api.Map("views/my", c =>
 			{
 				var u = c.User;
-				var deposit = u.Sum("deposit");
 				var my = Dto<MyResponse>(new { LiveActivitys = c.Store.Seed["myMenus"] });
 				my.CommBalance = u.Sum("commission");
-				my.TotalMoney = deposit;
+				my.TotalMoney = u.Sum("deposit");
 				my.Deposit = u.Frozen;
-				my.Balance = Math.Round(deposit - u.Frozen, 2);
+				my.Balance = WalletApi.Available(u, "deposit");
 				my.Coupon = u.Coupons.Where(x => x.UseStatus != EnumCouponUseStatus.Used && x.UseStatus != EnumCouponUseStatus.InUse && x.ExpireTime > DateTime.Now).Sum(x => x.Amount);
 				my.Avatar = u.Avatar;
 				my.NickName = u.NickName;

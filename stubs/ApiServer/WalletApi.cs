@@ -94,6 +94,9 @@ namespace ApiServer
 			return error == null ? o : null;
 		}
 
+		/// <summary>The failure for a payment PIN that is unset or wrong, or null.</summary>
+		public static ResultBase PinError(User u, string pin) => u.PayPin == null ? Fail("请先设置支付密码") : u.PayPin != pin ? Fail("支付密码错误") : null;
+
 		/// <summary>What can be paid or withdrawn from an account now (the deposit account less its frozen part).</summary>
 		public static double Available(User u, string account) => Math.Round(u.Sum(account) - (account == "deposit" ? u.Frozen : 0), 2);
 
@@ -101,8 +104,8 @@ namespace ApiServer
 		{
 			var r = c.Req<WithdrawRequest>();
 			var u = c.User;
-			if (u.PayPin == null) return Fail("请先设置支付密码");
-			if (u.PayPin != r.Password) return Fail("支付密码错误");
+			var pinError = PinError(u, r.Password);
+			if (pinError != null) return pinError;
 			if (string.IsNullOrEmpty(u.CashAccount?.AlipayAccount)) return Fail("请先设置提现账户");
 			if (r.Money < 0.01) return Fail("请输入提现金额");
 			double fee = 0;

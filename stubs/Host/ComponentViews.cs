@@ -31,11 +31,9 @@ namespace PrivaRel.Host
         private static async void ShowShare(ShareViewModel share)
         {
             var options = share.ShareOptions ?? new System.Collections.Generic.List<PrivaRel.Core.Models.Share.ShareOption>();
-            var answer = await HostConsole.Ask("[share] " + share.ShareData?.Title + " " + share.ShareData?.Url + ": "
-                + string.Join(", ", options.Select((o, i) => (i + 1) + ") " + o.Title)) + " (empty: cancel)");
-            int index;
-            if (int.TryParse(answer, out index) && index >= 1 && index <= options.Count)
-                options[index - 1].TapCommand.Execute();
+            var index = await HostConsole.Choose("[share] " + share.ShareData?.Title + " " + share.ShareData?.Url, options.Select(o => o.Title), "cancel");
+            if (index >= 0)
+                options[index].TapCommand.Execute();
         }
 
         /// <summary>The report dialog: the checked reasons go to Results before OkCommand; an empty answer cancels.</summary>

@@ -56,10 +56,9 @@ namespace PrivaRel.Host
         public async void ActionSheet(ActionSheetConfig config)
         {
             var options = config.Options ?? new System.Collections.Generic.List<ActionSheetOption>();
-            var answer = await HostConsole.Ask("[choose] " + string.Join(", ", options.Select((o, i) => (i + 1) + ") " + o.Text)) + " (empty: " + config.CancelText + ")");
-            int index;
-            if (int.TryParse(answer, out index) && index >= 1 && index <= options.Count)
-                options[index - 1].Action?.Invoke();
+            var index = await HostConsole.Choose("[choose]", options.Select(o => o.Text), config.CancelText);
+            if (index >= 0)
+                options[index].Action?.Invoke();
         }
 
         public async void Prompt(PromptConfig config)
@@ -74,7 +73,7 @@ namespace PrivaRel.Host
             var result = new PasswordResult { Config = config };
             while (!result.Closed)
             {
-                var pin = (await HostConsole.Ask("[PIN] " + config.Title + " " + config.Message + " (empty cancels)"))?.Trim();
+                var pin = await AskPin(config);
                 result.OK = !string.IsNullOrEmpty(pin);
                 result.Password = pin;
                 if (!result.OK)
@@ -96,6 +95,9 @@ namespace PrivaRel.Host
             }
         }
 
+        private static async Task<string> AskPin(PasswordConfig config)
+            => (await HostConsole.Ask("[PIN] " + config.Title + " " + config.Message + " (empty cancels)"))?.Trim();
+
         private static async Task Quiet()
         {
             var http = MvvmCross.Platform.Mvx.Resolve<PrivaRel.Core.Services.IHttpService>() as HostHttpService;
@@ -110,7 +112,7 @@ namespace PrivaRel.Host
 
         public async Task<IPasswordResult> NumericalPasswordAsync(PasswordConfig config)
         {
-            var pin = (await HostConsole.Ask("[PIN] " + config.Title + " " + config.Message + " (empty cancels)"))?.Trim();
+            var pin = await AskPin(config);
             return new PasswordResult { Config = config, OK = !string.IsNullOrEmpty(pin), Password = pin };
         }
 

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace PrivaRel.Host
@@ -49,6 +50,15 @@ namespace PrivaRel.Host
                 _pending = new TaskCompletionSource<string>(TaskCreationOptions.RunContinuationsAsynchronously);
                 return _pending.Task;
             }
+        }
+
+        /// <summary>Asks for one of the numbered options: its index, or -1 when the answer picks none.</summary>
+        public static async Task<int> Choose(string question, IEnumerable<string> options, string cancel)
+        {
+            var texts = options.ToList();
+            var answer = await Ask(question + ": " + string.Join(", ", texts.Select((t, i) => (i + 1) + ") " + t)) + " (empty: " + cancel + ")");
+            int index;
+            return int.TryParse(answer, out index) && index >= 1 && index <= texts.Count ? index - 1 : -1;
         }
 
         /// <summary>A typed line answers the open question, if there is one.</summary>

@@ -36,10 +36,10 @@ namespace PrivaRel.Host
         /// <summary>MainView's shoot menu (ShootDialog): a picture post or a video post.</summary>
         public static async void Shoot()
         {
-            var kind = (await HostConsole.Ask("[shoot] 1) 图文 2) 视频 (empty: cancel)"))?.Trim();
-            if (kind == "1")
+            var kind = await HostConsole.Choose("[shoot]", new[] { "图文", "视频" }, "cancel");
+            if (kind == 0)
                 Mvx.Resolve<ITempService>().PublishContentArticle();
-            else if (kind == "2")
+            else if (kind == 1)
                 Mvx.Resolve<ITempService>().PublishVideoArticle();
         }
 

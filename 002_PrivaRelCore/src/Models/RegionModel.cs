@@ -66,8 +66,6 @@ namespace PrivaRel.Core.Models
                 for (var region = string.IsNullOrWhiteSpace(value) ? null : RegionInfoService.GetRegion(value); region != null; region = RegionInfoService.GetParentRegion(region.Code))
                 {
                     chain.Insert(0, region.Code);
-                    if (Provinces.Any(x => x.Name == region.Code))
-                        break;
                 }
 
                 if (chain.Count > 0)

@@ -25,19 +25,17 @@ namespace MvvmCross.Core.ViewModels
         public IDictionary<string, string> Data { get; private set; }
     }
 
-    /// <summary>What ShowViewModel asks the view dispatcher to show.</summary>
+    /// <summary>What ShowViewModel asks the view dispatcher to show. No caller sends a presentation bundle.</summary>
     public class MvxViewModelRequest
     {
         public MvxViewModelRequest(Type viewModelType, IMvxBundle parameterBundle, IMvxBundle presentationBundle)
         {
             ViewModelType = viewModelType;
-            ParameterValues = parameterBundle?.Data ?? new Dictionary<string, string>();
-            PresentationValues = presentationBundle?.Data;
+            ParameterValues = parameterBundle.Data;
         }
 
         public Type ViewModelType { get; private set; }
         public IDictionary<string, string> ParameterValues { get; private set; }
-        public IDictionary<string, string> PresentationValues { get; private set; }
     }
 
     /// <summary>Part of the ShowViewModel signature only; nothing here reads it.</summary>

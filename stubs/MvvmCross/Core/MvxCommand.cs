@@ -73,26 +73,18 @@ namespace MvvmCross.Core.ViewModels
     }
 
     /// <summary>
-    /// Execute starts the task and does not wait for it; ExecuteAsync returns it. Unless concurrent runs
-    /// are allowed, a call made while a run is in progress does nothing.
+    /// Execute starts the task and does not wait for it; ExecuteAsync returns it. A call made while a run
+    /// is in progress does nothing.
     /// </summary>
     public abstract class MvxAsyncCommandBase : IMvxAsyncCommand
     {
-        private readonly Func<bool> _canExecute;
-        private readonly bool _allowConcurrentExecutions;
         private int _running;
-
-        protected MvxAsyncCommandBase(Func<bool> canExecute, bool allowConcurrentExecutions)
-        {
-            _canExecute = canExecute;
-            _allowConcurrentExecutions = allowConcurrentExecutions;
-        }
 
         public event EventHandler CanExecuteChanged { add { } remove { } }
 
         public bool CanExecute(object parameter)
         {
-            return (_allowConcurrentExecutions || _running == 0) && (_canExecute == null || _canExecute());
+            return _running == 0;
         }
 
         public void Execute(object parameter)
@@ -127,8 +119,8 @@ namespace MvvmCross.Core.ViewModels
     {
         private readonly Func<Task> _execute;
 
+        /// <summary>The callers pass no canExecute and no concurrent runs, so neither is kept.</summary>
         public MvxAsyncCommand(Func<Task> execute, Func<bool> canExecute = null, bool allowConcurrentExecutions = false)
-            : base(canExecute, allowConcurrentExecutions)
         {
             _execute = execute;
         }
@@ -144,7 +136,6 @@ namespace MvvmCross.Core.ViewModels
         private readonly Func<T, Task> _execute;
 
         public MvxAsyncCommand(Func<T, Task> execute)
-            : base(null, false)
         {
             _execute = execute;
         }

@@ -22,7 +22,7 @@ namespace MvvmCross.Core.ViewModels
     {
         private static IMvxViewDispatcher ViewDispatcher
         {
-            get { return Mvx.CanResolve<IMvxViewDispatcher>() ? Mvx.Resolve<IMvxViewDispatcher>() : null; }
+            get { return Mvx.CanResolve(typeof(IMvxViewDispatcher)) ? Mvx.Resolve<IMvxViewDispatcher>() : null; }
         }
 
         protected bool ChangePresentation(MvxPresentationHint hint)
@@ -37,21 +37,15 @@ namespace MvvmCross.Core.ViewModels
         }
 
         /// <summary>The object's simple properties become the parameters, which reach Init(...) by exact name.</summary>
-        protected bool ShowViewModel<TViewModel>(object parameterValuesObject, IMvxBundle presentationBundle = null, MvxRequestedBy requestedBy = null)
+        protected bool ShowViewModel<TViewModel>(object parameterValuesObject = null, IMvxBundle presentationBundle = null, MvxRequestedBy requestedBy = null)
             where TViewModel : IMvxViewModel
         {
-            return ShowViewModel(typeof(TViewModel), parameterValuesObject.ToSimplePropertyDictionary(), presentationBundle, requestedBy);
+            return ShowViewModel(typeof(TViewModel), parameterValuesObject.ToSimplePropertyDictionary());
         }
 
-        protected bool ShowViewModel<TViewModel>(IMvxBundle parameterBundle = null, IMvxBundle presentationBundle = null, MvxRequestedBy requestedBy = null)
-            where TViewModel : IMvxViewModel
+        protected bool ShowViewModel(Type viewModelType, IDictionary<string, string> parameterValues)
         {
-            return ShowViewModel(typeof(TViewModel), parameterBundle?.Data, presentationBundle, requestedBy);
-        }
-
-        protected bool ShowViewModel(Type viewModelType, IDictionary<string, string> parameterValues, IMvxBundle presentationBundle = null, MvxRequestedBy requestedBy = null)
-        {
-            return ViewDispatcher?.ShowViewModel(new MvxViewModelRequest(viewModelType, new MvxBundle(parameterValues), presentationBundle)) ?? false;
+            return ViewDispatcher?.ShowViewModel(new MvxViewModelRequest(viewModelType, new MvxBundle(parameterValues), null)) ?? false;
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stands in for MvvmCross.Core.ViewModels IMvxViewModel, MvxViewModel, IMvxViewModelLocator,
-// MvxDefaultViewModelLocator, IMvxViewModelLoader and MvxViewModelLoader (MvvmCross 4.2).
+// MvxDefaultViewModelLocator and MvxViewModelLoader (MvvmCross 4.2).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -52,13 +52,8 @@ namespace MvvmCross.Core.ViewModels
         }
     }
 
-    public interface IMvxViewModelLoader
-    {
-        IMvxViewModel LoadViewModel(MvxViewModelRequest request, IMvxBundle savedState);
-    }
-
     /// <summary>What a view layer calls to get the view model of a request, through the application's locator.</summary>
-    public class MvxViewModelLoader : IMvxViewModelLoader
+    public class MvxViewModelLoader
     {
         private readonly MvxApplication _application;
 

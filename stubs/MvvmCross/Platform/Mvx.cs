@@ -17,11 +17,6 @@ namespace MvvmCross.Platform
             return (TService)Resolve(typeof(TService));
         }
 
-        public static bool CanResolve<TService>() where TService : class
-        {
-            return CanResolve(typeof(TService));
-        }
-
         /// <summary>Each Resolve builds a new TType.</summary>
         public static void RegisterType<TInterface, TType>() where TInterface : class where TType : class, TInterface
         {

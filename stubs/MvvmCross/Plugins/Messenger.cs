@@ -11,18 +11,16 @@ namespace MvvmCross.Plugins.Messenger
     {
         protected MvxMessage(object sender)
         {
-            if (sender == null)
-                throw new ArgumentNullException(nameof(sender));
             Sender = sender;
         }
 
         public object Sender { get; private set; }
     }
 
+    /// <summary>The callers subscribe weakly only.</summary>
     public enum MvxReference
     {
-        Weak,
-        Strong
+        Weak
     }
 
     public sealed class MvxSubscriptionToken : IDisposable
@@ -44,7 +42,7 @@ namespace MvvmCross.Plugins.Messenger
 
     public interface IMvxMessenger
     {
-        MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null)
+        MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak)
             where TMessage : MvxMessage;
 
         void Publish<TMessage>(TMessage message) where TMessage : MvxMessage;
@@ -56,10 +54,10 @@ namespace MvvmCross.Plugins.Messenger
     {
         private readonly Dictionary<Type, List<Func<object, bool>>> _subscriptions = new Dictionary<Type, List<Func<object, bool>>>();
 
-        public MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null)
+        public MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak)
             where TMessage : MvxMessage
         {
-            var deliver = reference == MvxReference.Strong ? Strong(deliveryAction) : Weak(deliveryAction);
+            var deliver = Weak(deliveryAction);
             lock (_subscriptions)
             {
                 if (!_subscriptions.TryGetValue(typeof(TMessage), out var list))
@@ -76,8 +74,6 @@ namespace MvvmCross.Plugins.Messenger
 
         public void Publish(MvxMessage message, Type messageType)
         {
-            if (message == null)
-                throw new ArgumentNullException(nameof(message));
             List<Func<object, bool>> list;
             lock (_subscriptions)
             {
@@ -92,12 +88,7 @@ namespace MvvmCross.Plugins.Messenger
             }
         }
 
-        // A delivery returns false once a weak subscriber is gone, and is then dropped.
-        private static Func<object, bool> Strong<TMessage>(Action<TMessage> deliveryAction)
-        {
-            return message => { deliveryAction((TMessage)message); return true; };
-        }
-
+        // A delivery returns false once the subscriber is gone, and is then dropped.
         private static Func<object, bool> Weak<TMessage>(Action<TMessage> deliveryAction)
         {
             var weak = new WeakReference<Action<TMessage>>(deliveryAction);

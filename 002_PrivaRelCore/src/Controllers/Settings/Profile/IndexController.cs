@@ -467,8 +467,8 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
             ViewModel.NickName.Value = result.Obj.NickName;
             ViewModel.Job.Value = result.Obj.Job;
             ViewModel.Region.SelectedRegionCode = result.Obj.AreaCode;
-            // Any level above Normal counts as talent, but editing cooperation prices needs a
-            // level above MemberLevel1.
+            // Any level above Unauthorized counts as talent, but editing cooperation prices needs a
+            // level above DaRen.
             ViewModel.IsTalent.Value = result.Obj.UserLevel != EnumUserLevel.Unauthorized;
             ViewModel.IsAllowEditCooperationPrice.Value = result.Obj.UserLevel > EnumUserLevel.DaRen;
             ViewModel.Introduce.Value = result.Obj.InAWord;
