@@ -100,7 +100,8 @@ namespace ApiServer
 		}
 	}
 
-	/// <summary>/upload/file (multipart) keeps the file in memory and answers {success, msg, data = its URL}; GET /upload/{id} serves it.</summary>
+	/// <summary>/upload/file (multipart) keeps the file in memory and answers {success, msg, data = its URL}; GET /upload/{id} serves it,
+	/// GET /static/... the blank placeholder that stands for the seed's pictures.</summary>
 	public static class Uploads
 	{
 		public static async Task Post(HttpContext h, Store store)
@@ -113,7 +114,7 @@ namespace ApiServer
 				await file.CopyToAsync(ms);
 				var id = Store.Random(8) + Regex.Replace(Path.GetExtension(file.FileName ?? ""), "[^.A-Za-z0-9]", "");
 				lock (store) store.Files[id] = (ms.ToArray(), file.ContentType ?? "application/octet-stream");
-				reply = new { success = true, msg = "", data = $"https://{h.Request.Host}/upload/{id}" };
+				reply = new { success = true, msg = "", data = $"{store.FileBase}/upload/{id}" };
 			}
 			h.Response.ContentType = "application/json; charset=utf-8";
 			await h.Response.WriteAsync(JsonConvert.SerializeObject(reply));
@@ -126,6 +127,12 @@ namespace ApiServer
 				if (!store.Files.TryGetValue(id ?? "", out file)) { h.Response.StatusCode = 404; return; }
 			h.Response.ContentType = file.ContentType;
 			await h.Response.Body.WriteAsync(file.Data);
+		}
+
+		public static async Task Placeholder(HttpContext h)
+		{
+			h.Response.ContentType = "image/png";
+			await typeof(Uploads).Assembly.GetManifestResourceStream("blank.png").CopyToAsync(h.Response.Body);
 		}
 	}
 }

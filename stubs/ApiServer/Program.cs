@@ -1,5 +1,7 @@
 // Stand-in for the app's backend (the server behind https://app.example/api/... and /upload/file),
 // which cannot be had: an HTTPS server on 127.0.0.1 with a self-made certificate, keeping all state in memory.
+// The pictures it hands out are served over plain HTTP on a second port of 127.0.0.1, as from a CDN that any
+// HttpClient on this machine reaches; the seed's pictures are a blank placeholder.
 using System;
 using System.IO;
 using System.Linq;
@@ -39,17 +41,24 @@ namespace ApiServer
 		public static async Task<ApiServerHost> StartAsync(int port = 0)
 		{
 			var cert = MakeCertificate();
-			var store = Store.Load();
+			// Seeded once the pictures' port is known; nothing can call before StartAsync returns the ports.
+			Store store = null;
 			var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
 			builder.Logging.SetMinimumLevel(LogLevel.Warning);
-			builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, port, l => l.UseHttps(cert)));
+			builder.WebHost.ConfigureKestrel(k =>
+			{
+				k.Listen(IPAddress.Loopback, port, l => l.UseHttps(cert));
+				k.Listen(IPAddress.Loopback, 0);
+			});
 			var app = builder.Build();
 			app.MapPost("/api/{**name}", (RequestDelegate)(h => Api.Handle(h, store, (string)h.GetRouteValue("name"))));
 			app.MapPost("/upload/file", (RequestDelegate)(h => Uploads.Post(h, store)));
 			app.MapGet("/upload/{id}", (RequestDelegate)(h => Uploads.Get(h, store, (string)h.GetRouteValue("id"))));
+			app.MapGet("/static/{**path}", (RequestDelegate)Uploads.Placeholder);
 			await app.StartAsync();
-			var address = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
-			return new ApiServerHost(app, new Uri(address).Port, cert, store);
+			var addresses = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses;
+			store = Store.Load(addresses.First(a => a.StartsWith("http://")));
+			return new ApiServerHost(app, new Uri(addresses.First(a => a.StartsWith("https://"))).Port, cert, store);
 		}
 
 		public Task StopAsync() => _app.StopAsync();

@@ -26,10 +26,16 @@ namespace ApiServer
 		public HashSet<(long From, long To)> Follows = new HashSet<(long, long)>();
 		long _lastId;
 
-		public static Store Load()
+		/// <summary>Where the pictures are served (http://127.0.0.1:port), without a closing slash.</summary>
+		public string FileBase;
+
+		/// <summary>A freshly seeded store; the seed's pictures (https://app.example/static/...) are served under fileBase.</summary>
+		public static Store Load(string fileBase)
 		{
 			using var stream = typeof(Store).Assembly.GetManifestResourceStream("seed.json");
-			var store = new Store { Seed = JObject.Parse(new StreamReader(stream).ReadToEnd()) };
+			fileBase = fileBase.TrimEnd('/');
+			var seed = new StreamReader(stream).ReadToEnd().Replace("https://app.example/static/", fileBase + "/static/");
+			var store = new Store { Seed = JObject.Parse(seed), FileBase = fileBase };
 			store.Users = store.Seed["users"].ToObject<List<User>>();
 			store._lastId = store.Users.Max(u => u.Id);
 			store.LoadOrders();

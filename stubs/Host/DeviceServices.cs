@@ -107,7 +107,7 @@ namespace PrivaRel.Host
             callback(true);
         }
 
-        /// <summary>Keeps the picture in the cache and answers its path; the pictures' own addresses are not served here, so the file holds the address.</summary>
+        /// <summary>Keeps the picture's address in the cache and answers its path: a console shows no picture.</summary>
         public override string SaveImageToCache(string fileName, string imageUrl)
         {
             var path = Path.Combine(_folder, "picture", fileName);

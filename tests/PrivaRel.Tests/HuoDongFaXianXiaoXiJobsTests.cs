@@ -332,7 +332,7 @@ namespace PrivaRel.Tests
             {
                 await OpenArticle(app, 202);
                 var video = (FaXian.VideoViewModel)app.Current;
-                Assert.Equal("https://app.example/static/video/202.mp4", video.VideoUrl.Value);
+                Assert.Equal(app.Server.Store.FileBase + "/static/video/202.mp4", video.VideoUrl.Value);
                 Assert.Equal(new[] { 203 }, video.HersMore.Value.Select(x => x.ID));
                 Assert.Single(video.Comments.Value);
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Cynovio.YanZhi.AppModel;
 using PrivaRel.Core.ViewModels.Components;
@@ -127,7 +126,7 @@ namespace PrivaRel.Tests
             Assert.Equal(EnumCheckStatus.Pending, Assert.IsType<ApplyResultViewModel>(app.Current).ApplyResult.Value);
             var apply = app.Server.Store.UserById(1002).Applications[2];
             Assert.Equal(("pending", "2", "平面模特, 兼职主播"), (apply.Status, apply.Data.Identity, apply.Data.Experience));
-            Assert.Equal("https://app.example/static/apply/1002-taobao.jpg", apply.Data.Image4TaobaoTalent);
+            Assert.Equal(app.Server.Store.FileBase + "/static/apply/1002-taobao.jpg", apply.Data.Image4TaobaoTalent);
             await app.Run("Header.LeftButton.ClickCommand");
             Assert.Equal("正在审核中...", ((StructureViewModel)app.Current).TalentAuthViewModel.Cards.Value[1].Button.Text.Value);
         }
@@ -176,7 +175,7 @@ namespace PrivaRel.Tests
             Assert.Equal(EnumCheckStatus.Submited, Assert.IsType<ApplyResultViewModel>(app.Current).ApplyResult.Value);
             var apply = app.Server.Store.UserById(1002).Identities[1];
             Assert.Equal(("pending", "xiaolu2017", "xiaolu_weibo", "68000"), (apply.Status, apply.Data.WangWang, apply.Data.WeiboNickName, apply.Data.WeiboFansCount));
-            Assert.Matches(new Regex("^https://app.example/upload/"), apply.Data.DaRenQrImg);
+            Assert.StartsWith(app.Server.Store.FileBase + "/upload/", apply.Data.DaRenQrImg);
             await app.Run("Header.LeftButton.ClickCommand");
             Assert.Equal("正在审核中...", ((StructureViewModel)app.Current).IdentityAuthViewModel.Cards.Value[0].Button.Text.Value);
         }

@@ -115,7 +115,7 @@ namespace PrivaRel.Tests
             HostConsole.Answer("1");
             HostConsole.Answer(Picture());
             await app.Run("EditAvatarBgCommand");
-            Assert.StartsWith("https://app.example/upload/", app.Server.Store.UserById(1003).BgImg);
+            Assert.StartsWith(app.Server.Store.FileBase + "/upload/", app.Server.Store.UserById(1003).BgImg);
             Assert.Equal(app.Server.Store.UserById(1003).BgImg, moka.AvatarBg.Value);
             HostConsole.Answer("y");
             await app.Run("ContactusCommand");
@@ -185,7 +185,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task M8_StreetSnapsAreListedOnlyForAUserWhoHasThem()
+        public async Task M8_StreetSnapsAreListedOnlyForAUserWhoHasThemAndSaved()
         {
             await using (var none = await SignIn("13800000000"))
                 Assert.Equal(false, none.Get("TabMine.MyStreetEnabled"));
@@ -193,6 +193,12 @@ namespace PrivaRel.Tests
             Assert.Equal(true, app.Get("TabMine.MyStreetEnabled"));
             await app.Run("TabMine.EnterMyStreetViewCommand");
             Assert.Equal(3, ((MyStreetViewModel)app.Current).PagerItems.Value.Count);
+
+            HostConsole.Shown.Clear();
+            await app.Run("PagerItems.0.DownloadCommand");
+            Assert.Equal("[toast] 保存成功", HostConsole.Shown.Last());
+            var saved = HostConsole.Shown.Single(l => l.StartsWith("[saved] ")).Substring("[saved] ".Length);
+            Assert.Equal(typeof(ApiServer.Store).Assembly.GetManifestResourceStream("blank.png").Length, new FileInfo(saved).Length);
         }
     }
 }

@@ -134,7 +134,7 @@ namespace PrivaRel.Tests
             HostConsole.Answer("1");
             HostConsole.Answer(Picture());
             await app.Run("UploadImgCommand");
-            Assert.StartsWith("https://", appeal.SelectedImages.Value[0].Url.Value);
+            Assert.StartsWith(app.Server.Store.FileBase + "/upload/", appeal.SelectedImages.Value[0].Url.Value);
             await app.Run("SubmitButton.ClickCommand");
             Assert.IsType<IndexViewModel>(app.Current);
             Assert.Equal(EnumOrderState.WAIT_CHECK_APPEAL, Order(app, 302).State);

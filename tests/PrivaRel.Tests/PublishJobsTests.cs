@@ -102,7 +102,7 @@ namespace PrivaRel.Tests
             var article = app.Server.Store.Articles.Last();
             Assert.IsType<VideoViewModel>(app.Current);
             Assert.Equal((true, "privarel-publish-clip.mp4", "一分钟穿搭"), (article.IsVideo, article.Data.Content, article.Data.Desc));
-            Assert.StartsWith("https://app.example/upload/", article.Data.Img);
+            Assert.StartsWith(app.Server.Store.FileBase + "/upload/", article.Data.Img);
         }
 
         [Fact]
