@@ -26,14 +26,13 @@ namespace ApiServer
 		public HashSet<(long From, long To)> Follows = new HashSet<(long, long)>();
 		long _lastId;
 
-		/// <summary>Where the pictures are served (http://127.0.0.1:port), without a closing slash.</summary>
+		/// <summary>Where the pictures are served: http://127.0.0.1:port.</summary>
 		public string FileBase;
 
 		/// <summary>A freshly seeded store; the seed's pictures (https://app.example/static/...) are served under fileBase.</summary>
 		public static Store Load(string fileBase)
 		{
 			using var stream = typeof(Store).Assembly.GetManifestResourceStream("seed.json");
-			fileBase = fileBase.TrimEnd('/');
 			var seed = new StreamReader(stream).ReadToEnd().Replace("https://app.example/static/", fileBase + "/static/");
 			var store = new Store { Seed = JObject.Parse(seed), FileBase = fileBase };
 			store.Users = store.Seed["users"].ToObject<List<User>>();
