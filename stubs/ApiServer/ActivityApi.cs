@@ -162,6 +162,8 @@ namespace ApiServer
 			var invite = u == null ? null : Invitations.LastOrDefault(i => i.UserId == u.Id && i.ActivityId == a.ActivityId);
 			r.RecordId = invite?.ID ?? 0;
 			r.OrderId = order?.OrderId;
+			r.ShareRequests = r.ShareRequests ?? new List<EnumShareChannel>(); // an activity that asks for no share answers an empty list
+			r.ShareRequestNames = r.ShareRequests.Select(s => (typeof(EnumShareChannel).GetField(s.ToString()).GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false).FirstOrDefault() as System.ComponentModel.DescriptionAttribute)?.Description).ToList();
 			r.AllowType = order != null ? (order.State == EnumOrderState.WAIT_USER_PAY ? EnumAllowApplyType.HeardText : EnumAllowApplyType.YetApplied)
 				: a.StartTime > DateTime.Now ? EnumAllowApplyType.ActivityIsOver
 				: a.EndTime < DateTime.Now ? EnumAllowApplyType.IsFinished

@@ -43,9 +43,11 @@ namespace ApiServer
 			}, false);
 			Api.Map("user/loginforprivate", c =>
 			{
-				// The app's developer no-password mode: Item1 the phone; Item2 (what the password box holds) is not checked.
-				var user = c.Store.UserByPhone(c.Req<IdRequest<string, string>>().Item1);
+				// The app's developer no-password mode: Item1 the phone; Item2 the password as typed, not its MD5.
+				var r = c.Req<IdRequest<string, string>>();
+				var user = c.Store.UserByPhone(r.Item1);
 				if (user == null) return Fail("该手机号码尚未注册");
+				if (!string.Equals(user.Password, Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(r.Item2 ?? ""))), StringComparison.OrdinalIgnoreCase)) return Fail("手机号码或密码错误");
 				return Ok(c.Store.SignIn(user, c.Request.Headers["deviceId"]));
 			}, false);
 			Api.Map("user/resetpwd", c =>

@@ -110,7 +110,7 @@ namespace ApiServer
 			if (r.Money < 0.01) return Fail("请输入提现金额");
 			double fee = 0;
 			var kind = "withdraw";
-			if (account == "commission") { if (CommTimesLeft(c) <= 0) return Fail("本月佣金提现次数已用完"); }
+			if (account == "commission") { if (CommTimesLeft(c) <= 0) return Fail("本月佣金提现次数已用完"); fee = Fee(c.Store, r.Money); } // quoted on the page as for a fast withdrawal
 			else if (r.ChooseVip) fee = Fee(c.Store, r.Money);
 			else if (FreeLeft(c) <= 0) return Fail("您当前已剩0次免费提现次数");
 			else kind = "withdraw-free";

@@ -158,6 +158,11 @@ namespace PrivaRel.Host
                     yield return name + "()";
                 else if (value is IMvxViewModel)
                     yield return name + ": " + value.GetType().FullName.Replace("PrivaRel.Core.ViewModels.", "");
+                else if (value != null && Simple(value.GetType()))
+                {
+                    if (depth > 0)
+                        yield return name + " = " + value; // a row's plain values
+                }
                 else if (value != null && depth == 0 && (value.GetType().Namespace?.StartsWith("PrivaRel.Core") == true || value.GetType().Namespace == "Cynovio.YanZhi.AppModel"))
                     foreach (var line in Describe(value, name + ".", depth + 1))
                         yield return line;
@@ -189,7 +194,7 @@ namespace PrivaRel.Host
         {
             return type.GetMembers(BindingFlags.Public | BindingFlags.Instance)
                 .Where(m => m is FieldInfo || m is PropertyInfo && ((PropertyInfo)m).GetIndexParameters().Length == 0 && ((PropertyInfo)m).CanRead)
-                .Where(m => m.DeclaringType.Namespace?.StartsWith("PrivaRel") == true || m.DeclaringType.Namespace == "Cynovio.YanZhi.AppModel");
+                .Where(m => type.IsValueType || m.DeclaringType.Namespace?.StartsWith("PrivaRel") == true || m.DeclaringType.Namespace == "Cynovio.YanZhi.AppModel");
         }
 
         private static object Get(object target, MemberInfo member)
@@ -238,7 +243,7 @@ namespace PrivaRel.Host
             if (field == null)
                 throw new ArgumentException("no field " + path);
             var type = field.GetType().GetInterfaces().First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(INotifyChange<>)).GetGenericArguments()[0];
-            field.Value = Convert(text, type);
+            field.Value = Simple(type) ? Convert(text, type) : Resolve(owner, text) ?? throw new ArgumentException("no item " + text); // a choice: an item by its path from the field's owner
         }
 
         /// <summary>Runs a command, with typed text as its parameter.</summary>
@@ -251,6 +256,14 @@ namespace PrivaRel.Host
             var parameter = text == null ? null : parameterType == null ? text : Simple(parameterType) ? Convert(text, parameterType)
                 : parameterType.GetConstructor(new[] { typeof(string) }) != null ? Activator.CreateInstance(parameterType, text) // e.g. the link a web page goes to
                 : Resolve(path.Contains('.') ? Resolve(target, path.Substring(0, path.LastIndexOf('.'))) : target, text); // an item: its path from the command's owner
+            // A phone's button can't be tapped while it is disabled, by its Enabled field or by the command;
+            // the reply screen (003 CommentReplyView) sends with the Enter key, which has no disabled state.
+            var enabled = target is PrivaRel.Core.ViewModels.XiaoXi.CommentReplyViewModel ? null : Resolve(path.Contains('.') ? Resolve(target, path.Substring(0, path.LastIndexOf('.'))) : target, "Enabled") as INotifyChange;
+            if (!command.CanExecute(parameter) || false.Equals(enabled?.Value))
+            {
+                HostConsole.Print("[disabled] " + path);
+                return;
+            }
             var async = command as IMvxAsyncCommand;
             if (async != null)
                 await async.ExecuteAsync(parameter);
@@ -258,7 +271,7 @@ namespace PrivaRel.Host
                 command.Execute(parameter);
         }
 
-        private static bool Simple(Type type)
+        public static bool Simple(Type type)
         {
             type = Nullable.GetUnderlyingType(type) ?? type;
             return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(object) || type == typeof(decimal) || type == typeof(DateTime);

@@ -115,6 +115,7 @@ namespace PrivaRel.Host
                 var space = line.IndexOf(' ');
                 var task = space < 0 ? Presenter.Run(current, line) : Presenter.Run(current, line.Substring(0, space), line.Substring(space + 1).Trim());
                 // A command that asks something waits for the typed answer: don't block the console on it.
+                _ = task.ContinueWith(t => HostConsole.Print("[error] " + t.Exception.InnerException.Message), TaskContinuationOptions.OnlyOnFaulted);
                 await Task.WhenAny(task, Task.Delay(2000));
             }
             await host.Idle();
@@ -128,9 +129,9 @@ namespace PrivaRel.Host
                 HostConsole.Print("(nothing)");
                 return;
             }
-            if (target is MvvmCross.FieldBinding.INotifyChange || target is System.Collections.IEnumerable && !(target is string))
+            if (target is MvvmCross.FieldBinding.INotifyChange || target is System.Collections.IEnumerable || Presenter.Simple(target.GetType()))
             {
-                // A field or a list: each item on its own line, with its index for a path.
+                // A field, a plain value or a list: each item on its own line, with its index for a path.
                 var value = target is MvvmCross.FieldBinding.INotifyChange ? ((MvvmCross.FieldBinding.INotifyChange)target).Value : target;
                 var items = value as System.Collections.IEnumerable;
                 if (items == null || value is string)
@@ -143,7 +144,7 @@ namespace PrivaRel.Host
             var title = Presenter.Resolve(target, "Header.Title");
             title = title is MvvmCross.FieldBinding.INotifyChange ? ((MvvmCross.FieldBinding.INotifyChange)title).Value : title;
             HostConsole.Print("== " + target.GetType().FullName.Replace("PrivaRel.Core.ViewModels.", "") + (title != null ? " — " + title : ""));
-            foreach (var line in Presenter.Describe(target))
+            foreach (var line in Presenter.Describe(target, "", target is MvvmCross.Core.ViewModels.IMvxViewModel ? 0 : 1))
                 HostConsole.Print("  " + line);
         }
     }

@@ -4,7 +4,6 @@
 // console for the account id that the platform would hand back.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using PrivaRel.Core.Services;
 
 namespace PrivaRel.Host
@@ -110,13 +109,12 @@ namespace PrivaRel.Host
         public override void ShowLogin(Action<AliTradeResult> completeCallback) => completeCallback(Unavailable());
     }
 
-    /// <summary>Qiniu storage: the file keeps its own name as the key the app sends on.</summary>
+    /// <summary>Qiniu storage: the file goes to the stand-in server, where the app's other uploads go; the address it answers is the key the app sends on.</summary>
     public class HostQiniuService : AbstractQiniuService
     {
-        public override void PutFile(string localPath, string token, Action<int> progress, Action<string> complete)
+        public override async void PutFile(string localPath, string token, Action<int> progress, Action<string> complete)
         {
-            progress?.Invoke(100);
-            complete(Path.GetFileName(localPath));
+            complete((await PrivaRel.Core.HttpFileService.Upload(PrivaRel.Core.AppGlobal.UPLOADAPI, localPath, null, null, null, progress)).Obj);
         }
     }
 

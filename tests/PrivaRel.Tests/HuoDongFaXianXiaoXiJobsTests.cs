@@ -52,7 +52,7 @@ namespace PrivaRel.Tests
             int i;
             while ((i = List<ActivityListItemModel>(app, "TabHuoDong.PagerItems").FindIndex(x => x.ActivityId == id)) < 0)
                 await app.Run("TabHuoDong.LoadMoreCommand");
-            await app.Run("TabHuoDong.PagerItems." + i + ".Button.ClickCommand");
+            await app.Run("TabHuoDong.ItemTapCommand", "PagerItems." + i);
         }
 
         /// <summary>Taps the article in the hot feed.</summary>
@@ -244,7 +244,7 @@ namespace PrivaRel.Tests
             await using (var app = await Main(signIn: false))
             {
                 Assert.Equal(2, ((IDictionary)app.Get("TabFaXian.CategorieTabs.0.ADs")).Count);
-                Assert.Equal(new[] { 204, 202, 201, 205, 203 }, List<ArticleListItemModel>(app, "TabFaXian.CategorieTabs.0.PagerItems").Select(x => x.ID));
+                Assert.Equal(new[] { 204, 202, 201, 205, 203, 208, 207, 206 }, List<ArticleListItemModel>(app, "TabFaXian.CategorieTabs.0.PagerItems").Select(x => x.ID));
 
                 await OpenArticle(app, 201);
                 Assert.Equal(201, Assert.IsType<FaXian.ImageViewModel>(app.Current).ImageModel.ID);

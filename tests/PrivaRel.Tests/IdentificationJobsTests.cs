@@ -162,8 +162,7 @@ namespace PrivaRel.Tests
             var one = Assert.IsType<TaobaoAnchorStepOneViewModel>(app.Current);
             Assert.Equal(("小鹿穿搭", 52000, 1), (one.Model.TalentNickname.Value, one.Model.WeiboFansCount.Value, one.Model.DaRenIdentity.Value));
             app.Set("Model.WangName", "");
-            await app.Run("NextButton.ClickCommand");
-            Toasted("请输入您的淘宝旺旺名");
+            Assert.False(one.NextButton.Enabled.Value);
             app.Set("Model.WangName", "xiaolu2017");
             await Upload(app, "Model.TalentQrcodeImage.ItemUploadCommand");
             HostConsole.Answer("xiaolu_weibo 68000");

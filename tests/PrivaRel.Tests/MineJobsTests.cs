@@ -173,6 +173,11 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task M7_LevelPageShowsGradeAndIdentitiesAndOpensTheIdentityCards()
         {
+            await using (var top = await SignIn("13900000003"))
+            {
+                await top.Run("TabMine.EnterMyLevelViewCommand");
+                Assert.Equal("", ((MyLevelViewModel)top.Current).UserGradeDescription.Value);
+            }
             await using var app = await SignIn("13900000001");
             app.Server.Store.UserById(1002).Identities[1].Status = "passed";
             await app.Run("TabMine.EnterMyLevelViewCommand");

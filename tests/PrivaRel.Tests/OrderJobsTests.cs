@@ -127,8 +127,7 @@ namespace PrivaRel.Tests
             await app.Run("AppealCommand");
             var appeal = Assert.IsType<AppealViewModel>(app.Current);
             Assert.Equal("商家未按约定发货", appeal.AppealReason.Value.Value);
-            await app.Run("SubmitButton.ClickCommand");
-            Assert.Contains("[toast] 请输入具体申诉原因", WalletPayJobsTests.Shown());
+            Assert.False(appeal.SubmitButton.Enabled.Value);
 
             app.Set("AppealReasonDetail", "超过约定时间仍未收到商品");
             HostConsole.Answer("1");

@@ -101,7 +101,8 @@ namespace PrivaRel.Tests
 
             var article = app.Server.Store.Articles.Last();
             Assert.IsType<VideoViewModel>(app.Current);
-            Assert.Equal((true, "privarel-publish-clip.mp4", "一分钟穿搭"), (article.IsVideo, article.Data.Content, article.Data.Desc));
+            Assert.Equal((true, "一分钟穿搭"), (article.IsVideo, article.Data.Desc));
+            Assert.StartsWith(app.Server.Store.FileBase + "/upload/", article.Data.Content);
             Assert.StartsWith(app.Server.Store.FileBase + "/upload/", article.Data.Img);
         }
 
@@ -121,7 +122,7 @@ namespace PrivaRel.Tests
             app.Set("Content", "改过的文字");
             await app.Run("SubmitButton.ClickCommand");
             Assert.Equal("改过的文字", app.Server.Store.ArticleOf(article.Data.ID).Data.Desc);
-            Assert.Single(app.Server.Store.Articles, a => a.UserId == 1001);
+            Assert.Single(app.Server.Store.Articles, a => a.Data.Desc == "改过的文字");
         }
 
         [Fact]
@@ -184,7 +185,8 @@ namespace PrivaRel.Tests
             await app.Run("SubmitButton.ClickCommand");
             Assert.IsType<OrderIndexViewModel>(app.Current);
             var report = app.Server.Store.ArticleOf(order.Data.ArticleId);
-            Assert.Equal((EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT, "privarel-publish-clip.mp4", "帆布包开箱"), (order.State, report.Data.Content, report.Data.Desc));
+            Assert.Equal((EnumOrderState.WAIT_SUPPLIER_CHECK_REPORT, "帆布包开箱"), (order.State, report.Data.Desc));
+            Assert.StartsWith(app.Server.Store.FileBase + "/upload/", report.Data.Content);
         }
     }
 }

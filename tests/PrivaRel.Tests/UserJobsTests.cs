@@ -140,6 +140,7 @@ namespace PrivaRel.Tests
             app.Set("NoPwdMode", "true");
             Assert.Contains("[toast] 开发者模式已开启", HostConsole.Shown);
             app.Set("Phone", "13700000000");
+            app.Set("Pwd", "123456");
             await app.Run("LoginButton.ClickCommand");
             Assert.Contains("[toast] 该手机号码尚未注册", HostConsole.Shown);
 

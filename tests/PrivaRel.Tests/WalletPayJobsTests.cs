@@ -100,7 +100,7 @@ namespace PrivaRel.Tests
             HostConsole.Answer("123456");
             await app.Run("SubmitButton.ClickCommand");
             Assert.IsType<WithdrawSuccessViewModel>(app.Current);
-            Assert.Equal(57.55, TestUser(app).Sum("commission"));
+            Assert.Equal(55.55, TestUser(app).Sum("commission")); // less the 2.00 fee the page quoted
             await app.Run("BackToWalletCommand");
             Assert.Equal(57.55, ((WalletIndexViewModel)app.Current).Commission.Value);
         }

@@ -66,8 +66,9 @@ namespace PrivaRel.Core.Controllers.Mine
         private void ClacUserGradeDesc()
         {
             // Takes the entry at zero-based position UserGrade. For example, grade 2, score 150
-            // and a value of 300 at position 2 give "还差150升级到V3". A grade at the map's last
-            // position throws.
+            // and a value of 300 at position 2 give "还差150升级到V3". The top grade has no next
+            // grade, so its description stays empty.
+            if (ViewModel.UserGrade.Value >= ViewModel.UserScoreMap.Count) { ViewModel.UserGradeDescription.Value = string.Empty; return; }
             int Integral = ViewModel.UserScoreMap.ElementAt(ViewModel.UserGrade.Value).Value - ViewModel.UserScore.Value;
             ViewModel.UserGradeDescription.Value = string.Format("还差{0}升级到V{1}", Integral, ViewModel.UserGrade.Value + 1);
         }

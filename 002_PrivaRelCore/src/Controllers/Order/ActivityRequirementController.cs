@@ -17,7 +17,7 @@ namespace PrivaRel.Core.Controllers.Order
             ViewModel.Header.RightButton.ClickCommand = new MvvmCross.Core.ViewModels.MvxCommand(() => ShowViewModel<WebViewModel>(new
             {
                 url = UrlFactory.TalentGuide(),
-                withShare = false
+                localize = false
             }));
 
             // The header is filled in before the base initialization runs.

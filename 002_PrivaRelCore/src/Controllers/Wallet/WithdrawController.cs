@@ -33,7 +33,7 @@ namespace PrivaRel.Core.Controllers.Wallet
             ViewModel.Header.RightButton.Text.Value = "\uE609";
             ViewModel.Header.RightButton.ClickCommand = new MvxCommand(() =>
             {
-                ShowViewModel<WebViewModel>(new { url = UrlFactory.WithdrawHelp(), withShare = false });
+                ShowViewModel<WebViewModel>(new { url = UrlFactory.WithdrawHelp(), Destroy = false });
             });
 
 
