@@ -8,7 +8,7 @@ namespace PrivaRel.Droid
 	{
 		public partial class Animation
 		{
-			public const int tip_enter_anim = 2131820544; // 0x7f110000
+			public const int tip_enter_anim = 2131034158; // 0x7f05002e
 		}
 
 		public partial class Color

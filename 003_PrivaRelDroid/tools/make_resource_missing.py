@@ -52,21 +52,34 @@ try:
                 out.write('%s:%s/%s = 0x%08x\n' % (package, t, name, value))
 
     subprocess.run(['aapt2', 'compile', '--dir', res, '-o', os.path.join(work, 'res.zip')], check=True)
-    subprocess.run(['aapt2', 'link', '-I', FRAMEWORK, '--manifest', manifest, '--stable-ids', os.path.join(work, 'stable.txt'),
-                    '--output-text-symbols', os.path.join(work, 'R.txt'), '-o', os.path.join(work, 'app.apk'),
-                    os.path.join(work, 'res.zip')], check=True)
+    # A type that only new names fill gets a type id of its own from aapt2: such names are then given the pieces'
+    # type id, after the pieces' last id of their type, as stable ids, and aapt2 links once more.
+    for last in (False, True):
+        subprocess.run(['aapt2', 'link', '-I', FRAMEWORK, '--manifest', manifest, '--stable-ids', os.path.join(work, 'stable.txt'),
+                        '--output-text-symbols', os.path.join(work, 'R.txt'), '-o', os.path.join(work, 'app.apk'),
+                        os.path.join(work, 'res.zip')], check=True)
 
-    missing = {}
-    for line in open(os.path.join(work, 'R.txt'), encoding='utf-8'):
-        kind, t, name, value = line.split(None, 3)
-        if kind != 'int' or t not in CLASSES:
-            continue
-        cls, name, value = CLASSES[t], disk.get((t, name), name), int(value, 16)
-        held = pieces.get(cls, {}).get(name)
-        if held is None:
-            missing.setdefault(cls, []).append((name, value))
-        elif held != value:
-            sys.exit('aapt2 gave %s.%s 0x%08x, the pieces hold 0x%08x' % (cls, name, value, held))
+        missing, moved = {}, {}
+        for line in open(os.path.join(work, 'R.txt'), encoding='utf-8'):
+            kind, t, name, value = line.split(None, 3)
+            if kind != 'int' or t not in CLASSES:
+                continue
+            cls, value = CLASSES[t], int(value, 16)
+            held, top = pieces.get(cls, {}).get(disk.get((t, name), name)), max(pieces.get(cls, {}).values(), default=value)
+            if held is None and value >> 16 != top >> 16:
+                if last:
+                    sys.exit('aapt2 gave %s.%s 0x%08x, the pieces\' type id is 0x%04x' % (cls, name, value, top >> 16))
+                moved.setdefault(cls, []).append((t, styles.get(name, name) if t == 'style' else name))
+            elif held is None:
+                missing.setdefault(cls, []).append((disk.get((t, name), name), value))
+            elif held != value:
+                sys.exit('aapt2 gave %s.%s 0x%08x, the pieces hold 0x%08x' % (cls, name, value, held))
+        if not moved:
+            break
+        with open(os.path.join(work, 'stable.txt'), 'a', encoding='utf-8') as out:
+            for cls, names in moved.items():
+                for i, (t, name) in enumerate(names, 1):
+                    out.write('%s:%s/%s = 0x%08x\n' % (package, t, name, max(pieces[cls].values()) + i))
 finally:
     shutil.rmtree(work)
 
