@@ -4,8 +4,8 @@ using PrivaRel.Droid.Controls;
 namespace PrivaRel.Droid.Views.Shoot
 {
     /// <summary>
-    /// The shoot menu that MainView opens from its centre tab; the layout binds to the view model
-    /// that MainView assigns before showing it.
+    /// The shoot menu that MainView opens from its centre tab; MainView assigns it a view model
+    /// before showing it, but its layout, shoot_dialog, binds nothing.
     /// </summary>
     public class ShootDialog : MDialog
     {
