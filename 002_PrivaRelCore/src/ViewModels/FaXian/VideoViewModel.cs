@@ -97,7 +97,7 @@ namespace PrivaRel.Core.ViewModels.FaXian
         #endregion
 
         /// <summary>
-        /// 导航参数：articleId 即 Init 的参数
+        /// Navigation parameters: articleId (the item's ID) is Init's parameter.
         /// </summary>
         public class Parameter
         {

@@ -50,7 +50,7 @@ namespace PrivaRel.Core.ViewModels.HuoDong
 		}
 
 		/// <summary>
-		/// 导航参数：属性名即 Init 的参数名
+		/// Navigation parameters: the property names are Init's parameter names.
 		/// </summary>
 		public class DetailsParameters
 		{

@@ -22,7 +22,7 @@ namespace PrivaRel.Core.ViewModels.Order
         }
 
         /// <summary>
-        /// 导航参数：orderId / allowEdit 即 Init 的参数
+        /// Navigation parameters: orderId and allowEdit are Init's parameters.
         /// </summary>
         public class Parameter
         {

@@ -26,7 +26,7 @@ namespace PrivaRel.Core.ViewModels.Order
         }
 
         /// <summary>
-        /// 导航参数：logisticsId / expressName 即 Init 的参数
+        /// Navigation parameters: logisticsId and expressName are Init's parameters.
         /// </summary>
         public class Parameter
         {
@@ -35,6 +35,7 @@ namespace PrivaRel.Core.ViewModels.Order
             public string logisticsId { get { return ExpressCode; } }
             public string expressName { get { return ExpressCompanyName; } }
         }
+
         public MvvmCross.Core.ViewModels.IMvxCommand CopyCommand { get; set; }
     }
 }

@@ -72,20 +72,20 @@ namespace PrivaRel.Core.ViewModels.Pay
 			}
 		}
 
-        /// <summary>
-        /// 导航参数：属性名即 Init 的参数名
-        /// </summary>
-        public class PayParameter
-        {
-            public PayParameter(string orderId, string from)
-            {
-                this.orderId = orderId;
-                this.from = from;
-            }
+		/// <summary>
+		/// Navigation parameters: the property names are Init's parameter names.
+		/// </summary>
+		public class PayParameter
+		{
+			public PayParameter(string orderId, string from)
+			{
+				this.orderId = orderId;
+				this.from = from;
+			}
 
-            public string orderId { get; private set; }
-            public string from { get; private set; }
-        }
+			public string orderId { get; private set; }
+			public string from { get; private set; }
+		}
 
         public void Init(string orderId, string from)
         {
