@@ -25,7 +25,7 @@ namespace ApiServer
 	public sealed class ApiServerHost : IDisposable, IAsyncDisposable
 	{
 		/// <summary>The app's API host names; the certificate covers them, localhost and 127.0.0.1.</summary>
-		public static readonly string[] HostNames = { "app.example", "preapp.example", "testapp.example", "localapi.example", "localhost" };
+		public static readonly string[] HostNames = { "app.example", "preapp.example", "testapp.example", "localapi.example" };
 
 		readonly WebApplication _app;
 		public int Port { get; }
@@ -72,6 +72,7 @@ namespace ApiServer
 			var req = new CertificateRequest("CN=app.example", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
 			var san = new SubjectAlternativeNameBuilder();
 			foreach (var name in HostNames) san.AddDnsName(name);
+			san.AddDnsName("localhost");
 			san.AddIpAddress(IPAddress.Loopback);
 			req.CertificateExtensions.Add(san.Build());
 			req.CertificateExtensions.Add(new X509BasicConstraintsExtension(false, false, 0, false));

@@ -11,6 +11,7 @@ using System.Net.Security;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
+using ApiServer;
 using PrivaRel.Core;
 using PrivaRel.Core.Services;
 
@@ -18,9 +19,6 @@ namespace PrivaRel.Host
 {
     public class HostHttpService : AbstractHttpService
     {
-        /// <summary>The app's API host names (AppGlobal), served by the stand-in server.</summary>
-        private static readonly string[] ApiHosts = { "app.example", "preapp.example", "testapp.example", "localapi.example" };
-
         private readonly HttpClient _client;
         private int _inFlight;
 
@@ -34,7 +32,7 @@ namespace PrivaRel.Host
                 ConnectCallback = async (context, token) =>
                 {
                     var socket = new Socket(SocketType.Stream, ProtocolType.Tcp) { NoDelay = true };
-                    var endPoint = ApiHosts.Contains(context.DnsEndPoint.Host)
+                    var endPoint = ApiServerHost.HostNames.Contains(context.DnsEndPoint.Host)
                         ? new IPEndPoint(IPAddress.Loopback, serverPort)
                         : (EndPoint)context.DnsEndPoint;
                     await socket.ConnectAsync(endPoint, token);

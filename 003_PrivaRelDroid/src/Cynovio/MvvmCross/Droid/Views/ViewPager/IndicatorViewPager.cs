@@ -84,16 +84,14 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
         }
 
         /// <summary>
-        /// 页面是普通 View 的 adapter：GetViewForPage 给页面，GetViewForTab 给 tab，convertView 为同一位置上次给出的视图。
+        /// 两种 adapter 的共同部分：tab 的个数和视图由子类的 GetCount、GetViewForTab 给出，页面由子类的 PagerAdapter 给出。
         /// </summary>
-        public abstract class IndicatorViewPagerAdapter : IIndicatorPagerAdapter
+        public abstract class IndicatorPagerAdapterBase : IIndicatorPagerAdapter
         {
-            private readonly PageAdapter pagerAdapter;
             private readonly TabAdapter indicatorAdapter;
 
-            protected IndicatorViewPagerAdapter()
+            protected IndicatorPagerAdapterBase()
             {
-                pagerAdapter = new PageAdapter(this);
                 indicatorAdapter = new TabAdapter(this);
             }
 
@@ -101,12 +99,7 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
 
             public abstract View GetViewForTab(int position, View convertView, ViewGroup container);
 
-            public abstract View GetViewForPage(int position, View convertView, ViewGroup container);
-
-            public PagerAdapter PagerAdapter
-            {
-                get { return pagerAdapter; }
-            }
+            public abstract PagerAdapter PagerAdapter { get; }
 
             public IndicatorAdapter IndicatorAdapter
             {
@@ -115,15 +108,15 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
 
             public void NotifyDataSetChanged()
             {
-                pagerAdapter.NotifyDataSetChanged();
+                PagerAdapter.NotifyDataSetChanged();
                 indicatorAdapter.NotifyDataSetChanged();
             }
 
             private class TabAdapter : IndicatorAdapter
             {
-                private readonly IndicatorViewPagerAdapter parent;
+                private readonly IndicatorPagerAdapterBase parent;
 
-                public TabAdapter(IndicatorViewPagerAdapter p)
+                public TabAdapter(IndicatorPagerAdapterBase p)
                 {
                     parent = p;
                 }
@@ -137,6 +130,26 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
                 {
                     return parent.GetViewForTab(position, convertView, container);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 页面是普通 View 的 adapter：GetViewForPage 给页面，GetViewForTab 给 tab，convertView 为同一位置上次给出的视图。
+        /// </summary>
+        public abstract class IndicatorViewPagerAdapter : IndicatorPagerAdapterBase
+        {
+            private readonly PageAdapter pagerAdapter;
+
+            protected IndicatorViewPagerAdapter()
+            {
+                pagerAdapter = new PageAdapter(this);
+            }
+
+            public abstract View GetViewForPage(int position, View convertView, ViewGroup container);
+
+            public override PagerAdapter PagerAdapter
+            {
+                get { return pagerAdapter; }
             }
 
             private class PageAdapter : PagerAdapter

@@ -4,7 +4,6 @@ using System.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Support.V4.App;
-using Android.Views;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Droid.Support.V4;
 using PagerAdapter = Android.Support.V4.View.PagerAdapter;
@@ -70,55 +69,18 @@ namespace Cynovio.MvvmCross.Droid.Views.ViewPager
     /// <summary>
     /// 页面用 MvxCachingFragmentStatePagerAdapter，tab 由子类的 GetViewForTab 给出。
     /// </summary>
-    public abstract class CynovioIndicatorCachingFragmentStatePagerAdapter : IndicatorViewPager.IIndicatorPagerAdapter
+    public abstract class CynovioIndicatorCachingFragmentStatePagerAdapter : IndicatorViewPager.IndicatorPagerAdapterBase
     {
         private readonly MvxCachingFragmentStatePagerAdapter pagerAdapter;
-        private readonly TabAdapter indicatorAdapter;
 
         protected CynovioIndicatorCachingFragmentStatePagerAdapter(MvxCachingFragmentStatePagerAdapter adapter)
         {
             pagerAdapter = adapter;
-            indicatorAdapter = new TabAdapter(this);
         }
 
-        public abstract int GetCount();
-
-        public abstract View GetViewForTab(int position, View convertView, ViewGroup container);
-
-        public PagerAdapter PagerAdapter
+        public override PagerAdapter PagerAdapter
         {
             get { return pagerAdapter; }
-        }
-
-        public IndicatorAdapter IndicatorAdapter
-        {
-            get { return indicatorAdapter; }
-        }
-
-        public void NotifyDataSetChanged()
-        {
-            pagerAdapter.NotifyDataSetChanged();
-            indicatorAdapter.NotifyDataSetChanged();
-        }
-
-        private class TabAdapter : IndicatorAdapter
-        {
-            private readonly CynovioIndicatorCachingFragmentStatePagerAdapter parent;
-
-            public TabAdapter(CynovioIndicatorCachingFragmentStatePagerAdapter p)
-            {
-                parent = p;
-            }
-
-            public override int GetCount()
-            {
-                return parent.GetCount();
-            }
-
-            public override View GetView(int position, View convertView, ViewGroup container)
-            {
-                return parent.GetViewForTab(position, convertView, container);
-            }
         }
     }
 }
