@@ -70,7 +70,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task A2_ChooseAnAddressWhilePayingAfterChangingTheDefault()
         {
-            await using var app = await UserJobsTests.SignedIn();
+            await using var app = await TestApp.SignIn();
             var me = app.Server.Store.UserById(1001);
             me.Addresses.Add(new AddressResponse { ID = 7, McCode = "m7", RealName = "体验用户", Mobile = "13800000000", CityName = "上海市", Address = "漕溪北路1号", IsDefault = true });
             me.Addresses.Add(new AddressResponse { ID = 8, McCode = "m8", RealName = "同事", Mobile = "13800000001", CityName = "北京市", Address = "中关村1号" });

@@ -11,6 +11,7 @@ using PrivaRel.Core.ViewModels.CustomService;
 using PrivaRel.Core.ViewModels.Mine;
 using PrivaRel.Host;
 using Xunit;
+using static PrivaRel.Tests.TestApp;
 using HelpViewModel = PrivaRel.Core.ViewModels.CustomService.IndexViewModel;
 using HuoDongDetailsViewModel = PrivaRel.Core.ViewModels.HuoDong.DetailsViewModel;
 
@@ -58,7 +59,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task K2K3_ShareSheetCopiesSharesAndReportsAnotherUsersPost()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             ViewModelAdapter.Instance.ShowViewModel("privarel://FaXian.ImageViewModel?articleId=201");
             await app.Host.Idle();
             HostConsole.Answer("6");
@@ -66,7 +67,7 @@ namespace PrivaRel.Tests
             Assert.Equal("https://app.example/h5/article/201", Mvx.Resolve<IClipboard>().GetText());
             HostConsole.Answer("3");
             await app.Run("Header.RightButton.ClickCommand");
-            Assert.Contains("[share to Sina] 碎花裙的三种搭配 https://app.example/h5/article/201", WalletPayJobsTests.Shown());
+            Assert.Contains("[share to Sina] 碎花裙的三种搭配 https://app.example/h5/article/201", Shown());
 
             HostConsole.Answer("7");
             HostConsole.Answer("");
@@ -77,20 +78,20 @@ namespace PrivaRel.Tests
             await app.Run("Header.RightButton.ClickCommand");
             var claim = Assert.Single(app.Server.Store.Claims).Claim;
             Assert.Equal((201L, ",内容涉黄,政治敏感"), ((long)claim.DirectId, claim.Reason));
-            Assert.Contains("[toast] 举报成功", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 举报成功", Shown());
         }
 
         [Fact]
         public async Task K4_WebPageFollowsPhoneTaobaoTrustedAndAppLinks()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             ViewModelAdapter.Instance.ShowViewModel("https://privarel.com/help?_withshare=false");
             await app.Host.Idle();
             var web = Assert.IsType<WebViewModel>(app.Current);
             Assert.Equal("https://privarel.com/help?_withshare=false", web.Source.Value);
 
             await app.Run("NavigationUrlChangedCommand", "tel:02160000001");
-            Assert.Contains("[open] tel:02160000001", WalletPayJobsTests.Shown());
+            Assert.Contains("[open] tel:02160000001", Shown());
             await app.Run("NavigationUrlChangedCommand", "https://item.taobao.com/item.htm?id=520000001");
             Assert.Same(web, app.Current);
             await app.Run("NavigationUrlChangedCommand", "https://privarel.com/page2");
@@ -110,7 +111,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task K5_PickMyVideoForTheMokaGallery()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             await PublishJobsTests.Shoot(app, "2", PublishJobsTests.Video() + "," + PublishJobsTests.Pictures(1));
             app.Set("CommentContent", "我的视频");
             await app.Run("SubmitButton.ClickCommand");
@@ -132,29 +133,29 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task K8_WithdrawGuidePopupShowsItsText()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             await app.Run("TabMine.EnterBalanceLogViewCommand");
             await app.Run("CommissionDetailsCommand");
             await app.Run("WithdrawCommand");
             await app.Run("VipDayGuideCommand");
             var guide = ((Core.ViewModels.Wallet.WithdrawViewModel)app.Current).VipDayGuideViewModel;
             Assert.False(string.IsNullOrEmpty(guide.Content.Value));
-            Assert.Contains("[info] " + guide.Title.Value + ": " + guide.Content.Value, WalletPayJobsTests.Shown());
+            Assert.Contains("[info] " + guide.Title.Value + ": " + guide.Content.Value, Shown());
         }
 
         [Fact]
         public async Task C1C2_ContactCustomServiceByChatOrLeaveAMessageWhenChatIsDown()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             await app.Run("TabMine.EnterCustomServiceViewCommand");
             var help = Assert.IsType<HelpViewModel>(app.Current);
             Assert.Equal((3, 2), (help.Categories.Value.Count, help.FAQ.Value.Count));
             await app.Run("ItemTapCommand", "Categories.1");
-            Assert.Contains("[chat] customer service kefu01", WalletPayJobsTests.Shown());
+            Assert.Contains("[chat] customer service kefu01", Shown());
 
             Mvx.Resolve<IOpenIMService>().Logout(r => { });
             await app.Run("ItemTapCommand", "Categories.2");
-            Assert.Contains("[toast] 登录旺信失败", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 登录旺信失败", Shown());
             var leave = Assert.IsType<LeaveWordViewModel>(app.Current);
             await app.Run("SendCommand");
             app.Set("SendText", "提现什么时候到账?");

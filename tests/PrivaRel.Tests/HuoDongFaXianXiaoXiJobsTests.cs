@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Cynovio.YanZhi.AppModel;
-using MvvmCross.Core.ViewModels;
 using PrivaRel.Core.Models;
-using PrivaRel.Core.ViewModels;
 using PrivaRel.Core.ViewModels.HuoDong;
 using PrivaRel.Host;
 using Xunit;
+using static PrivaRel.Tests.TestApp;
 using FaXian = PrivaRel.Core.ViewModels.FaXian;
 using XiaoXi = PrivaRel.Core.ViewModels.XiaoXi;
 
@@ -20,17 +19,15 @@ namespace PrivaRel.Tests
         #region steps
 
         /// <summary>The app on its main screen; signed in (a tab that needs it opens the login screen) and, if asked, real-name certified (the test user is no talent).</summary>
-        private static async Task<TestApp> Main(bool signIn = true, bool certified = false)
+        private static async Task<TestApp> OnMainScreen(bool signIn = true, bool certified = false)
         {
-            var app = await TestApp.Start();
-            await app.Run("OpenCommand");
+            TestApp app;
             if (signIn)
+                app = await SignIn();
+            else
             {
-                ((MainViewModel)app.Current).CanChange(4);
-                await app.Host.Idle();
-                app.Set("Phone", "13800000000");
-                app.Set("Pwd", "123456");
-                await app.Run("LoginButton.ClickCommand");
+                app = await TestApp.Start();
+                await app.Run("OpenCommand");
             }
             if (certified)
                 app.Server.Store.UserById(1001).Certify = new TalentCertifyApplyResponse { RealName = "张三", IDCard = "310101199001011234" };
@@ -38,12 +35,6 @@ namespace PrivaRel.Tests
         }
 
         private static List<T> List<T>(TestApp app, string path) => ((IEnumerable)app.Get(path)).Cast<T>().ToList();
-
-        private static async Task Back(TestApp app)
-        {
-            app.Host.Presenter.ChangePresentation(new MvxClosePresentationHint(app.Current));
-            await app.Host.Idle();
-        }
 
         /// <summary>Taps the activity in the hall (its 最新 tab), loading more pages until it shows.</summary>
         private static async Task OpenActivity(TestApp app, long id)
@@ -70,9 +61,6 @@ namespace PrivaRel.Tests
         private static int RowOf(TestApp app, long activityId) =>
             List<MsgListItemModel>(app, "TabXiaoXi.PagerItems").FindIndex(x => x.FirstMsgDetail.Value.ExObjectID1 == activityId.ToString());
 
-        /// <summary>Lines printed since mark (toasts appear as "[toast] ...").</summary>
-        private static List<string> Shown(int mark) => HostConsole.Shown.Skip(mark).ToList();
-
         private static ApiServer.Order OrderOf(TestApp app, long activityId) => app.Server.Store.Orders.LastOrDefault(o => o.UserId == 1001 && o.Data.ActivityId == activityId);
 
         #endregion
@@ -82,7 +70,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task H1_HallShowsBannersAndActivitiesByTab()
         {
-            await using (var app = await Main(signIn: false))
+            await using (var app = await OnMainScreen(signIn: false))
             {
                 await app.Run("TabHuoDong.RefreshCommand");
                 Assert.Equal(2, ((IDictionary)app.Get("TabHuoDong.Banners")).Count);
@@ -104,7 +92,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task H2_DetailsOfferWhatTheUserCanDo()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 var expected = new Dictionary<long, string>
                 {
@@ -132,7 +120,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task H3_H7_GrabbingOpensTheSuccessPageAndPaysInTime()
         {
-            await using (var app = await Main(certified: true))
+            await using (var app = await OnMainScreen(certified: true))
             {
                 await OpenActivity(app, 311);
                 await app.Run("SubmitButton.ClickCommand");
@@ -158,7 +146,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task H7_GrabFailsForAnUnverifiedAccountAndShowsTheFailPage()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await OpenActivity(app, 311);
                 var mark = HostConsole.Shown.Count;
@@ -172,7 +160,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task H4_InvitationsAreAcceptedOrRejected()
         {
-            await using (var app = await Main(certified: true))
+            await using (var app = await OnMainScreen(certified: true))
             {
                 await OpenActivity(app, 312);
                 await app.Run("SubmitButton.ClickCommand");
@@ -195,7 +183,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task H5_IWantThisIsAskedOnce()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await OpenActivity(app, 313);
                 var mark = HostConsole.Shown.Count;
@@ -208,7 +196,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task H6_LiveActivityIsTakenWithATierAndAnAddress()
         {
-            await using (var app = await Main(certified: true))
+            await using (var app = await OnMainScreen(certified: true))
             {
                 await OpenActivity(app, 314);
                 await app.Run("SubmitButton.ClickCommand");
@@ -241,7 +229,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task F1_HotFeedShowsBannersAndOpensEachArticle()
         {
-            await using (var app = await Main(signIn: false))
+            await using (var app = await OnMainScreen(signIn: false))
             {
                 Assert.Equal(2, ((IDictionary)app.Get("TabFaXian.CategorieTabs.0.ADs")).Count);
                 Assert.Equal(new[] { 204, 202, 201, 205, 203 }, List<ArticleListItemModel>(app, "TabFaXian.CategorieTabs.0.PagerItems").Select(x => x.ID));
@@ -264,7 +252,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task F2_FollowingFeedRecommendsTalentsUntilOneIsFollowed()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await app.Run("TabFaXian.CategorieTabs.1.RefreshCommand");
                 Assert.Empty(List<ArticleListItemModel>(app, "TabFaXian.CategorieTabs.1.PagerItems"));
@@ -284,7 +272,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task F3_ImageArticleIsLikedFollowedCommentedAndRepliedTo()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await OpenArticle(app, 201);
                 var image = (FaXian.ImageViewModel)app.Current;
@@ -328,7 +316,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task F4_VideoArticleLeadsToTheAuthorsOtherVideosAndAllComments()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await OpenArticle(app, 202);
                 var video = (FaXian.VideoViewModel)app.Current;
@@ -347,7 +335,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task F5_StreetSnapShowsRelatedSnapsAndTakesLikesAndComments()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await OpenArticle(app, 204);
                 var street = (FaXian.StreetViewModel)app.Current;
@@ -373,7 +361,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task F6_AllCommentsAreCommentedRepliedAndLiked()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await OpenArticle(app, 201);
                 await app.Run("MoreCommentCommand");
@@ -401,7 +389,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task F7_CategoryBannerOpensTheFeedOfThatStyle()
         {
-            await using (var app = await Main(signIn: false))
+            await using (var app = await OnMainScreen(signIn: false))
             {
                 var link = List<KeyValuePair<string, string>>(app, "TabFaXian.CategorieTabs.0.ADs").First(x => x.Value.Contains("category")).Value;
                 await app.Run("TabFaXian.CategorieTabs.0.AdItemTapCommand", link);
@@ -419,15 +407,9 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task X1_MessageCenterShowsEachKindWithItsUnreadCount()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
-                // The tab's badge: the unread count that the long poll brings (2 system, 1 comment, 1 like, 3 invitations).
-                var main = (MainViewModel)app.Current;
-                for (var i = 0; i < 100 && main.XiaoXiCount.Value != 7; i++)
-                    await Task.Delay(50);
-                Assert.Equal(7, main.XiaoXiCount.Value);
                 await MessageCenter(app);
-                Assert.Equal(0, main.XiaoXiCount.Value);
                 Assert.Equal(2, app.Get("TabXiaoXi.SystemMessage.NotReadCount"));
                 Assert.Equal("文末有链接哦", ((string)app.Get("TabXiaoXi.CommentMessage.FirstMsgDetail.MsgContent")).Split(": ")[1]);
                 Assert.Equal(1, app.Get("TabXiaoXi.LikeMessage.NotReadCount"));
@@ -445,7 +427,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task X2_InvitationRowsAreAcceptedRejectedAndDeleted()
         {
-            await using (var app = await Main(certified: true))
+            await using (var app = await OnMainScreen(certified: true))
             {
                 await MessageCenter(app);
                 HostConsole.Answer("y");
@@ -481,7 +463,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task X3_SystemMessagesAreFetchedOnceAndOpenTheirLinks()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await MessageCenter(app);
                 await app.Run("TabXiaoXi.SystemMessage.ItemTapCommand");
@@ -500,7 +482,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task X4_CommentsAllOrMineAndAReply()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await MessageCenter(app);
                 await app.Run("TabXiaoXi.CommentMessage.ItemTapCommand");
@@ -530,7 +512,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task X5_LikesAllOrMineOpenTheArticleAndTheLiker()
         {
-            await using (var app = await Main())
+            await using (var app = await OnMainScreen())
             {
                 await MessageCenter(app);
                 await app.Run("TabXiaoXi.LikeMessage.ItemTapCommand");

@@ -5,7 +5,7 @@ using PrivaRel.Core.ViewModels.Components;
 using PrivaRel.Core.ViewModels.Mine.Identification;
 using PrivaRel.Host;
 using Xunit;
-using static PrivaRel.Tests.MineJobsTests;
+using static PrivaRel.Tests.TestApp;
 
 namespace PrivaRel.Tests
 {

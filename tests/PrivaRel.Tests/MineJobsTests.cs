@@ -2,12 +2,11 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Cynovio.YanZhi.AppModel;
-using MvvmCross.Core.ViewModels;
-using PrivaRel.Core.ViewModels;
 using PrivaRel.Core.ViewModels.Mine;
 using PrivaRel.Core.ViewModels.Mine.Identification;
 using PrivaRel.Host;
 using Xunit;
+using static PrivaRel.Tests.TestApp;
 using FaXian = PrivaRel.Core.ViewModels.FaXian;
 
 namespace PrivaRel.Tests
@@ -15,33 +14,6 @@ namespace PrivaRel.Tests
     /// <summary>Mine jobs (M1–M8) from the Mine tab, as the seeded users sign in (1001 体验用户, 1002 小鹿 达人, 1003 Coco 大V, 1004 阿紫 大咖; password 123456).</summary>
     public class MineJobsTests
     {
-        internal static async Task<TestApp> SignIn(string phone)
-        {
-            HostConsole.Shown.Clear();
-            var app = await TestApp.Start();
-            await app.Run("OpenCommand");
-            ((MainViewModel)app.Current).CanChange(4);
-            await app.Host.Idle();
-            app.Set("Phone", phone);
-            app.Set("Pwd", "123456");
-            await app.Run("LoginButton.ClickCommand");
-            await app.Run("TabMine.RefreshCommand");
-            return app;
-        }
-
-        internal static async Task Back(TestApp app)
-        {
-            app.Host.Presenter.ChangePresentation(new MvxClosePresentationHint(app.Current));
-            await app.Host.Idle();
-        }
-
-        internal static string Picture()
-        {
-            var path = Path.Combine(Path.GetTempPath(), "privarel-m9.jpg");
-            File.WriteAllBytes(path, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
-            return path;
-        }
-
         [Fact]
         public async Task M1_DashboardShowsMyFiguresAndItsShortcutsOpenTheirPages()
         {

@@ -1,49 +1,20 @@
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Cynovio.YanZhi.AppModel;
-using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using PrivaRel.Core.Models;
 using PrivaRel.Core.Services;
 using PrivaRel.Core.ViewModels.Order;
 using PrivaRel.Host;
 using Xunit;
+using static PrivaRel.Tests.TestApp;
 
 namespace PrivaRel.Tests
 {
     /// <summary>Order jobs (O1–O11) on the test user's seeded orders (one per activity 301–309), from the Mine tab's 我的通告.</summary>
     public class OrderJobsTests
     {
-        static async Task<TestApp> Orders()
-        {
-            var app = await WalletPayJobsTests.SignedIn();
-            await app.Run("TabMine.EnterOrderViewCommand");
-            Assert.IsType<IndexViewModel>(app.Current);
-            return app;
-        }
-
         static ApiServer.Order Order(TestApp app, long activityId) => app.Server.Store.Orders.Single(o => o.Data.ActivityId == activityId);
-
-        /// <summary>The list row path of the order for that activity.</summary>
-        static string Row(TestApp app, long activityId)
-        {
-            var rows = ((IndexViewModel)app.Current).PagerItems.Value.ToList();
-            return "PagerItems." + rows.FindIndex(r => r.ActivityId == activityId);
-        }
-
-        static async Task Back(TestApp app)
-        {
-            app.Host.Presenter.ChangePresentation(new MvxClosePresentationHint(app.Current));
-            await app.Host.Idle();
-        }
-
-        static string Picture()
-        {
-            var path = Path.Combine(Path.GetTempPath(), "privarel-proof.jpg");
-            File.WriteAllBytes(path, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
-            return path;
-        }
 
         [Fact]
         public async Task O1_TabsFilterTheListAndRowsOfferTheirStatesActions()
@@ -91,7 +62,7 @@ namespace PrivaRel.Tests
             Assert.Equal(EnumOrderState.WAIT_USER_INIT_REPORT, ((IndexViewModel)app.Current).PagerItems.Value.Single(r => r.ActivityId == 302).State.Value);
 
             await app.Run(Row(app, 304) + ".ComfirmTakeCommand");
-            Assert.Contains("[toast] 列表已过时, 请下拉刷新", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 列表已过时, 请下拉刷新", Shown());
         }
 
         [Fact]
@@ -99,7 +70,7 @@ namespace PrivaRel.Tests
         {
             await using var app = await Orders();
             await app.Run(Row(app, 306) + ".LogisticsInfoCommand");
-            Assert.Contains("[toast] 没有物流信息", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 没有物流信息", Shown());
 
             await app.Run(Row(app, 302) + ".LogisticsInfoCommand");
             var trace = Assert.IsType<LogisticsViewModel>(app.Current).Trace.Value;
@@ -116,7 +87,7 @@ namespace PrivaRel.Tests
             await app.Run(Row(app, 306) + ".ResetOrderCommand");
             Assert.Equal(EnumOrderState.CLOSED_TIMEOUT_APPLYRRSTART, Order(app, 306).State);
             await app.Run(Row(app, 306) + ".ResetOrderCommand");
-            Assert.Contains("[toast] 订单状态已变更, 请刷新后重试", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 订单状态已变更, 请刷新后重试", Shown());
         }
 
         [Fact]
@@ -128,7 +99,7 @@ namespace PrivaRel.Tests
             var appeal = Assert.IsType<AppealViewModel>(app.Current);
             Assert.Equal("商家未按约定发货", appeal.AppealReason.Value.Value);
             await app.Run("SubmitButton.ClickCommand");
-            Assert.Contains("[toast] 请输入具体申诉原因", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 请输入具体申诉原因", Shown());
 
             app.Set("AppealReasonDetail", "超过约定时间仍未收到商品");
             HostConsole.Answer("1");
@@ -153,7 +124,7 @@ namespace PrivaRel.Tests
             var postback = Assert.IsType<PostbackViewModel>(app.Current);
             Assert.Equal("花漾售后", postback.Consignee.Value);
             await app.Run("SubmitCommand");
-            Assert.Contains("[toast] 请填写快递单号", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 请填写快递单号", Shown());
 
             app.Set("LogisticsNum", "YT9000001");
             await app.Run("SubmitCommand");

@@ -6,6 +6,7 @@ using PrivaRel.Core.ViewModels.FaXian;
 using PrivaRel.Core.ViewModels.Import;
 using PrivaRel.Host;
 using Xunit;
+using static PrivaRel.Tests.TestApp;
 using OrderIndexViewModel = PrivaRel.Core.ViewModels.Order.IndexViewModel;
 
 namespace PrivaRel.Tests
@@ -41,19 +42,10 @@ namespace PrivaRel.Tests
             return app.Server.Store.Articles.Last();
         }
 
-        static async Task<TestApp> Orders()
-        {
-            var app = await WalletPayJobsTests.SignedIn();
-            await app.Run("TabMine.EnterOrderViewCommand");
-            return app;
-        }
-
-        static string Row(TestApp app, long activityId) => "PagerItems." + ((OrderIndexViewModel)app.Current).PagerItems.Value.ToList().FindIndex(r => r.ActivityId == activityId);
-
         [Fact]
         public async Task P1_PublishAnImagePostWithAProductAndShareIt()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             await Shoot(app, "1", Pictures(3));
             var edit = Assert.IsType<Core.ViewModels.Shoot.Image.EditViewModel>(app.Current);
             Assert.Equal("还可上传12张", edit.SelectedImages.Value.Last().Url.Value);
@@ -67,13 +59,13 @@ namespace PrivaRel.Tests
             Assert.IsType<ImageViewModel>(app.Current);
             Assert.Equal(3, ((ImageViewModel)app.Current).Images.Value.Count);
             Assert.Equal((1001L, 3, "夏季碎花连衣裙"), (article.UserId, article.Data.Content4Imgs.Count, article.Data.GuideProducts.Single().Title));
-            Assert.Contains("[share to Sina] 今天的穿搭 https://app.example/h5/article/" + article.Data.ID, WalletPayJobsTests.Shown());
+            Assert.Contains("[share to Sina] 今天的穿搭 https://app.example/h5/article/" + article.Data.ID, Shown());
         }
 
         [Fact]
         public async Task P1_SubmitNeedsThreePhotosAndContentAndTheProductLinkMustBeKnown()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             await Shoot(app, "1", Pictures(2));
             app.Set("Content", "两张照片");
             Assert.False((bool)app.Get("SubmitButton.Enabled"));
@@ -86,14 +78,14 @@ namespace PrivaRel.Tests
 
             HostConsole.Answer("https://item.example/item.htm?id=999");
             await app.Run("Products.0.ItemUploadCommand");
-            Assert.Contains("[toast] 未能识别该宝贝, 请复制宝贝链接或淘口令", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 未能识别该宝贝, 请复制宝贝链接或淘口令", Shown());
             Assert.Single(((Core.ViewModels.Shoot.Image.EditViewModel)app.Current).Products.Value);
         }
 
         [Fact]
         public async Task P2_PublishAVideoPost()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             await Shoot(app, "2", Video() + "," + Pictures(1));
             Assert.False((bool)app.Get("SubmitButton.Enabled"));
             app.Set("CommentContent", "一分钟穿搭");
@@ -108,7 +100,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task P3_EditMyImagePostFromMyHomePage()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             var article = await PublishImage(app, "原来的文字");
             await app.Run("Header.LeftButton.ClickCommand");
             await app.Run("TabMine.EnterMyHomeViewCommand");
@@ -142,7 +134,7 @@ namespace PrivaRel.Tests
             var share = Assert.IsType<ShareToViewModel>(app.Current);
             Assert.Equal((true, false, "¥5"), (share.NeedShareToSina.Value, share.NeedShareToWeixin.Value, share.ShareToWeiboItem.Value));
             await app.Run("ShareToWeibo");
-            Assert.Contains("[share to Sina] 真丝衬衫 买家秀 https://app.example/h5/article/" + order.Data.ArticleId, WalletPayJobsTests.Shown());
+            Assert.Contains("[share to Sina] 真丝衬衫 买家秀 https://app.example/h5/article/" + order.Data.ArticleId, Shown());
             await app.Run("NextCommand");
             var proof = Assert.IsType<UploadProofViewModel>(app.Current);
             Assert.Equal((true, false), (proof.NeedWeiboProof.Value, proof.SubmitButton.Enabled.Value));
@@ -164,7 +156,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task P5_VideoReportIsRefusedOnceTheOrderMovedOnThenSubmitted()
         {
-            await using var app = await WalletPayJobsTests.SignedIn();
+            await using var app = await SignIn();
             var order = app.Server.Store.NewOrder(WalletPayJobsTests.TestUser(app),
                 new OrderResponse { ActivityId = 318, Title = "帆布包 短视频", ArticleType = EnumArticleType.Video }, EnumOrderState.WAIT_USER_INIT_REPORT, 72);
             await app.Run("TabMine.EnterOrderViewCommand");
@@ -177,7 +169,7 @@ namespace PrivaRel.Tests
 
             order.MoveTo(EnumOrderState.CLOSED);
             await app.Run("SubmitButton.ClickCommand");
-            Assert.Contains("[toast] 订单状态已变更, 请刷新后重试", WalletPayJobsTests.Shown());
+            Assert.Contains("[toast] 订单状态已变更, 请刷新后重试", Shown());
             Assert.IsType<Core.ViewModels.Import.Video.EditViewModel>(app.Current);
 
             order.MoveTo(EnumOrderState.WAIT_USER_INIT_REPORT, 72);

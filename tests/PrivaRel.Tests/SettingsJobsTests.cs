@@ -15,7 +15,7 @@ namespace PrivaRel.Tests
     {
         internal static async Task<TestApp> AtSettings()
         {
-            var app = await UserJobsTests.SignedIn();
+            var app = await TestApp.SignIn();
             await app.Run("TabMine.Header.RightButton.ClickCommand");
             Assert.IsType<IndexViewModel>(app.Current);
             return app;

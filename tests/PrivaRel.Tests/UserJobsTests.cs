@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Cynovio.YanZhi.AppModel;
@@ -7,33 +6,13 @@ using PrivaRel.Core.ViewModels;
 using PrivaRel.Core.ViewModels.User;
 using PrivaRel.Host;
 using Xunit;
+using static PrivaRel.Tests.TestApp;
 
 namespace PrivaRel.Tests
 {
     /// <summary>User jobs (U1–U8): sign-up, sign-in and onboarding, from the login page that the Mine tab opens.</summary>
     public class UserJobsTests
     {
-        internal static async Task<TestApp> AtLogin()
-        {
-            HostConsole.Shown.Clear();
-            var app = await TestApp.Start();
-            await app.Run("OpenCommand");
-            ((MainViewModel)app.Current).CanChange(4);
-            await app.Host.Idle();
-            Assert.IsType<LoginViewModel>(app.Current);
-            return app;
-        }
-
-        internal static async Task<TestApp> SignedIn()
-        {
-            var app = await AtLogin();
-            app.Set("Phone", "13800000000");
-            app.Set("Pwd", "123456");
-            await app.Run("LoginButton.ClickCommand");
-            Assert.True(AppGlobal.User.IsAuthenticated);
-            return app;
-        }
-
         /// <summary>Taps "get code" and returns the code the server sent (the 60 s countdown that follows is not waited for).</summary>
         internal static async Task<string> SendCode(TestApp app, string phone, EnumCodeType type)
         {
@@ -66,10 +45,8 @@ namespace PrivaRel.Tests
             Assert.Equal(user.Id, AppGlobal.User.UserId);
 
             var profile = Assert.IsType<ProfileViewModel>(app.Current);
-            var picture = Path.Combine(Path.GetTempPath(), "privarel-avatar.jpg");
-            File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
             HostConsole.Answer("1");
-            HostConsole.Answer(picture);
+            HostConsole.Answer(Picture());
             await app.Run("EditAvatarCommand");
             app.Set("NickName", "小新");
             for (var i = 0; i < 4; i++)

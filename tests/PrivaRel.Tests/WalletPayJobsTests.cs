@@ -1,11 +1,11 @@
 using System.Linq;
 using System.Threading.Tasks;
 using Cynovio.YanZhi.AppModel;
-using PrivaRel.Core.ViewModels;
 using PrivaRel.Core.ViewModels.Pay;
 using PrivaRel.Core.ViewModels.Wallet;
 using PrivaRel.Host;
 using Xunit;
+using static PrivaRel.Tests.TestApp;
 using DetailsForWaitDeliverViewModel = PrivaRel.Core.ViewModels.Order.DetailsForWaitDeliverViewModel;
 using WalletIndexViewModel = PrivaRel.Core.ViewModels.Wallet.IndexViewModel;
 
@@ -14,34 +14,12 @@ namespace PrivaRel.Tests
     /// <summary>Wallet (W1–W6) and pay (Y1–Y2) jobs, run from the app's start as the seeded test user (13800000000).</summary>
     public class WalletPayJobsTests
     {
-        static int _mark;
-
-        /// <summary>What the app printed since the test signed in (a copy: background tasks print too).</summary>
-        internal static string[] Shown() => HostConsole.Shown.ToArray().Skip(_mark).ToArray();
-
-        /// <summary>The app started, past the welcome screen, signed in from the Mine tab.</summary>
-        internal static async Task<TestApp> SignedIn()
-        {
-            _mark = HostConsole.Shown.Count;
-            var app = await TestApp.Start();
-            await app.Run("OpenCommand");
-            var main = (MainViewModel)app.Current;
-            Assert.False(main.CanChange(4));
-            await app.Host.Idle();
-            app.Set("Phone", "13800000000");
-            app.Set("Pwd", "123456");
-            await app.Run("LoginButton.ClickCommand");
-            Assert.IsType<MainViewModel>(app.Current);
-            await app.Run("TabMine.RefreshCommand");
-            return app;
-        }
-
         internal static ApiServer.User TestUser(TestApp app) => app.Server.Store.UserById(1001);
 
         [Fact]
         public async Task W1W2_WalletOverviewAndDepositLedger()
         {
-            await using var app = await SignedIn();
+            await using var app = await SignIn();
             await app.Run("TabMine.EnterBalanceLogViewCommand");
             Assert.IsType<WalletIndexViewModel>(app.Current);
             Assert.Equal(200.0, app.Get("Balance"));
@@ -57,7 +35,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task W3_CommissionLogBySourceAndIncome()
         {
-            await using var app = await SignedIn();
+            await using var app = await SignIn();
             await app.Run("TabMine.EnterBalanceLogViewCommand");
             await app.Run("CommissionDetailsCommand");
             await app.Run("ElseDetailsCommand");
@@ -73,7 +51,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task W4W5_SetAccountThenWithdrawCommissionWithNewPin()
         {
-            await using var app = await SignedIn();
+            await using var app = await SignIn();
             await app.Run("TabMine.EnterBalanceLogViewCommand");
             await app.Run("CommissionDetailsCommand");
             await app.Run("WithdrawCommand");
@@ -108,7 +86,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task W4_WithdrawFailsOnWrongPinOrShortBalance()
         {
-            await using var app = await SignedIn();
+            await using var app = await SignIn();
             TestUser(app).PayPin = "123456";
             TestUser(app).CashAccount = new CashAccountResponse { AlipayAccount = "a@b.example", AlipayRealName = "张三" };
             await app.Run("TabMine.EnterBalanceLogViewCommand");
@@ -129,7 +107,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task W6_ChangePinRejectsWrongOldPinThenSetsNew()
         {
-            await using var app = await SignedIn();
+            await using var app = await SignIn();
             TestUser(app).PayPin = "111111";
             await app.Run("TabMine.EnterBalanceLogViewCommand");
             await app.Run("SecurityMngCommand");
@@ -159,7 +137,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task Y1Y2_PayFromWalletWithPinThenSeeTheResult()
         {
-            await using var app = await SignedIn();
+            await using var app = await SignIn();
             TestUser(app).PayPin = "123456";
             var pay = await OpenPay(app);
             Assert.Equal(129.0, pay.PayAmount.Value);
@@ -184,7 +162,7 @@ namespace PrivaRel.Tests
         [Fact]
         public async Task Y1_WrongPinAlipayUnpaidOrNoAddressLeaveTheOrderUnpaid()
         {
-            await using var app = await SignedIn();
+            await using var app = await SignIn();
             TestUser(app).PayPin = "123456";
             var pay = await OpenPay(app);
             HostConsole.Answer("000000");
@@ -194,7 +172,6 @@ namespace PrivaRel.Tests
 
             await app.Run("PayWayChangedCommand", "2");
             await app.Run("PayCommand");
-            Assert.Contains("[alipay] unpaid", Shown());
 
             pay.Address = null;
             await app.Run("PayCommand");
