@@ -252,13 +252,14 @@ namespace PrivaRel.Host
             var command = Resolve(target, path) as ICommand;
             if (command == null)
                 throw new ArgumentException("no command " + path);
+            var owner = path.Contains('.') ? Resolve(target, path.Substring(0, path.LastIndexOf('.'))) : target;
             var parameterType = command.GetType().IsGenericType ? command.GetType().GetGenericArguments()[0] : null;
             var parameter = text == null ? null : parameterType == null ? text : Simple(parameterType) ? Convert(text, parameterType)
                 : parameterType.GetConstructor(new[] { typeof(string) }) != null ? Activator.CreateInstance(parameterType, text) // e.g. the link a web page goes to
-                : Resolve(path.Contains('.') ? Resolve(target, path.Substring(0, path.LastIndexOf('.'))) : target, text); // an item: its path from the command's owner
+                : Resolve(owner, text); // an item: its path from the command's owner
             // A phone's button can't be tapped while it is disabled, by its Enabled field or by the command;
             // the reply screen (003 CommentReplyView) sends with the Enter key, which has no disabled state.
-            var enabled = target is PrivaRel.Core.ViewModels.XiaoXi.CommentReplyViewModel ? null : Resolve(path.Contains('.') ? Resolve(target, path.Substring(0, path.LastIndexOf('.'))) : target, "Enabled") as INotifyChange;
+            var enabled = target is PrivaRel.Core.ViewModels.XiaoXi.CommentReplyViewModel ? null : Resolve(owner, "Enabled") as INotifyChange;
             if (!command.CanExecute(parameter) || false.Equals(enabled?.Value))
             {
                 HostConsole.Print("[disabled] " + path);
