@@ -51,7 +51,7 @@ namespace PrivaRel.Core.Controllers.Components
                 });
             if (this.CanGetDataFromResultBaseWithToastErrorMessage(r))
             {
-                var items = r.Obj.Data == null ? null : r.Obj.Data.Select(x => new ArticleListItemModel(x));
+                var items = r.Obj.Data == null ? Enumerable.Empty<ArticleListItemModel>() : r.Obj.Data.Select(x => new ArticleListItemModel(x));
                 this.ViewModel.HasMore.Value = r.Obj.HasMore;
                 // Page 1 replaces the whole collection, which drops earlier selections. Later
                 // pages append to it.
