@@ -132,6 +132,11 @@ namespace PrivaRel.Core.Controllers.Components
 
         public void OnCopyUrl(ShareOption option)
         {
+            if (ViewModel.ShareData == null)
+            {
+                Dialog.Toast("分享内容不能为空", true);
+                return;
+            }
             Mvx.Resolve<IClipboard>().SetText(ViewModel.ShareData.Url);
             Dialog.Toast("复制成功", true);
         }
