@@ -70,7 +70,7 @@ namespace PrivaRel.Core.Controllers.CustomService
             {
                 FaqType = this.ViewModel.Category.ID,
                 Message = message
-            }).ConfigureAwait(false);
+            });
             if (!CanGetDataFromResultBaseWithToastErrorMessage(response))
             {
                 ViewModel.PagerItems.Value.Remove(item);
