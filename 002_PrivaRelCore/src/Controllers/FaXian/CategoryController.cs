@@ -48,7 +48,7 @@ namespace PrivaRel.Core.Controllers.FaXian
                 {
                     OnEnterAuthorHome = this.OnItemTap_EnterAuthorHome,
                     OnEnterIdentificationStructure = this.OnItemTap_EnterIdentificationStructureCommand
-                });
+                }) ?? Enumerable.Empty<ArticleListItemModel>();
                 ViewModel.HasMore.Value = resultBase.Obj.HasMore;
                 // Page 1 replaces the whole list, which drops any pages loaded before a refresh;
                 // later pages are appended.
