@@ -41,7 +41,7 @@ namespace PrivaRel.Core.Controllers.FaXian
                     {
                         OnEnterAuthorHome = this.OnItemTap_EnterAuthorHome,
                         OnEnterIdentificationStructure = this.OnItemTap_EnterIdentificationStructure
-                    });
+                    }) ?? Enumerable.Empty<ArticleListItemModel>();
                     // Banner images become the dictionary keys, so two banners with the same Img
                     // make ToDictionary throw.
                     ViewModel.ADs.Value = cachedData.Banners.ToDictionary(x => x.Img, x => x.Link);
@@ -72,7 +72,7 @@ namespace PrivaRel.Core.Controllers.FaXian
                     {
                         OnEnterAuthorHome = this.OnItemTap_EnterAuthorHome,
                         OnEnterIdentificationStructure = this.OnItemTap_EnterIdentificationStructure
-                    });
+                    }) ?? Enumerable.Empty<ArticleListItemModel>();
                     ViewModel.ADs.Value = resultBase.Obj.Banners.ToDictionary(x => x.Img, x => x.Link);
                     ViewModel.HasMore.Value = resultBase.Obj.Articles.HasMore;
                     ViewModel.PageIndex.Value = 1;
@@ -95,7 +95,7 @@ namespace PrivaRel.Core.Controllers.FaXian
                 {
                     OnEnterAuthorHome = this.OnItemTap_EnterAuthorHome,
                     OnEnterIdentificationStructure = this.OnItemTap_EnterIdentificationStructure
-                });
+                }) ?? Enumerable.Empty<ArticleListItemModel>();
                 ViewModel.HasMore.Value = resultBase.Obj.HasMore;
                 if (ViewModel.PageIndex.Value == 1)
                 {
