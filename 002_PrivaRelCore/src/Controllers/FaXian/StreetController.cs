@@ -75,6 +75,7 @@ namespace PrivaRel.Core.Controllers.FaXian
             // so the subscription is released with the controller.
             ShouldRefreshArticleViewMessage = Messenger.Subscribe<ShouldRefreshArticleViewMessage>(async (msg) =>
             {
+                ViewModel.PageIndex.Value = 1;
                 await OnDataLoad();
             });
             RegistMessengerToken(ShouldRefreshArticleViewMessage);
@@ -145,8 +146,13 @@ namespace PrivaRel.Core.Controllers.FaXian
             {
                 return;
             }
-            // StreetModel is only set by OnDataLoad, so a tap before the detail has loaded throws
-            // on StreetModel.ID.
+            // StreetModel is only set by OnDataLoad, so until the detail has loaded only a toast
+            // is shown.
+            if (ViewModel.StreetModel == null)
+            {
+                Dialog.Toast("数据正在加载, 请稍后再试...");
+                return;
+            }
             var r = await Api.Community_ToZan(new ToZanRequest
                 {
                     ObjectId = ViewModel.StreetModel.ID,
