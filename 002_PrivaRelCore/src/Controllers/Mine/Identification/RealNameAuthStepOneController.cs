@@ -61,7 +61,7 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                 }
 
                 // The button is disabled during the lookup to stop repeated requests. Its text and
-                // state are restored only on failure.
+                // state are restored once the lookup finishes.
                 ViewModel.NextStepButton.Text.Value = "验证中...";
                 ViewModel.NextStepButton.Enabled.Value = false;
                 var result = await Api.Common_Bank(new IdRequest<string>()
@@ -82,6 +82,9 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
                 ViewModel.Model.BankName.Value = result.Obj.BankName;
                 ViewModel.Model.BankLogo.Value = result.Obj.BankLogo;
                 ViewModel.Model.CardType.Value = result.Obj.CardType;
+
+                ViewModel.NextStepButton.Text.Value = "下一步";
+                ViewModel.NextStepButton.Enabled.Value = true;
 
                 ShowViewModel<RealNameAuthStepTwoViewModel>(new
                 {
