@@ -402,7 +402,8 @@ namespace PrivaRel.Core.Controllers.Mine.Identification
             {
                 card.RequirementButton.Enabled.Value = card.Requirements.Value[0].Value.RequirementType.Value == TalentCardModel.RequirementModel.EnumRequirementType.Complete
                     && (card.Requirements.Value[2].Value.RequirementType.Value == TalentCardModel.RequirementModel.EnumRequirementType.Complete
-                    || card.Requirements.Value[3].Value.RequirementType.Value == TalentCardModel.RequirementModel.EnumRequirementType.Complete);
+                    || card.Requirements.Value[3].Value.RequirementType.Value == TalentCardModel.RequirementModel.EnumRequirementType.Complete
+                    || card.Requirements.Value[4].Value.RequirementType.Value == TalentCardModel.RequirementModel.EnumRequirementType.Complete);
             }
             else
             {
