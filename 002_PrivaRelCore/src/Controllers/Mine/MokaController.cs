@@ -97,7 +97,7 @@ namespace PrivaRel.Core.Controllers.Mine
                 ViewModel.Gallery.Value.AddRange(msg.Data);
                 this.ChangeUploadButton();
 
-                var ids = String.Join(",", this.ViewModel.Gallery.Value.Select(x => x.ID));
+                var ids = String.Join(",", this.ViewModel.Gallery.Value.Where(x => x != this.UploadButtonItem).Select(x => x.ID));
                 var changes = new System.Collections.Generic.List<TupleModel<EnumChangeField, string>>
                     {
                         new TupleModel<EnumChangeField, string>(EnumChangeField.Img,  ids)
@@ -247,7 +247,7 @@ namespace PrivaRel.Core.Controllers.Mine
             var index = ViewModel.Gallery.Value.IndexOf(item);
             ViewModel.Gallery.Value.RemoveAt(index);
             ChangeUploadButton();
-            var ids = String.Join(",", this.ViewModel.Gallery.Value.Select(x => x.ID));
+            var ids = String.Join(",", this.ViewModel.Gallery.Value.Where(x => x != this.UploadButtonItem).Select(x => x.ID));
             var changes = new System.Collections.Generic.List<TupleModel<EnumChangeField, string>>
             {
                 new TupleModel<EnumChangeField, string>(EnumChangeField.Img,  ids)
