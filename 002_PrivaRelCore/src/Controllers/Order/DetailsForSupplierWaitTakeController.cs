@@ -32,6 +32,11 @@ namespace PrivaRel.Core.Controllers.Order
             });
             ViewModel.EnterLogisticsViewCommand = new MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null)
+                {
+                    return;
+                }
+
                 this.ShowViewModel<LogisticsViewModel>(new
                 {
                     logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
@@ -41,6 +46,11 @@ namespace PrivaRel.Core.Controllers.Order
 
             ViewModel.EnterLogisticsForPostbackViewCommand = new MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null)
+                {
+                    return;
+                }
+
                 this.ShowViewModel<LogisticsViewModel>(new
                 {
                     logisticsId = ViewModel.OriginOrderDetails.ReturnLogisticsNumber,
