@@ -36,6 +36,11 @@ namespace PrivaRel.Core.Controllers.Order
             });
             ViewModel.EnterLogisticsViewCommand = new MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null)
+                {
+                    return;
+                }
+
                 this.ShowViewModel<LogisticsViewModel>(new
                 {
                     logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
