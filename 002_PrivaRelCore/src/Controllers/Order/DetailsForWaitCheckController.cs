@@ -28,6 +28,7 @@ namespace PrivaRel.Core.Controllers.Order
             });
             ViewModel.EnterLogisticsViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 base.ShowViewModel<LogisticsViewModel>(new { 
                     logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
                     expressName=ViewModel.OriginOrderDetails.LogisticsCompanyName
