@@ -34,6 +34,8 @@ namespace PrivaRel.Core.Controllers.Order
 			{
 				// Reads the tracking number and the company name from the stored order, so it
 				// needs a completed load.
+				if (ViewModel.OriginOrderDetails == null)
+					return;
 				ShowViewModel<LogisticsViewModel>(new LogisticsViewModel.Parameter
 				{
 					ExpressCode = ViewModel.OriginOrderDetails.LogisticsNumber,
@@ -45,6 +47,8 @@ namespace PrivaRel.Core.Controllers.Order
                 {
                     // Each article type opens its own viewer. Live is looked up by order id, while
                     // Picture and Video are looked up by ArticleId. Any other type does nothing.
+                    if (ViewModel.OriginOrderDetails == null)
+                        return;
                     if (ViewModel.OriginOrderDetails.ArticleType == Cynovio.YanZhi.AppModel.EnumArticleType.Live) {
                         ShowViewModel<LiveInfoEditTabViewModel>(new LiveInfoEditTabViewModel.Parameter
                             {
