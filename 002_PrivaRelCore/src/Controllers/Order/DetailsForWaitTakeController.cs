@@ -30,6 +30,7 @@ namespace PrivaRel.Core.Controllers.Order
 
             ViewModel.EnterLogisticsViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 this.ShowViewModel<LogisticsViewModel>(new
                 {
                     logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
@@ -58,6 +59,7 @@ namespace PrivaRel.Core.Controllers.Order
 
             ViewModel.ActivityRequirement = new MvvmCross.Core.ViewModels.MvxCommand(() =>
               {
+                  if (ViewModel.OriginOrderDetails == null) return;
                   this.ShowViewModel<ActivityRequirementViewModel>(new { activityId = ViewModel.OriginOrderDetails.ActivityId });
               });
 
