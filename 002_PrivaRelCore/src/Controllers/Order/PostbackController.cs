@@ -53,6 +53,11 @@ namespace PrivaRel.Core.Controllers.Order
 
         protected async Task OnSubmit()
         {
+            if (ViewModel.SelectedExpress.Value == null)
+            {
+                Dialog.Toast("请选择快递公司", false);
+                return;
+            }
             var result = await Api.Order_UserReturnDelivery(new DeliveryRequest()
             {
                 CompanyName = ViewModel.SelectedExpress.Value.Value,
