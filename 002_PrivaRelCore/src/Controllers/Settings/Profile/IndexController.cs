@@ -528,7 +528,7 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
                         }
                         ShowViewModel<SigleEditTextViewModel>(new SigleEditTextViewModel.InitModel()
                         {
-                            Text = x.QuotePrice.ToString(),
+                            Text = CooperationItems.First(m => m.ID == (int)x.ProjectItem).SubText?.Replace("¥", ""),
                             Title = string.Format("编辑{0}价格", x.ProjectName),
                             PlaceHolder = "请输入报价/元",
                             InputType = SigleEditTextViewModel.EnumInputType.Number,
