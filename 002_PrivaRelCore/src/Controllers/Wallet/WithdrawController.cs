@@ -191,7 +191,8 @@ namespace PrivaRel.Core.Controllers.Wallet
             _Time = 0;
 
             ViewModel.HandlingCharge.Value = "正在计算...";
-            // Only one loop is ever started; later edits only reset _Time.
+            // Only one loop runs at a time; later edits only reset _Time. A failed fetch ends the
+            // loop, so the next edit starts a new one.
             if (_TaskTimer != null) return;
             _TaskTimer = Task.Run(async () =>
             {
@@ -210,7 +211,7 @@ namespace PrivaRel.Core.Controllers.Wallet
                             if (++_Time == 2)
                             {
                                 var result = await Api.Userbank_Servicefee(new IdRequest<double>() { ID = ViewModel.WithdrawAmount });
-                                if (!CanGetDataFromResultBaseWithToastErrorMessage(result)) return;
+                                if (!CanGetDataFromResultBaseWithToastErrorMessage(result)) { _TaskTimer = null; return; }
 
                                 ViewModel.HandlingCharge.Value = result.Obj.ToString( "N2" );
                             }
