@@ -5,6 +5,7 @@ using PrivaRel.Core.ViewModels.XiaoXi;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Plugins.Messenger;
 using Cynovio.YanZhi.AppModel;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
@@ -75,7 +76,7 @@ namespace PrivaRel.Core.Controllers.XiaoXi
                                 userId = item.Author.UserId
                             })
                     };
-                })?.ToList ();
+                })?.ToList () ?? new List<CommentItemModel>();
             // Page 1 comes from the initial load or a refresh and replaces the list. Later pages
             // append.
             if (ViewModel.PageIndex.Value == 1)
