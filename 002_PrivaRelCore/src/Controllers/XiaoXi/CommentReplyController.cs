@@ -36,6 +36,10 @@ namespace PrivaRel.Core.Controllers.XiaoXi
 
         protected void OnItemShowArticleView ()
         {
+            if (ViewModel.Article.Value == null)
+            {
+                return;
+            }
             // Only video, image and street articles open a view. Other types do nothing.
             if (ViewModel.Article.Value.Article.ArticleType == EnumArticleType.Video)
             {
