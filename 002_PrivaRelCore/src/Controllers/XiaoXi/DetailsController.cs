@@ -64,7 +64,7 @@ namespace PrivaRel.Core.Controllers.XiaoXi
             // Pages of 50 come from the cache. Item2 says whether more remain.
             var dataIdr = await Task.FromResult(MsgDetailCache.GetPagerData(AppGlobal.User.UserId, ViewModel.PageIndex.Value, 50));
             var models = dataIdr.Item1.Select(x => x.ToResponse());
-            if (ViewModel.PagerItems.Value != null && ViewModel.PagerItems.Value.Count != 0)
+            if (ViewModel.PageIndex.Value != 1 && ViewModel.PagerItems.Value != null && ViewModel.PagerItems.Value.Count != 0)
             {
                 // Rows equal to ones already listed are dropped, so messages prepended by the
                 // fetch do not appear twice.
