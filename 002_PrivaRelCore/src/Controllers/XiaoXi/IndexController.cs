@@ -149,6 +149,8 @@ namespace PrivaRel.Core.Controllers.XiaoXi
 			// Removes the row locally only; no server call is made.
 			item.OnItemDelete = i => {
 				this.ViewModel.PagerItems.Value.Remove (i);
+				this.CustomMessage = null;
+				this.Cache.Set (cacheId, JsonConvert.SerializeObject (this.CustomMessage));
 			};
 			// Keeps at most one chat entry in the list: a repeat event adds one to its unread
 			// count and replaces its latest detail instead of adding a row. Before the first load
