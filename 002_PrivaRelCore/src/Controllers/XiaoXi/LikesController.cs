@@ -55,7 +55,7 @@ namespace PrivaRel.Core.Controllers.XiaoXi
                       userId = item.Author.UserId
                   }),
               })
-              .ToList();
+              .ToList() ?? new List<ZanLogItemModel>();
 
             // Page 1 replaces the whole collection, which also covers a refresh. Later pages
             // append to the list already shown.
