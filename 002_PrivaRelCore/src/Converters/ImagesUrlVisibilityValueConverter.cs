@@ -13,7 +13,7 @@ namespace PrivaRel.Core.Converters
         {
             if (value == null || !value.Any() || parameter == null)
             {
-                return MvxVisibility.Visible;
+                return MvxVisibility.Collapsed;
             }
             int index;
             if (int.TryParse(parameter.ToString(), out index) && 0 <= index && index < value.Count)
