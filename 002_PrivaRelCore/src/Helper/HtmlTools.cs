@@ -27,7 +27,7 @@ namespace PrivaRel.Core.Helper
             // to the last closing tag goes, including the text between them.
             html = Regex.Replace(html, "<script[\\s\\S]+</script *>", "", RegexOptions.IgnoreCase);
             html = Regex.Replace(html, " href *= *[\\s\\S]*script *:", "", RegexOptions.IgnoreCase);
-            html = Regex.Replace(html, " no[\\s\\S]*=", " _disibledevent=", RegexOptions.IgnoreCase);
+            html = Regex.Replace(html, " no[^\\s=<>]*=", " _disibledevent=", RegexOptions.IgnoreCase);
             html = Regex.Replace(html, "<iframe[\\s\\S]+</iframe *>", "", RegexOptions.IgnoreCase);
             html = Regex.Replace(html, "<frameset[\\s\\S]+</frameset *>", "", RegexOptions.IgnoreCase);
 
