@@ -114,7 +114,7 @@ namespace PrivaRel.Core.Helper
                     var kv = q.Split('=');
                     if (kv.Length > 1)
                     {
-                        queryKeyValues.Add(kv[0], kv[1]);
+                        queryKeyValues[kv[0]] = kv[1];
                     }
                 }
             }
