@@ -33,8 +33,8 @@ namespace PrivaRel.Droid.Controls
         private int mBottom;
 
         /// <summary>
-        /// Positions are computed in OnMeasure and read back in OnLayout; an entry is stored only
-        /// the first time a child is seen.
+        /// Positions are computed in OnMeasure and read back in OnLayout; an entry is updated on
+        /// every measure pass.
         /// </summary>
         private Dictionary<View, Position> map = new Dictionary<View, Position>();
 
@@ -90,6 +90,10 @@ namespace PrivaRel.Droid.Controls
                 {
                     map.Add(child,
              position);
+                }
+                else
+                {
+                    map[child] = position;
                 }
             }
             // Height is the bottom of the last child; with no children it falls back to 0.
