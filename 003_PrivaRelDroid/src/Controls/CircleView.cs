@@ -114,6 +114,8 @@ namespace PrivaRel.Droid.Controls
                 return;
             }
             this.InitWidthHeight();
+            this.RequestLayout();
+            this.Invalidate();
         }
         public bool IsPoint
         {
