@@ -47,6 +47,7 @@ namespace PrivaRel.Droid.Controls
             set
             {
                 this.data = value;
+                this.RemoveAllViews();
                 OnDataSetChanged();
                 // A new handler is attached on every assignment and none is ever removed, so
                 // setting Data repeatedly makes each type change rebuild the card several times.
