@@ -83,7 +83,7 @@ namespace PrivaRel.Droid.Controls
                 listItem.Measure(0, 0);
                 totalHeight += listItem.MeasuredHeight;
             }
-            totalHeight = totalHeight + this.DividerHeight * (bind.Count - 1) + PaddingTop+ PaddingBottom;
+            totalHeight = totalHeight + this.DividerHeight * Math.Max(0, bind.Count - 1) + PaddingTop+ PaddingBottom;
         }
     }
 }
