@@ -88,24 +88,24 @@ namespace PrivaRel.Droid.Controls
         public void DrawVertical(Canvas c, RecyclerView parent)
         {
             int left = parent.PaddingLeft;
-            // The divider width comes from the drawable's intrinsic width, measured from the left
-            // padding, not from the full list width.
-            int right = parent.PaddingLeft + mDivider.IntrinsicWidth;
+            // The divider spans the list width between the left and right padding.
+            int right = parent.Width - parent.PaddingRight;
             var childCount = parent.ChildCount;
+            var itemCount = parent.GetAdapter().ItemCount;
             for (int i = 0; i < childCount; i++)
             {
-                // This index counts the children on screen, not adapter positions, so once the
-                // list scrolls the header skip and last-child checks match different items than
-                // GetItemOffsets does.
-                if (i < headerViewCount)
+                // The header skip and last-item checks use adapter positions, matching
+                // GetItemOffsets.
+                var child = parent.GetChildAt(i);
+                int position = parent.GetChildAdapterPosition(child);
+                if (position < headerViewCount)
                 {
                     continue;
                 }
-                if (i == (childCount - 1))
+                if (position == (itemCount - 1))
                 {
-                    break;
+                    continue;
                 }
-                var child = parent.GetChildAt(i);
                 RecyclerView recyclerView = new RecyclerView(parent.Context);
                 var layoutParam = (RecyclerView.LayoutParams)child.LayoutParameters;
                 var top = child.Bottom + layoutParam.BottomMargin;
@@ -120,23 +120,25 @@ namespace PrivaRel.Droid.Controls
             int top = parent.PaddingTop;
             int bottom = parent.Height - parent.PaddingBottom;
             var childCount = parent.ChildCount;
+            var itemCount = parent.GetAdapter().ItemCount;
             for (int i = 0; i < childCount; i++)
             {
-                if (i < headerViewCount)
+                var child = parent.GetChildAt(i);
+                int position = parent.GetChildAdapterPosition(child);
+                if (position < headerViewCount)
                 {
                     continue;
                 }
 
-                if (i == (childCount -1))
+                if (position == (itemCount - 1))
                 {
-                    break;
+                    continue;
                 }
-                var child = parent.GetChildAt(i);
                 var layoutParam = (RecyclerView.LayoutParams)child.LayoutParameters;
                 var left = child.Right + layoutParam.RightMargin;
-                // A horizontal divider is as wide as the drawable's intrinsic height, while
-                // GetItemOffsets reserves its intrinsic width.
-                var right = left + mDivider.IntrinsicHeight;
+                // A horizontal divider is as wide as the drawable's intrinsic width, matching
+                // the gap GetItemOffsets reserves.
+                var right = left + mDivider.IntrinsicWidth;
                 mDivider.SetBounds(left, top, right, bottom);
                 mDivider.Draw(c);
             }
