@@ -80,9 +80,8 @@ namespace PrivaRel.Droid.Controls
             RectF oval = new RectF(strokeWidth, strokeWidth, Width - strokeWidth, Height - strokeWidth);
             canvas.DrawArc(oval, mStart, mSweep, false, fgPaint);
 
-            // The source rect is the view's size, not the bitmap's size, so when the two differ
-            // the icon is cropped or padded before it is scaled to 20dp.
-            bitmapArea = new Rect(0, 0, Width, Height);
+            // The source rect is the whole bitmap, which is scaled to 20dp.
+            bitmapArea = new Rect(0, 0, loadingViewBitmap.Width, loadingViewBitmap.Height);
             bitmapLocation = new Rect(bitmapLeft, bitmapTop, bitmapLeft + bitmapWidth, bitmapTop + bitmapHeight);
             canvas.DrawBitmap(loadingViewBitmap, bitmapArea, bitmapLocation, bitPaint);
 
