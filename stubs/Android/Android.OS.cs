@@ -9,6 +9,7 @@ namespace Android.OS
 	{
 		public bool GetBoolean (string key) => false;
 		public int GetInt (string key) => 0;
+		public int GetInt (string key, int defaultValue) => defaultValue;
 		public long GetLong (string key) => 0;
 		public string GetString (string key) => null;
 		public string[] GetStringArray (string key) => null;

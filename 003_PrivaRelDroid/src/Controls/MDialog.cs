@@ -16,21 +16,37 @@ namespace PrivaRel.Droid.Controls
         private GravityFlags Gravity;
         private View contentView;
 
-        public MDialog(int LayoutId,GravityFlags Gravity = GravityFlags.Center) : base()
+        public MDialog() : base()
+        {
+            SetStyle((int)DialogFragmentStyle.NoFrame, Resource.Style.allscreen_dialog);
+        }
+
+        public MDialog(int LayoutId,GravityFlags Gravity = GravityFlags.Center) : this()
         {
             this.layoutId = LayoutId;
-            SetStyle((int)DialogFragmentStyle.NoFrame, Resource.Style.allscreen_dialog);
             this.Gravity = Gravity;
+            var args = new Bundle();
+            args.PutInt("layoutId", LayoutId);
+            args.PutInt("gravity", (int)Gravity);
+            Arguments = args;
         }
 
         public override global::Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
 
+            if (Arguments != null)
+            {
+                layoutId = Arguments.GetInt("layoutId", layoutId);
+                Gravity = (GravityFlags)Arguments.GetInt("gravity", (int)Gravity);
+            }
+
             // The inflated view is cached, so if OnCreateView runs again, for example after a
             // re-show, the same bound view is reused.
             if (contentView == null)
                 contentView = this.BindingInflate(this.layoutId, container, false);
+            else
+                (contentView.Parent as ViewGroup)?.RemoveView(contentView);
             InitWindow(Gravity);
             return contentView;
         }

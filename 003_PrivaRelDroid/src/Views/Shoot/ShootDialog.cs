@@ -9,6 +9,10 @@ namespace PrivaRel.Droid.Views.Shoot
     /// </summary>
     public class ShootDialog : MDialog
     {
+        public ShootDialog()
+        {
+        }
+
         public ShootDialog(int layoutId, GravityFlags gravity) : base(layoutId, gravity)
         {
         }
