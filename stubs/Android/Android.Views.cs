@@ -210,6 +210,7 @@ namespace Android.Views
 	public abstract class Window : Java.Lang.Object
 	{
 		public WindowManagerLayoutParams Attributes { get; set; }
+		public View DecorView => null;
 		public T FindViewById<T> (int id) where T : View => null;
 		public void SetFeatureInt (WindowFeatures featureId, int value) {}
 		public void AddFlags (WindowManagerFlags flags) {}

@@ -706,13 +706,17 @@ namespace PrivaRel.Droid.Controls
                     else
                     {
                         // With no anchor, location stays {0, 0}, so the popup is placed with x
-                        // offset 0.
-                        Rect anchorRect = new Rect(location[0],
-                        location[1],
-                        location[0] + mRoot.Width,
-                        location[1] + mRoot.Height);
-                        mWindow.AnimationStyle = mAnimStyle;
-                        mWindow.ShowAtLocation(mRoot, GravityFlags.Bottom, anchorRect.Left, 0);
+                        // offset 0 over the hosting activity's window, when it has one.
+                        View parent = (mContext as Android.App.Activity)?.Window?.DecorView;
+                        if (parent != null && parent.WindowToken != null)
+                        {
+                            Rect anchorRect = new Rect(location[0],
+                            location[1],
+                            location[0] + mRoot.Width,
+                            location[1] + mRoot.Height);
+                            mWindow.AnimationStyle = mAnimStyle;
+                            mWindow.ShowAtLocation(parent, GravityFlags.Bottom, anchorRect.Left, 0);
+                        }
                     }
                 }
                 // Set before the listener runs, so IsShowing is already true inside OnShown.
