@@ -49,11 +49,10 @@ namespace PrivaRel.Droid.Controls
             { return base.ItemsSource; }
             set
             {
-                // Only a List<string> can be trimmed here; any other sequence longer than maxCount
-                // fails the cast and throws.
+                // Any sequence longer than maxCount is trimmed to its first maxCount items.
                 if (GetCount(value) > maxCount)
                 {
-                    base.ItemsSource = (value as System.Collections.Generic.List<string>).Take(maxCount);
+                    base.ItemsSource = value.Cast<object>().Take(maxCount);
                 }
                 else
                     base.ItemsSource = value;
