@@ -65,7 +65,7 @@ namespace PrivaRel.Droid.Controls
             LinearLayout contentll = new LinearLayout(this.Context);
             contentll.Orientation = Orientation.Vertical;
             contentll.SetGravity(GravityFlags.Center);
-            contentll.LayoutParameters = new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent);
+            contentll.LayoutParameters = new LayoutParams(LayoutParams.MatchParent, 0, 1);
 
             TextView TitleTV = new TextView(this.Context);
             LinearLayout.LayoutParams TitleTVLP = new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
