@@ -30,8 +30,7 @@ namespace PrivaRel.Droid.Controls
         private void InitCustomAttrs(Context context, IAttributeSet attr)
         {
             
-            // Reads the XImageView attribute set but matches the squareImage index from the
-            // RoundedImageView library's styleable.
+            // Reads the XImageView attribute set and matches its square_image index.
             TypedArray typedArray = context.ObtainStyledAttributes(attr, Resource.Styleable.XImageView);
             int N = typedArray.IndexCount;
             for (int i = 0; i < N; i++)
@@ -43,7 +42,7 @@ namespace PrivaRel.Droid.Controls
         bool squareImage;
         private void InitCustomAttr(int attr, TypedArray typedArray)
         {
-            if (attr == MakeramenRoundedImageView.Resource.Styleable.RoundedImageView_squareImage)
+            if (attr == Resource.Styleable.XImageView_square_image)
             {
                 squareImage = typedArray.GetBoolean(attr, false);
             }

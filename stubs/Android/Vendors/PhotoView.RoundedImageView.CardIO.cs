@@ -30,11 +30,6 @@ namespace MakeramenRoundedImageView
 		public RoundedImageView (Context p0, IAttributeSet p1, int p2) : base (p0, p1, p2) {}
 		protected RoundedImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
-
-	public partial class Resource
-	{
-		public partial class Styleable { public static int RoundedImageView_squareImage; }
-	}
 }
 
 namespace IO.Card.Payment
