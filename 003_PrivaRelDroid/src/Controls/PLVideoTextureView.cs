@@ -34,6 +34,7 @@ namespace PrivaRel.Droid.Controls
         private int mIsHwCodecEnabled = 0;
         private View ReplayView, WifiView, BufferingIndicator;
         private string videoUrl;
+        private bool nonWifiAccepted = false;
         private Com.Pili.Pldroid.Player.PLMediaPlayer.IOnInfoListener onInfoListener;
         private Com.Pili.Pldroid.Player.PLMediaPlayer.IOnErrorListener onErrorListener;
         private Com.Pili.Pldroid.Player.PLMediaPlayer.IOnCompletionListener onCompletionListener;
@@ -193,6 +194,7 @@ namespace PrivaRel.Droid.Controls
                 // URL.
                 view.FindViewById(playBtn).Click += (s, e) =>
                 {
+                    nonWifiAccepted = true;
                     WifiView.Visibility = ViewStates.Gone;
                     BufferingIndicator.Visibility = ViewStates.Visible;
                     SetVideoPath(videoUrl);
@@ -295,12 +297,13 @@ namespace PrivaRel.Droid.Controls
                 parent = p;
             }
             /// <summary>
-            /// The network is checked on every buffering update. If it is no longer Wi-Fi and a
-            /// prompt view exists, playback stops and the prompt is shown again.
+            /// The network is checked on every buffering update. If it is no longer Wi-Fi, a
+            /// prompt view exists and playback off Wi-Fi was not accepted, playback stops and the
+            /// prompt is shown again.
             /// </summary>
             public void OnBufferingUpdate(PLMediaPlayer p0, int p1)
             {
-                if (parent.CheckInWifi() != 0 && parent.WifiView != null)
+                if (parent.CheckInWifi() != 0 && parent.WifiView != null && !parent.nonWifiAccepted)
                 {
                     parent.StopPlayback();
                     parent.WifiView.Visibility = ViewStates.Visible;
