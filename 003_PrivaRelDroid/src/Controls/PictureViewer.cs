@@ -146,6 +146,15 @@ namespace PrivaRel.Droid.Controls
                 parent = p;
             }
 
+            private int HeightAt(int pos)
+            {
+                if (parent._itemsource == null || pos < 0 || pos >= parent._itemsource.Count()) return 0;
+                var item = parent._itemsource.ElementAt(pos);
+                string url = item?.GetType().GetProperty("Img900")?.GetValue(item)?.ToString();
+                var wrap = parent.Data.Where(x => x.ImageUrl == url).FirstOrDefault();
+                return wrap == null ? 0 : wrap.Height;
+            }
+
             /// <summary>
             /// The pager height is blended between neighboring pages as the swipe goes, so the view
             /// grows or shrinks smoothly to each image's height.
@@ -165,34 +174,32 @@ namespace PrivaRel.Droid.Controls
                 if(parent.left)
                 {
                     length = position + 1;
-                    if (length >= parent.Data.Count) return;
                     // A height of 0 means that image has not loaded yet. Resizing then would snap
                     // to a wrong height.
-                    if (parent.Data[length].Height == 0 || parent.Data[position].Height == 0) return;
-                    temp = parent.Data[position].Height;
+                    if (HeightAt(length) == 0 || HeightAt(position) == 0) return;
+                    temp = HeightAt(position);
                     // For example, with heights 400 and 600 and an offset of 0.25, distance = 200
                     // × 0.25 = 50, giving 450 when growing.
-                    distance = Math.Abs(parent.Data[length].Height - temp) * positionOffset;
+                    distance = Math.Abs(HeightAt(length) - temp) * positionOffset;
 
                 }
                 else {
                     length = position;
-                    if (length + 1 >= parent.Data.Count) return;
-                    if (parent.Data[length].Height == 0 || parent.Data[position+1].Height == 0) return;
-                    temp = parent.Data[position+1].Height;
+                    if (HeightAt(length) == 0 || HeightAt(position+1) == 0) return;
+                    temp = HeightAt(position+1);
                     // Swiping the other way uses 1 - offset, because the offset counts from the
                     // page on the left.
-                    distance = Math.Abs(parent.Data[length].Height - temp) * (1 - positionOffset);
+                    distance = Math.Abs(HeightAt(length) - temp) * (1 - positionOffset);
 
                 }
 
-                if (parent.Data[length].Height > parent.LayoutParameters.Height)
+                if (HeightAt(length) > parent.LayoutParameters.Height)
                 {
 
                     parent.LayoutParameters.Height = (int)(temp + distance);
                 }
 
-                else if (parent.Data[length].Height < parent.LayoutParameters.Height)
+                else if (HeightAt(length) < parent.LayoutParameters.Height)
                 {
                     parent.LayoutParameters.Height = (int)(temp - distance);
                 }
@@ -271,10 +278,9 @@ namespace PrivaRel.Droid.Controls
             }
             public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object objectValue)
             {
-                // The view is found again by its Img900 URL, so two items with the same URL share
-                // one view.
-                string imageUrl = GetValue(parent._itemsource.ElementAt(position), "Img900");
-                container.RemoveView(imageViews.Where(x => x.ImageUrl == imageUrl).FirstOrDefault().Img);
+                // The view returned by InstantiateItem is removed directly. Two items with the same
+                // URL share one view.
+                container.RemoveView((Android.Views.View)objectValue);
             }
             public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
             {
