@@ -381,7 +381,7 @@ namespace PrivaRel.Droid.Controls
         /// </summary>
         private void SetTextStyle()
         {
-            if (string.IsNullOrEmpty(_text)) return;
+            if (string.IsNullOrEmpty(_text) || span == null) return;
             // With neither colour nor size configured there is nothing to apply, so the plain text
             // is left as is.
             if ((spancolor == null || spancolor.Length == 0) && (spansize == null || spansize.Length == 0)) return;
