@@ -28,9 +28,11 @@ namespace PrivaRel.Droid
             base.OnCreate(bundle);
             SetContentNoHeader(Resource.Layout.LocationDialog);
 
-            // Starts the pending share. The callback is static, so a later launch of this activity
-            // replays the last share that was set.
-            actionCallback?.Invoke();
+            // Starts the pending share. The static callback is cleared before it runs, so a later
+            // launch of this activity does not replay a share that was already started.
+            var pendingCallback = actionCallback;
+            actionCallback = null;
+            pendingCallback?.Invoke();
         }
 
         public void Share(ShareData data, Action<bool> completeCallback)
