@@ -493,7 +493,7 @@ namespace PrivaRel.Droid
 			public const int DrawerArrowToggle_thickness = 7;
 			
 			public static int[] EditOverlay_Layout = new int[] {
-				16842927,
+				16842931,
 				16842996,
 				16842997};
 			public const int EditOverlay_Layout_android_layout_gravity = 0;
@@ -617,9 +617,9 @@ namespace PrivaRel.Droid
 			public static int[] LinearLayoutCompat = new int[] {
 				16842927,
 				16842948,
-				16842948,
 				16843046,
 				16843047,
+				16843048,
 				2130772182,
 				2130772183,
 				2130772184,
