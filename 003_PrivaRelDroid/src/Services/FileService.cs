@@ -102,7 +102,7 @@ namespace PrivaRel.Droid.Services
 
                 data.CopyTo(stream);
                 var buffer = stream.ToArray();
-                using (System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write))
+                using (System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                 {
                     fs.Write(buffer, 0, buffer.Length);
                 }
