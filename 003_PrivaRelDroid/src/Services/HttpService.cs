@@ -56,10 +56,10 @@ namespace PrivaRel.Droid.Services
                 for (int i = 0; i < resp.Headers().Size(); i++)
                 {
                     HttpRequestHeader hkey;
-                    // Enum.TryParse matches HttpRequestHeader member names, not the header text as
-                    // sent. A name that does not match is added under the enum's default value.
-                    Enum.TryParse(resp.Headers().Name(i), out hkey);
-                    responseMessage.Headers.Add(hkey, resp.Headers().Value(i));
+                    // Enum.TryParse matches HttpRequestHeader member names, so hyphens are removed
+                    // and case is ignored. A name that does not match is not added.
+                    if (Enum.TryParse(resp.Headers().Name(i).Replace("-", ""), true, out hkey))
+                        responseMessage.Headers.Add(hkey, resp.Headers().Value(i));
                 }
                 responseMessage.StatusCode = (HttpStatusCode)resp.Code();
                 responseMessage.ReasonPhrase = resp.Message();
