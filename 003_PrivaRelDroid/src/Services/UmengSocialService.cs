@@ -125,7 +125,7 @@ namespace PrivaRel.Droid.Services {
                     return;
                 }
                 GetPlatformInfo(sharePlatformType, profile => {
-                    foreach (var item in profile) {
+                    foreach (var item in profile ?? new Dictionary<string, string>()) {
                         if (!dic.TryGetValue(item.Key, out string v)) {
                             dic.Add(item);
                         }
