@@ -119,8 +119,8 @@ namespace PrivaRel.Droid.Tools.HttpTools
         private RequestBody requestBody;
         private IProgressRequestListener progressListener;
         /// <summary>
-        /// The buffered sink is cached from the first WriteTo, so a retried write would reuse a
-        /// sink bound to the first stream.
+        /// The buffered sink is rebuilt on each WriteTo, so a retried write goes to the sink of
+        /// that write.
         /// </summary>
         private IBufferedSink bufferedSink;
 
@@ -142,10 +142,7 @@ namespace PrivaRel.Droid.Tools.HttpTools
 
         public override void WriteTo(IBufferedSink sink)
         {
-            if (bufferedSink == null)
-            {
-                bufferedSink = OkIO.Buffer(new MForwardingSink(sink, this));
-            }
+            bufferedSink = OkIO.Buffer(new MForwardingSink(sink, this));
             requestBody.WriteTo(bufferedSink);
             // Flushing is needed, otherwise buffered bytes stay unwritten and the final progress
             // callback never fires.
