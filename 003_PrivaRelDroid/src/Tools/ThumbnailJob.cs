@@ -90,7 +90,7 @@ namespace PrivaRel.Droid.Tools
             string rotation = mmr.ExtractMetadata(MetadataKey.VideoRotation);// 视频的顺时针旋转角度,这是用来录制视频时看是否有旋转过.值有0，90，180，270
             mmr.Release();
             int Rotation = System.Convert.ToInt32(rotation);
-            if (Rotation == 90)
+            if (Rotation == 90 || Rotation == 270)
             {
                 string tempWH = height;
                 height = width;
@@ -107,9 +107,11 @@ namespace PrivaRel.Droid.Tools
             }
             string vRemapper;//映射
             string transform;//变换
-            if (Rotation == 90)
+            if (Rotation == 90 || Rotation == 270)
             {
-                vRemapper = "[ 0.0, -1.0," + vWidth + ", 1.0, 0.0, 0.0, 0.0, 0.0, 1.0 ]";
+                vRemapper = Rotation == 90
+                    ? "[ 0.0, -1.0," + vWidth + ", 1.0, 0.0, 0.0, 0.0, 0.0, 1.0 ]"
+                    : "[ 0.0, 1.0, 0.0, -1.0, 0.0," + vHeight + ", 0.0, 0.0, 1.0 ]";
                 Matrix matrix = new Matrix();
                 matrix.SetRotate(Rotation, vWidth / 2, vHeight / 2);
                 transform = matrix.ToShortString().Replace("][", ",");
@@ -141,7 +143,7 @@ namespace PrivaRel.Droid.Tools
         /// <returns></returns>
         public string[] GetQupaiThumbnailPath(long duration, string[] thumbs)
         {
-            int durationSec = (int)(duration / 1000000000.0);
+            int durationSec = Math.Max((int)(duration / 1000000000.0), 1);
             if (durationSec < 34)
             {
                 List<string> newArray = new List<string>();
