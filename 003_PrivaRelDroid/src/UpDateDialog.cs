@@ -69,10 +69,9 @@ namespace PrivaRel.Droid
             TextView exit = (TextView)FindViewById(Resource.Id.dialog_exit_conv_tv);
 
 
-            // Back-key cancel follows the caller's flag, but touching outside still closes the
-            // dialog because of the next line.
+            // Back-key cancel and touching outside both follow the caller's flag.
             this.SetCancelable(isCancel);
-            this.SetCanceledOnTouchOutside(true);
+            this.SetCanceledOnTouchOutside(isCancel);
 
             if(alertConfig != null)
             {
