@@ -28,6 +28,7 @@ namespace PrivaRel.Droid.Views.Components
         private bool StopVideoEnable;
         private const int REQUEST_VIDEO = 1001;
         private const int REQUEST_IMAGE = 1002;
+        private System.ComponentModel.PropertyChangedEventHandler connectivityChangedHandler;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -67,7 +68,7 @@ namespace PrivaRel.Droid.Views.Components
             var d = new SharePanelDialog(this, (IMvxAndroidBindingContext)BindingContext);
             d.SetViewModel(ViewModel.ShareViewModel);
 
-            AppGlobal.Connectivity.PropertyChanged += (sender, e) =>
+            connectivityChangedHandler = (sender, e) =>
             {
                 if (e.PropertyName == "IsConnected")
                 {
@@ -78,6 +79,13 @@ namespace PrivaRel.Droid.Views.Components
                     }
                 }
             };
+            AppGlobal.Connectivity.PropertyChanged += connectivityChangedHandler;
+        }
+
+        protected override void OnDestroy()
+        {
+            AppGlobal.Connectivity.PropertyChanged -= connectivityChangedHandler;
+            base.OnDestroy();
         }
 
         protected void SetShareData(string Img, string Desc)
@@ -147,14 +155,14 @@ namespace PrivaRel.Droid.Views.Components
         }
         private void AndroidTakeFileCallback(string type, string url)
         {
-            mWebView.LoadUrl($"javascript:androidTakeFileCallback({ToJsString(type)},{ToJsString(url)})");
+            RunOnUiThread(() => mWebView.LoadUrl($"javascript:androidTakeFileCallback({ToJsString(type)},{ToJsString(url)})"));
         }
         private void AndroidTakeFileCallbackNew(string url)
         {
             var methodName = TakeMediaFileCallBackMethodName;
             if (!IsCallbackName(methodName)) return;
             url = ToJson(url);
-            mWebView.LoadUrl($"javascript:{methodName}({ToJsString(url)})");
+            RunOnUiThread(() => mWebView.LoadUrl($"javascript:{methodName}({ToJsString(url)})"));
         }
         private static readonly Regex CallbackNamePattern = new Regex(@"^[A-Za-z_$][A-Za-z0-9_$]*(\.[A-Za-z_$][A-Za-z0-9_$]*)*$");
         private static bool IsCallbackName(string name)
@@ -235,7 +243,7 @@ namespace PrivaRel.Droid.Views.Components
             [Java.Interop.Export]
             public void GetHtmlInfo(string img, string content)
             {
-                parent.SetShareData(img, content);
+                parent.RunOnUiThread(() => parent.SetShareData(img, content));
             }
 
             [Android.Webkit.JavascriptInterface]
@@ -272,7 +280,7 @@ namespace PrivaRel.Droid.Views.Components
             private void JavascriptCallBack(string data, string callBackMethodName)
             {
                 if (!IsCallbackName(callBackMethodName)) return;
-                parent.mWebView.LoadUrl($"javascript:{callBackMethodName}({ToJsString(data)})");
+                parent.RunOnUiThread(() => parent.mWebView.LoadUrl($"javascript:{callBackMethodName}({ToJsString(data)})"));
             }
             private void TakePicture()
             {
