@@ -499,8 +499,8 @@ namespace PrivaRel.Droid.Views.FaXian
                         txtTime.Visibility = ViewStates.Gone;
                     }
 
-                    // The adapter is created on the first model only; later models just refresh
-                    // the pages through NotifyDataSetChanged.
+                    // The adapter is created on the first model; later models get a new adapter
+                    // holding their own photo list.
                     if (mAdapter == null)
                     {
                         mAdapter = new ImagePreviewAdapter(this, ViewModel.StreetModel.Content4Imgs, (IMvxAndroidBindingContext)BindingContext);
@@ -508,6 +508,8 @@ namespace PrivaRel.Droid.Views.FaXian
                     }
                     else
                     {
+                        mAdapter = new ImagePreviewAdapter(this, ViewModel.StreetModel.Content4Imgs, (IMvxAndroidBindingContext)BindingContext);
+                        mViewPager.Adapter = mAdapter;
                         mAdapter.NotifyDataSetChanged();
                     }
                     // The jump is made without animation so the opening page appears directly.
