@@ -27,6 +27,7 @@ namespace PrivaRel.Droid.Views.HuoDong
         private FrameLayout actionBar;
         private XTextView actionBarLeft;
         private int screenWidth;
+        private System.ComponentModel.PropertyChangedEventHandler connectivityChanged;
         protected override void OnCreate(Bundle savedInstanceState) {
             base.OnCreate (savedInstanceState);
             screenWidth = (int)Utils.DisplayPxWidth();            
@@ -74,7 +75,7 @@ namespace PrivaRel.Droid.Views.HuoDong
                 noifilayout.Visibility = ViewStates.Gone;
             };
             //测试何时有网络
-            AppGlobal.Connectivity.PropertyChanged += ((sender, e) => {
+            AppGlobal.Connectivity.PropertyChanged += connectivityChanged = ((sender, e) => {
                 if(e.PropertyName== "IsConnected")
                 {
                  ViewModel.RefreshCommand?.Execute();
@@ -85,6 +86,15 @@ namespace PrivaRel.Droid.Views.HuoDong
             });
 
 
+        }
+        protected override void OnDestroy()
+        {
+            if (connectivityChanged != null)
+            {
+                AppGlobal.Connectivity.PropertyChanged -= connectivityChanged;
+                connectivityChanged = null;
+            }
+            base.OnDestroy();
         }
         //Mark 上传视频
         private MvvmCross.Core.ViewModels.MvxCommand GetPopPityDialogCommand() {
