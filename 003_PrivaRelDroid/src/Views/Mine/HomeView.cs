@@ -85,9 +85,9 @@ namespace PrivaRel.Droid.Views.Mine
         {
             int scrolledY = Math.Abs(RecyclerViewUtils.GetHeaderView(mRecyclerView).Top);
             // Pixels of scroll per alpha step. With a 900px header, light is 3, so 300px of scroll
-            // gives alpha 100. Integer division makes this 0 when the header is under 255px, and
-            // the later division would then throw.
-            int light = headerImgHeight / 255;
+            // gives alpha 100. Integer division would make this 0 when the header is under 255px,
+            // so it is held at 1 at least.
+            int light = Math.Max(1, headerImgHeight / 255);
 
             // The action bar fades from transparent to opaque white as the header scrolls out,
             // then stays fully white.
@@ -207,7 +207,7 @@ namespace PrivaRel.Droid.Views.Mine
 
             // Subscribes once to the first collection instance; a collection replaced later is not
             // watched.
-            if(!hasRegister) {
+            if(!hasRegister && ViewModel.PagerItems.Value != null) {
                 hasRegister = true;
                 ViewModel.PagerItems.Value.CollectionChanged += CollectionChanged;
             }
