@@ -111,6 +111,7 @@ namespace PrivaRel.Droid.Views.Order
         protected override void OnSaveInstanceState(Bundle outState)
         {
             outState.PutInt("tabIndex", scrollIndicatorView.GetCurrentItem());
+            base.OnSaveInstanceState(outState);
         }
 
         /// <summary>
