@@ -86,8 +86,11 @@ namespace PrivaRel.Droid.Views.Order
             scanner.CustomOverlay = customOverlay;
 
             var result = await scanner.Scan();
-            // A cancelled scan yields null, which clears any earlier tracking number.
-            ViewModel.LogisticsNum.Value = result?.Text;
+            // A cancelled scan yields null, which keeps any earlier tracking number.
+            if (result != null)
+            {
+                ViewModel.LogisticsNum.Value = result.Text;
+            }
         }
     }
 }
