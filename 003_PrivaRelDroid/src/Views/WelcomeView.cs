@@ -63,7 +63,7 @@ namespace PrivaRel.Droid.Views
 
             public override View GetViewForPage(int position, View convertView, ViewGroup container)
             {
-                if (convertView == null)
+                if (convertView == null || convertView.GetType() != typeof(View))
                 {
                     convertView = new View(mContext);
                     convertView.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
