@@ -28,10 +28,14 @@ namespace PrivaRel.Core.Controllers.Order
             });
             ViewModel.EnterLogisticsViewCommand = new MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null)
+                    return;
                 ShowViewModel<LogisticsViewModel>(new { logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber, expressName = ViewModel.OriginOrderDetails.LogisticsCompanyName });
             });
             ViewModel.UpdateReportCommand = new MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null)
+                    return;
                 // Editing is offered only for image-only reports that already exist.
                 if (ViewModel.OriginOrderDetails.HasReport && ViewModel.OriginOrderDetails.ArticleType == EnumArticleType.Img)
                 {

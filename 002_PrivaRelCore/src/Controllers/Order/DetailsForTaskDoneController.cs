@@ -30,6 +30,7 @@ namespace PrivaRel.Core.Controllers.Order
             });
             ViewModel.EnterLogisticsViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 base.ShowViewModel<LogisticsViewModel>(new
                 {
                     logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber,
@@ -38,6 +39,7 @@ namespace PrivaRel.Core.Controllers.Order
             });
             ViewModel.EnterLogisticsForPostbackViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 base.ShowViewModel<LogisticsViewModel>(new
                 {
                     logisticsId = ViewModel.OriginOrderDetails.ReturnLogisticsNumber,
@@ -46,6 +48,7 @@ namespace PrivaRel.Core.Controllers.Order
             });
             ViewModel.EvaluateCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 base.ShowViewModel<EvaluateViewModel>(ViewModel.OriginOrderDetails);
             });
             await base.OnControllerInitialize();

@@ -33,11 +33,13 @@ namespace PrivaRel.Core.Controllers.Order
 
             ViewModel.EnterLogisticsViewCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 ShowViewModel<ViewModels.Order.LogisticsViewModel>(new { logisticsId = ViewModel.OriginOrderDetails.LogisticsNumber, expressName = ViewModel.OriginOrderDetails.LogisticsCompanyName });
             });
 
             ViewModel.WriteReportCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 // Report filling opens only for 图文 orders that have a report. Any other tap does
                 // nothing.
                 if (ViewModel.OriginOrderDetails.HasReport == true && ViewModel.OriginOrderDetails.ArticleType == EnumArticleType.图文)//填报
@@ -48,6 +50,7 @@ namespace PrivaRel.Core.Controllers.Order
 
             ViewModel.LiveInfoEditCommand = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 // Only 微直播 orders open live-stream info, and they always pass HasReport as true.
                 if (ViewModel.OriginOrderDetails.ArticleType == EnumArticleType.微直播)
                 {
@@ -57,6 +60,7 @@ namespace PrivaRel.Core.Controllers.Order
 
             ViewModel.ActivityRequirement = new MvvmCross.Core.ViewModels.MvxCommand(() =>
             {
+                if (ViewModel.OriginOrderDetails == null) return;
                 ShowViewModel<ActivityRequirementViewModel>(new { activityId = ViewModel.OriginOrderDetails.ActivityId });
             });
 

@@ -75,6 +75,8 @@ namespace PrivaRel.Core.Controllers.Order
                 
 			ViewModel.PostbackCommand = new MvxCommand(() =>
 			{
+				if (ViewModel.OriginOrderDetails == null)
+					return;
 				// The whole loaded order is passed on as the navigation parameter.
 				ShowViewModel<PostbackViewModel>(ViewModel.OriginOrderDetails);
 			});
