@@ -80,6 +80,9 @@ namespace PrivaRel.Tests
             app.Set("Model.BankCard", "6222021234567890");
             await app.Run("NextStepButton.ClickCommand");
             Assert.Equal("中国工商银行", app.Get("Model.BankName"));
+            await Back(app);
+            Assert.True(Assert.IsType<RealNameAuthStepOneViewModel>(app.Current).NextStepButton.Enabled.Value);
+            await app.Run("NextStepButton.ClickCommand");
             app.Set("Model.RealName", "张小美");
             app.Set("Model.IdCard", "1101011998");
             app.Set("Model.Phone", "13800000000");

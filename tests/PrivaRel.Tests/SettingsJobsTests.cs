@@ -91,6 +91,19 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
+        public async Task S2_PriceEditorOpensWithTheSavedPrice()
+        {
+            await using var app = await TestApp.SignIn("13900000002");
+            app.Server.Store.UserById(1003).Projects.Add(1);
+            await app.Run("TabMine.Header.RightButton.ClickCommand");
+            await app.Run("ShowProfileCommand");
+            await Edit(app, "SelectedCooperationItems.0.ClickCommand", "300");
+            Assert.Equal(300, app.Server.Store.UserById(1003).Quotes[1]);
+            await app.Run("SelectedCooperationItems.0.ClickCommand");
+            Assert.Equal("300", app.Get("Text"));
+        }
+
+        [Fact]
         public async Task S3_BindAndUnbindSocialAccounts()
         {
             await using var app = await AtSettings();
