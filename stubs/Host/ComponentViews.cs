@@ -1,4 +1,4 @@
-// Stands in for 003's component dialogs that a screen's view attaches to the components of its view model:
+// Stands in for PrivaRel.Droid's component dialogs that a screen's view attaches to the components of its view model:
 // the share sheet (SharePanelDialog), the report dialog (ReportView) and the info popup. As on a phone, each
 // gets its ShowCommand from the view; here showing prints it at the console and takes the choice.
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-ins for the phone's own services (003 Services and the MvvmCross/Cheesebaron plugins): app info,
+// Stand-ins for the phone's own services (PrivaRel.Droid Services and the MvvmCross/Cheesebaron plugins): app info,
 // status-bar tips, clipboard, files, hashing, connectivity, device info, the picture chooser, the card
 // scanner and the sqlite connection factory, on this machine's console and file system.
 using System;

@@ -1,4 +1,4 @@
-// The host's part of the start, as 003's Setup does it on a phone: registers the platform services and the
+// The host's part of the start, as PrivaRel.Droid's Setup does it on a phone: registers the platform services and the
 // presenter, creates Core.App, runs Initialize and starts the registered IMvxAppStart.
 using System;
 using System.Diagnostics;

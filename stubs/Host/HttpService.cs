@@ -1,4 +1,4 @@
-// Stands in for the phone's IHttpService (003 Services/HttpService.cs) and for the phone's DNS: an HttpClient
+// Stands in for the phone's IHttpService (PrivaRel.Droid Services/HttpService.cs) and for the phone's DNS: an HttpClient
 // that connects requests for the app's API host names to the stand-in server on 127.0.0.1 at the port of the
 // setting, and trusts only that server's certificate. The app's https URLs stay as they are.
 using System;

@@ -1,4 +1,4 @@
-// Stands in for 003's ImportMediaService (the phone's media picker and video recorder, with the frames its
+// Stands in for PrivaRel.Droid's ImportMediaService (the phone's media picker and video recorder, with the frames its
 // ThumbnailJob makes) and for the screens that open the editors with what was picked: the shoot menu of
 // MainView and the order screens' report button (their INavigation.ToEditImage/ToEditVideo). The person
 // types the files' paths; an empty line cancels.

@@ -1,4 +1,4 @@
-// Stands in for the phone's view presenter (003 Setup.PrivarelPresenter on MvvmCross's Android presenter):
+// Stands in for the phone's view presenter (PrivaRel.Droid Setup.PrivarelPresenter on MvvmCross's Android presenter):
 // each view model shown is loaded through the app's locator and kept on a stack like the phone's activities;
 // the console prints the one on top with its fields and commands.
 using System;
@@ -258,7 +258,7 @@ namespace PrivaRel.Host
                 : parameterType.GetConstructor(new[] { typeof(string) }) != null ? Activator.CreateInstance(parameterType, text) // e.g. the link a web page goes to
                 : Resolve(owner, text); // an item: its path from the command's owner
             // A phone's button can't be tapped while it is disabled, by its Enabled field or by the command;
-            // the reply screen (003 CommentReplyView) sends with the Enter key, which has no disabled state.
+            // the reply screen (PrivaRel.Droid CommentReplyView) sends with the Enter key, which has no disabled state.
             var enabled = target is PrivaRel.Core.ViewModels.XiaoXi.CommentReplyViewModel ? null : Resolve(owner, "Enabled") as INotifyChange;
             if (!command.CanExecute(parameter) || false.Equals(enabled?.Value))
             {

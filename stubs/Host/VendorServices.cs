@@ -1,4 +1,4 @@
-// Stand-ins for the vendor SDKs that 003 Services wrap on a phone and that can't be had here: Umeng
+// Stand-ins for the vendor SDKs that PrivaRel.Droid Services wrap on a phone and that can't be had here: Umeng
 // analytics and share/sign-in, Bugtags crash reports, Alibaba chat (OpenIM) and trade, Alipay, Qiniu and
 // Meipai. They print what the app asks of them; payment answers unpaid; a sign-in asks the person at the
 // console for the account id that the platform would hand back.

@@ -12,7 +12,7 @@ namespace MvvmCross.Core.ViewModels
         void Start(object hint = null);
     }
 
-    /// <summary>What a platform's setup creates (003 Setup.CreateApp).</summary>
+    /// <summary>What a platform's setup creates (PrivaRel.Droid Setup.CreateApp).</summary>
     public interface IMvxApplication
     {
     }
