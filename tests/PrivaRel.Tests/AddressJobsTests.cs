@@ -8,7 +8,7 @@ using Xunit;
 
 namespace PrivaRel.Tests
 {
-    /// <summary>Address jobs (A1–A2): the address book from settings, and choosing an address while paying.</summary>
+    /// <summary>Address jobs: the address book from settings, and choosing an address while paying.</summary>
     public class AddressJobsTests
     {
         static async Task Add(TestApp app, string name, string phone, string region, string address)
@@ -24,7 +24,7 @@ namespace PrivaRel.Tests
         static AddressResponse Stored(TestApp app, string name) => app.Server.Store.UserById(1001).Addresses.Single(a => a.RealName == name);
 
         [Fact]
-        public async Task A1_AddEditSetDefaultAndDelete()
+        public async Task AddEditSetDefaultAndDelete()
         {
             await using var app = await SettingsJobsTests.AtSettings();
             await app.Run("ShowAddressCommand");
@@ -53,7 +53,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task A1_TheEditorAsksForAValidPhoneAndARegion()
+        public async Task TheEditorAsksForAValidPhoneAndARegion()
         {
             await using var app = await SettingsJobsTests.AtSettings();
             await app.Run("ShowAddressCommand");
@@ -68,7 +68,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task A2_ChooseAnAddressWhilePayingAfterChangingTheDefault()
+        public async Task ChooseAnAddressWhilePayingAfterChangingTheDefault()
         {
             await using var app = await TestApp.SignIn();
             var me = app.Server.Store.UserById(1001);

@@ -17,7 +17,7 @@ using HuoDongDetailsViewModel = PrivaRel.Core.ViewModels.HuoDong.DetailsViewMode
 
 namespace PrivaRel.Tests
 {
-    /// <summary>Customer service (C1–C2) and the shared components (K1–K8): the app shell, share sheet, report dialog, web page, choosers, info popup.</summary>
+    /// <summary>Customer service and the shared components: the app shell, share sheet, report dialog, web page, choosers, info popup.</summary>
     public class ComponentJobsTests
     {
         /// <summary>Waits (up to 10 s) for what a background task of the app brings, such as the long poll's answer.</summary>
@@ -29,7 +29,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task K1_ShellGatesTabsCountsUnreadMessagesAndShowsTheSplashAd()
+        public async Task ShellGatesTabsCountsUnreadMessagesAndShowsTheSplashAd()
         {
             await using var app = await TestApp.Start();
             await app.Run("OpenCommand");
@@ -57,7 +57,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task K2K3_ShareSheetCopiesSharesAndReportsAnotherUsersPost()
+        public async Task ShareSheetCopiesSharesAndReportsAnotherUsersPost()
         {
             await using var app = await SignIn();
             ViewModelAdapter.Instance.ShowViewModel("privarel://FaXian.ImageViewModel?articleId=201");
@@ -82,7 +82,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task K4_WebPageFollowsPhoneTaobaoTrustedAndAppLinks()
+        public async Task WebPageFollowsPhoneTaobaoTrustedAndAppLinks()
         {
             await using var app = await SignIn();
             ViewModelAdapter.Instance.ShowViewModel("https://privarel.com/help?_withshare=false");
@@ -109,7 +109,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task K5_PickMyVideoForTheMokaGallery()
+        public async Task PickMyVideoForTheMokaGallery()
         {
             await using var app = await SignIn();
             await PublishJobsTests.Shoot(app, "2", PublishJobsTests.Video() + "," + PublishJobsTests.Pictures(1));
@@ -131,7 +131,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task K8_WithdrawGuidePopupShowsItsText()
+        public async Task WithdrawGuidePopupShowsItsText()
         {
             await using var app = await SignIn();
             await app.Run("TabMine.EnterBalanceLogViewCommand");
@@ -144,7 +144,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task C1C2_ContactCustomServiceByChatOrLeaveAMessageWhenChatIsDown()
+        public async Task ContactCustomServiceByChatOrLeaveAMessageWhenChatIsDown()
         {
             await using var app = await SignIn();
             await app.Run("TabMine.EnterCustomServiceViewCommand");

@@ -68,7 +68,7 @@ namespace PrivaRel.Tests
         #region HuoDong
 
         [Fact]
-        public async Task H1_HallShowsBannersAndActivitiesByTab()
+        public async Task HallShowsBannersAndActivitiesByTab()
         {
             await using (var app = await OnMainScreen(signIn: false))
             {
@@ -90,7 +90,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task H2_DetailsOfferWhatTheUserCanDo()
+        public async Task DetailsOfferWhatTheUserCanDo()
         {
             await using (var app = await OnMainScreen())
             {
@@ -118,7 +118,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task H3_H7_GrabbingOpensTheSuccessPageAndPaysInTime()
+        public async Task GrabbingOpensTheSuccessPageAndPaysInTime()
         {
             await using (var app = await OnMainScreen(certified: true))
             {
@@ -144,7 +144,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task H7_GrabFailsForAnUnverifiedAccountAndShowsTheFailPage()
+        public async Task GrabFailsForAnUnverifiedAccountAndShowsTheFailPage()
         {
             await using (var app = await OnMainScreen())
             {
@@ -158,7 +158,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task H4_InvitationsAreAcceptedOrRejected()
+        public async Task InvitationsAreAcceptedOrRejected()
         {
             await using (var app = await OnMainScreen(certified: true))
             {
@@ -181,7 +181,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task H5_IWantThisIsAskedOnce()
+        public async Task IWantThisIsAskedOnce()
         {
             await using (var app = await OnMainScreen())
             {
@@ -194,7 +194,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task H6_LiveActivityIsTakenWithATierAndAnAddress()
+        public async Task LiveActivityIsTakenWithATierAndAnAddress()
         {
             await using (var app = await OnMainScreen(certified: true))
             {
@@ -227,7 +227,7 @@ namespace PrivaRel.Tests
         #region FaXian
 
         [Fact]
-        public async Task F1_HotFeedShowsBannersAndOpensEachArticle()
+        public async Task HotFeedShowsBannersAndOpensEachArticle()
         {
             await using (var app = await OnMainScreen(signIn: false))
             {
@@ -250,7 +250,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task F2_FollowingFeedRecommendsTalentsUntilOneIsFollowed()
+        public async Task FollowingFeedRecommendsTalentsUntilOneIsFollowed()
         {
             await using (var app = await OnMainScreen())
             {
@@ -270,7 +270,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task F3_ImageArticleIsLikedFollowedCommentedAndRepliedTo()
+        public async Task ImageArticleIsLikedFollowedCommentedAndRepliedTo()
         {
             await using (var app = await OnMainScreen())
             {
@@ -314,7 +314,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task F4_VideoArticleLeadsToTheAuthorsOtherVideosAndAllComments()
+        public async Task VideoArticleLeadsToTheAuthorsOtherVideosAndAllComments()
         {
             await using (var app = await OnMainScreen())
             {
@@ -333,7 +333,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task F5_StreetSnapShowsRelatedSnapsAndTakesLikesAndComments()
+        public async Task StreetSnapShowsRelatedSnapsAndTakesLikesAndComments()
         {
             await using (var app = await OnMainScreen())
             {
@@ -359,7 +359,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task F6_AllCommentsAreCommentedRepliedAndLiked()
+        public async Task AllCommentsAreCommentedRepliedAndLiked()
         {
             await using (var app = await OnMainScreen())
             {
@@ -387,7 +387,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task F7_CategoryBannerOpensTheFeedOfThatStyle()
+        public async Task CategoryBannerOpensTheFeedOfThatStyle()
         {
             await using (var app = await OnMainScreen(signIn: false))
             {
@@ -405,7 +405,7 @@ namespace PrivaRel.Tests
         #region XiaoXi
 
         [Fact]
-        public async Task X1_MessageCenterShowsEachKindWithItsUnreadCount()
+        public async Task MessageCenterShowsEachKindWithItsUnreadCount()
         {
             await using (var app = await OnMainScreen())
             {
@@ -425,7 +425,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task X2_InvitationRowsAreAcceptedRejectedAndDeleted()
+        public async Task InvitationRowsAreAcceptedRejectedAndDeleted()
         {
             await using (var app = await OnMainScreen(certified: true))
             {
@@ -461,7 +461,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task X3_SystemMessagesAreFetchedOnceAndOpenTheirLinks()
+        public async Task SystemMessagesAreFetchedOnceAndOpenTheirLinks()
         {
             await using (var app = await OnMainScreen())
             {
@@ -480,7 +480,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task X4_CommentsAllOrMineAndAReply()
+        public async Task CommentsAllOrMineAndAReply()
         {
             await using (var app = await OnMainScreen())
             {
@@ -510,7 +510,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task X5_LikesAllOrMineOpenTheArticleAndTheLiker()
+        public async Task LikesAllOrMineOpenTheArticleAndTheLiker()
         {
             await using (var app = await OnMainScreen())
             {

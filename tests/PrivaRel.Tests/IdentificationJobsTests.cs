@@ -9,7 +9,7 @@ using static PrivaRel.Tests.TestApp;
 
 namespace PrivaRel.Tests
 {
-    /// <summary>Identification jobs (I1–I7) from the growth structure page that the Mine tab opens.</summary>
+    /// <summary>Identification jobs from the growth structure page that the Mine tab opens.</summary>
     public class IdentificationJobsTests
     {
         static async Task<TestApp> Structure(string phone)
@@ -30,7 +30,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task I1I2I5_TalentApplicationThenRealNameVerificationWithABankCard()
+        public async Task TalentApplicationThenRealNameVerificationWithABankCard()
         {
             await using var app = await Structure("13800000000");
             var structure = (StructureViewModel)app.Current;
@@ -105,7 +105,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task I7I3_RejectedLargeVApplicationIsReappliedFromItsResult()
+        public async Task RejectedLargeVApplicationIsReappliedFromItsResult()
         {
             await using var app = await Structure("13900000001");
             await app.Run("TalentAuthViewModel.Cards.1.Button.ClickCommand");
@@ -135,7 +135,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task I4_BigRedIsAppliedInOneClickOnceWeiboFollowersSuffice()
+        public async Task BigRedIsAppliedInOneClickOnceWeiboFollowersSuffice()
         {
             await using var app = await Structure("13900000002");
             var card = ((StructureViewModel)app.Current).TalentAuthViewModel.Cards.Value[2];
@@ -155,7 +155,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task I7I6_RejectedTaobaoAnchorIsReappliedInTwoSteps()
+        public async Task RejectedTaobaoAnchorIsReappliedInTwoSteps()
         {
             await using var app = await Structure("13900000001");
             await app.Run("IdentityAuthViewModel.Cards.0.Button.ClickCommand");

@@ -11,11 +11,11 @@ using FaXian = PrivaRel.Core.ViewModels.FaXian;
 
 namespace PrivaRel.Tests
 {
-    /// <summary>Mine jobs (M1–M8) from the Mine tab, as the seeded users sign in (1001 体验用户, 1002 小鹿 达人, 1003 Coco 大V, 1004 阿紫 大咖; password 123456).</summary>
+    /// <summary>Mine jobs from the Mine tab, as the seeded users sign in (1001 体验用户, 1002 小鹿 达人, 1003 Coco 大V, 1004 阿紫 大咖; password 123456).</summary>
     public class MineJobsTests
     {
         [Fact]
-        public async Task M1_DashboardShowsMyFiguresAndItsShortcutsOpenTheirPages()
+        public async Task DashboardShowsMyFiguresAndItsShortcutsOpenTheirPages()
         {
             await using var app = await SignIn("13800000000");
             Assert.Equal("体验用户", app.Get("TabMine.Nickname"));
@@ -36,7 +36,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task M2_MyPostIsOpenedEditedSharedAndDeletedAfterConfirm()
+        public async Task MyPostIsOpenedEditedSharedAndDeletedAfterConfirm()
         {
             await using var app = await SignIn("13900000001");
             await app.Run("TabMine.EnterMyHomeViewCommand");
@@ -67,7 +67,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task M3_MokaGalleryTakesAVideoLosesItAndGetsANewBackground()
+        public async Task MokaGalleryTakesAVideoLosesItAndGetsANewBackground()
         {
             await using var app = await SignIn("13900000002");
             await app.Run("TabMine.EnterMokaViewCommand");
@@ -95,7 +95,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task M4M2_FanIsFollowedBackAndUnfollowedOnTheirPageOnlyAfterConfirm()
+        public async Task FanIsFollowedBackAndUnfollowedOnTheirPageOnlyAfterConfirm()
         {
             await using var app = await SignIn("13800000000");
             app.Server.Store.Follows.Add((1002, 1001));
@@ -122,7 +122,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task M5_UnfollowingFromMyFollowListRemovesTheRow()
+        public async Task UnfollowingFromMyFollowListRemovesTheRow()
         {
             await using var app = await SignIn("13800000000");
             app.Server.Store.Follows.Add((1001, 1002));
@@ -135,7 +135,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task M6_CouponsAreListed()
+        public async Task CouponsAreListed()
         {
             await using var app = await SignIn("13800000000");
             await app.Run("TabMine.EnterHongbaoViewCommand");
@@ -143,7 +143,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task M7_LevelPageShowsGradeAndIdentitiesAndOpensTheIdentityCards()
+        public async Task LevelPageShowsGradeAndIdentitiesAndOpensTheIdentityCards()
         {
             await using (var top = await SignIn("13900000003"))
             {
@@ -162,7 +162,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task M8_StreetSnapsAreListedOnlyForAUserWhoHasThemAndSaved()
+        public async Task StreetSnapsAreListedOnlyForAUserWhoHasThemAndSaved()
         {
             await using (var none = await SignIn("13800000000"))
                 Assert.Equal(false, none.Get("TabMine.MyStreetEnabled"));

@@ -11,13 +11,13 @@ using static PrivaRel.Tests.TestApp;
 
 namespace PrivaRel.Tests
 {
-    /// <summary>Order jobs (O1–O11) on the test user's seeded orders (one per activity 301–309), from the Mine tab's 我的通告.</summary>
+    /// <summary>Order jobs on the test user's seeded orders (one per activity 301–309), from the Mine tab's 我的通告.</summary>
     public class OrderJobsTests
     {
         static ApiServer.Order Order(TestApp app, long activityId) => app.Server.Store.Orders.Single(o => o.Data.ActivityId == activityId);
 
         [Fact]
-        public async Task O1_TabsFilterTheListAndRowsOfferTheirStatesActions()
+        public async Task TabsFilterTheListAndRowsOfferTheirStatesActions()
         {
             await using var app = await Orders();
             var list = (IndexViewModel)app.Current;
@@ -33,7 +33,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O2_EachRowOpensTheDetailsPageOfItsState()
+        public async Task EachRowOpensTheDetailsPageOfItsState()
         {
             await using var app = await Orders();
             var pages = new[] { (301, "WaitPay"), (302, "WaitTake"), (304, "WaitCommit"), (305, "WaitPostback"), (306, "TaskClose"), (308, "TaskDone"), (309, "CheckedFail") };
@@ -50,7 +50,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O3_ConfirmReceiptMovesTheOrderOnAndStaleRowsAreRefused()
+        public async Task ConfirmReceiptMovesTheOrderOnAndStaleRowsAreRefused()
         {
             await using var app = await Orders();
             HostConsole.Answer("n");
@@ -66,7 +66,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O4_TrackTheShipmentAndCopyItsNumber()
+        public async Task TrackTheShipmentAndCopyItsNumber()
         {
             await using var app = await Orders();
             await app.Run(Row(app, 306) + ".LogisticsInfoCommand");
@@ -81,7 +81,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O5_RestartATimedOutOrderOnce()
+        public async Task RestartATimedOutOrderOnce()
         {
             await using var app = await Orders();
             await app.Run(Row(app, 306) + ".ResetOrderCommand");
@@ -91,7 +91,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O6_FileAnAppealWithProofAndViewOne()
+        public async Task FileAnAppealWithProofAndViewOne()
         {
             await using var app = await Orders();
             await app.Run("ItemTapCommand", Row(app, 302));
@@ -115,7 +115,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O7_ReturnTheGoodsWithATrackingNumber()
+        public async Task ReturnTheGoodsWithATrackingNumber()
         {
             await using var app = await Orders();
             await app.Run("ItemTapCommand", Row(app, 305));
@@ -134,7 +134,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O8_ScheduleExactlyTheLiveBroadcastsAsked()
+        public async Task ScheduleExactlyTheLiveBroadcastsAsked()
         {
             await using var app = await Orders();
             await app.Run(Row(app, 303) + ".LiveTimeSettingCommand");
@@ -153,7 +153,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O9_PostBackLiveDataWithThreeScreenshots()
+        public async Task PostBackLiveDataWithThreeScreenshots()
         {
             await using var app = await Orders();
             await app.Run(Row(app, 304) + ".LiveTimeEditCommand");
@@ -177,7 +177,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O10_ReadTheActivitysReportRequirements()
+        public async Task ReadTheActivitysReportRequirements()
         {
             await using var app = await Orders();
             await app.Run("ItemTapCommand", Row(app, 302));
@@ -187,7 +187,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task O11_EvaluateShowsTheFinishedOrder()
+        public async Task EvaluateShowsTheFinishedOrder()
         {
             await using var app = await Orders();
             await app.Run("ItemTapCommand", Row(app, 308));

@@ -11,7 +11,7 @@ using OrderIndexViewModel = PrivaRel.Core.ViewModels.Order.IndexViewModel;
 
 namespace PrivaRel.Tests
 {
-    /// <summary>Publishing (P1–P3) from the shoot tab's menu, and order reports with their shares and proofs (P4–P7), as the test user.</summary>
+    /// <summary>Publishing from the shoot tab's menu, and order reports with their shares and proofs, as the test user.</summary>
     public class PublishJobsTests
     {
         internal static string Pictures(int count) => string.Join(",", Enumerable.Range(1, count).Select(i => File(i + ".jpg", new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 })));
@@ -43,7 +43,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task P1_PublishAnImagePostWithAProductAndShareIt()
+        public async Task PublishAnImagePostWithAProductAndShareIt()
         {
             await using var app = await SignIn();
             await Shoot(app, "1", Pictures(3));
@@ -63,7 +63,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task P1_SubmitNeedsThreePhotosAndContentAndTheProductLinkMustBeKnown()
+        public async Task SubmitNeedsThreePhotosAndContentAndTheProductLinkMustBeKnown()
         {
             await using var app = await SignIn();
             await Shoot(app, "1", Pictures(2));
@@ -83,7 +83,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task P2_PublishAVideoPost()
+        public async Task PublishAVideoPost()
         {
             await using var app = await SignIn();
             await Shoot(app, "2", Video() + "," + Pictures(1));
@@ -99,7 +99,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task P3_EditMyImagePostFromMyHomePage()
+        public async Task EditMyImagePostFromMyHomePage()
         {
             await using var app = await SignIn();
             var article = await PublishImage(app, "原来的文字");
@@ -118,7 +118,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task P4P6P7_ImageReportSharedWithItsProofThenEditedAgain()
+        public async Task ImageReportSharedWithItsProofThenEditedAgain()
         {
             await using var app = await Orders();
             HostConsole.Answer("y");
@@ -155,7 +155,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task P5_VideoReportIsRefusedOnceTheOrderMovedOnThenSubmitted()
+        public async Task VideoReportIsRefusedOnceTheOrderMovedOnThenSubmitted()
         {
             await using var app = await SignIn();
             var order = app.Server.Store.NewOrder(WalletPayJobsTests.TestUser(app),

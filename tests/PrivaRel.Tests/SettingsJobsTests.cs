@@ -10,7 +10,7 @@ using ProfileViewModel = PrivaRel.Core.ViewModels.Settings.Profile.IndexViewMode
 
 namespace PrivaRel.Tests
 {
-    /// <summary>Settings jobs (S1–S6), from the Mine tab's settings button.</summary>
+    /// <summary>Settings jobs, from the Mine tab's settings button.</summary>
     public class SettingsJobsTests
     {
         internal static async Task<TestApp> AtSettings()
@@ -32,7 +32,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task S1U8_LogOutEndsTheSessionAndTheNextStartStaysSignedOut()
+        public async Task LogOutEndsTheSessionAndTheNextStartStaysSignedOut()
         {
             await using var app = await AtSettings();
             await app.Run("LogoutCommand");
@@ -45,7 +45,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task S2_ProfileEditsAreSavedOnTheServer()
+        public async Task ProfileEditsAreSavedOnTheServer()
         {
             await using var app = await AtSettings();
             await app.Run("ShowProfileCommand");
@@ -91,7 +91,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task S2_PriceEditorOpensWithTheSavedPrice()
+        public async Task PriceEditorOpensWithTheSavedPrice()
         {
             await using var app = await TestApp.SignIn("13900000002");
             app.Server.Store.UserById(1003).Projects.Add(1);
@@ -104,7 +104,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task S3_BindAndUnbindSocialAccounts()
+        public async Task BindAndUnbindSocialAccounts()
         {
             await using var app = await AtSettings();
             await app.Run("ShowAccountBundleCommand");
@@ -125,7 +125,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task S4_PushSwitchesAreSavedOnTheServer()
+        public async Task PushSwitchesAreSavedOnTheServer()
         {
             await using var app = await AtSettings();
             Me(app).NoticeFocusDynamic = false;
@@ -138,7 +138,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task S5S6_AboutOpensTheAgreementWithoutShareAndSendsFeedback()
+        public async Task AboutOpensTheAgreementWithoutShareAndSendsFeedback()
         {
             await using var app = await AtSettings();
             await app.Run("ShowAboutPrivarelCommand");

@@ -10,7 +10,7 @@ using static PrivaRel.Tests.TestApp;
 
 namespace PrivaRel.Tests
 {
-    /// <summary>User jobs (U1–U8): sign-up, sign-in and onboarding, from the login page that the Mine tab opens.</summary>
+    /// <summary>User jobs: sign-up, sign-in and onboarding, from the login page that the Mine tab opens.</summary>
     public class UserJobsTests
     {
         /// <summary>Taps "get code" and returns the code the server sent (the 60 s countdown that follows is not waited for).</summary>
@@ -31,7 +31,7 @@ namespace PrivaRel.Tests
         static string Md5(string s) => new HostSecurityService().MD5(s);
 
         [Fact]
-        public async Task U1U6U7_RegisterCompleteTheProfileAndFollowAll()
+        public async Task RegisterCompleteTheProfileAndFollowAll()
         {
             await using var app = await AtLogin();
             await app.Run("RegisterCommand");
@@ -67,7 +67,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task U1_RegisterRejectsABadPhoneAWrongCodeAndATakenPhone()
+        public async Task RegisterRejectsABadPhoneAWrongCodeAndATakenPhone()
         {
             await using var app = await AtLogin();
             await app.Run("RegisterCommand");
@@ -91,7 +91,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task U2U8_LogInWithPasswordThenResumeAtTheNextStart()
+        public async Task LogInWithPasswordThenResumeAtTheNextStart()
         {
             await using var app = await AtLogin();
             app.Set("Phone", "13800000000");
@@ -111,7 +111,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task U3_NoPasswordModeSignsInByPhone()
+        public async Task NoPasswordModeSignsInByPhone()
         {
             await using var app = await AtLogin();
             app.Set("NoPwdMode", "true");
@@ -128,7 +128,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task U4_WeiboSignInBindsThePhoneOnFirstUseThenSignsInDirectly()
+        public async Task WeiboSignInBindsThePhoneOnFirstUseThenSignsInDirectly()
         {
             await using var app = await AtLogin();
             HostConsole.Answer("wb-1");
@@ -156,7 +156,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task U5_ResetAForgottenPasswordAndSignIn()
+        public async Task ResetAForgottenPasswordAndSignIn()
         {
             await using var app = await AtLogin();
             await app.Run("ForgotPwdCommand");

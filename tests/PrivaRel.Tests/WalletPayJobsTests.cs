@@ -11,13 +11,13 @@ using WalletIndexViewModel = PrivaRel.Core.ViewModels.Wallet.IndexViewModel;
 
 namespace PrivaRel.Tests
 {
-    /// <summary>Wallet (W1–W6) and pay (Y1–Y2) jobs, run from the app's start as the seeded test user (13800000000).</summary>
+    /// <summary>Wallet and pay jobs, run from the app's start as the seeded test user (13800000000).</summary>
     public class WalletPayJobsTests
     {
         internal static ApiServer.User TestUser(TestApp app) => app.Server.Store.UserById(1001);
 
         [Fact]
-        public async Task W1W2_WalletOverviewAndDepositLedger()
+        public async Task WalletOverviewAndDepositLedger()
         {
             await using var app = await SignIn();
             await app.Run("TabMine.EnterBalanceLogViewCommand");
@@ -33,7 +33,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task W3_CommissionLogBySourceAndIncome()
+        public async Task CommissionLogBySourceAndIncome()
         {
             await using var app = await SignIn();
             await app.Run("TabMine.EnterBalanceLogViewCommand");
@@ -49,7 +49,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task W4W5_SetAccountThenWithdrawCommissionWithNewPin()
+        public async Task SetAccountThenWithdrawCommissionWithNewPin()
         {
             await using var app = await SignIn();
             await app.Run("TabMine.EnterBalanceLogViewCommand");
@@ -84,7 +84,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task W4_WithdrawFailsOnWrongPinOrShortBalance()
+        public async Task WithdrawFailsOnWrongPinOrShortBalance()
         {
             await using var app = await SignIn();
             TestUser(app).PayPin = "123456";
@@ -105,7 +105,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task W6_ChangePinRejectsWrongOldPinThenSetsNew()
+        public async Task ChangePinRejectsWrongOldPinThenSetsNew()
         {
             await using var app = await SignIn();
             TestUser(app).PayPin = "111111";
@@ -135,7 +135,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task Y1Y2_PayFromWalletWithPinThenSeeTheResult()
+        public async Task PayFromWalletWithPinThenSeeTheResult()
         {
             await using var app = await SignIn();
             TestUser(app).PayPin = "123456";
@@ -160,7 +160,7 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task Y1_WrongPinAlipayUnpaidOrNoAddressLeaveTheOrderUnpaid()
+        public async Task WrongPinAlipayUnpaidOrNoAddressLeaveTheOrderUnpaid()
         {
             await using var app = await SignIn();
             TestUser(app).PayPin = "123456";
