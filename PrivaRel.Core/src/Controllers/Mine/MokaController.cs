@@ -211,7 +211,7 @@ namespace PrivaRel.Core.Controllers.Mine
 
             this.ViewModel.ShareViewModel.ShareData = new ShareData
             {
-                Url = UrlFactory.Moka((long)this.ViewModel.UserId),
+                Url = UrlFactory.Moka(this.ViewModel.UserId),
                 CoverImgUrl = this.ViewModel.Avatar.Value,
                 Content = "美女时钟达人-" + this.ViewModel.Nickname.Value,
                 Title = "美女时钟达人-" + this.ViewModel.Nickname.Value,

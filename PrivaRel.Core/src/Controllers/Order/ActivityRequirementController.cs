@@ -28,7 +28,7 @@ namespace PrivaRel.Core.Controllers.Order
         {
             var result = await Api.Activity_Detail(new IdRequest<long>
             {
-                ID = (long)ViewModel.ActivityId
+                ID = ViewModel.ActivityId
             });
 
             // On a failed result the helper shows a toast and every requirement field keeps its

@@ -369,9 +369,9 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
 
             EditCooperationOtherNameMessengerToken = Messenger.Subscribe<EditCooperationOtherNameMessage>(msg =>
             {
-                // First throws if CooperationItems has no item with ID 99, or if CooperationItems
+                // First throws if CooperationItems has no Other item, or if CooperationItems
                 // is still null because loading has not finished.
-                var other = CooperationItems.First(x => x.ID == 99);
+                var other = CooperationItems.First(x => x.ID == (int)EnumProjectItem.Other);
                 other.Text = msg.Data;
             });
 
@@ -400,7 +400,7 @@ namespace PrivaRel.Core.Controllers.Settings.Profile
                 var result = await Api.Talent_JointProject(new IdRequest<string, string>()
                 {
                     Item1 = string.Join(",", msg.Data.Select(x => x.ID)),
-                    Item2 = msg.Data.FirstOrDefault(x => x.ID == 99)?.Text
+                    Item2 = msg.Data.FirstOrDefault(x => x.ID == (int)EnumProjectItem.Other)?.Text
                 });
                 if (!CanGetDataFromResultBaseWithToastErrorMessage(result))
                 {
