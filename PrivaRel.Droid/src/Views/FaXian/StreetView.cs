@@ -499,19 +499,9 @@ namespace PrivaRel.Droid.Views.FaXian
                         txtTime.Visibility = ViewStates.Gone;
                     }
 
-                    // The adapter is created on the first model; later models get a new adapter
-                    // holding their own photo list.
-                    if (mAdapter == null)
-                    {
-                        mAdapter = new ImagePreviewAdapter(this, ViewModel.StreetModel.Content4Imgs, (IMvxAndroidBindingContext)BindingContext);
-                        mViewPager.Adapter = mAdapter;
-                    }
-                    else
-                    {
-                        mAdapter = new ImagePreviewAdapter(this, ViewModel.StreetModel.Content4Imgs, (IMvxAndroidBindingContext)BindingContext);
-                        mViewPager.Adapter = mAdapter;
-                        mAdapter.NotifyDataSetChanged();
-                    }
+                    // Each model gets a new adapter holding its own photo list.
+                    mAdapter = new ImagePreviewAdapter(this, ViewModel.StreetModel.Content4Imgs, (IMvxAndroidBindingContext)BindingContext);
+                    mViewPager.Adapter = mAdapter;
                     // The jump is made without animation so the opening page appears directly.
                     mViewPager.SetCurrentItem(defaultIndex, false);
 

@@ -89,11 +89,7 @@ namespace PrivaRel.Droid.Views.HuoDong
         }
         protected override void OnDestroy()
         {
-            if (connectivityChanged != null)
-            {
-                AppGlobal.Connectivity.PropertyChanged -= connectivityChanged;
-                connectivityChanged = null;
-            }
+            AppGlobal.Connectivity.PropertyChanged -= connectivityChanged;
             base.OnDestroy();
         }
         //Mark 上传视频
