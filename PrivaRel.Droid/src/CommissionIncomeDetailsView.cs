@@ -13,8 +13,7 @@ namespace PrivaRel.Droid
         {
             // Android requires the base OnCreate call, and it must come before content is set.
             base.OnCreate(bundle);
-            // These are literal resource ids, so they must match the generated layout ids.
-            SetContentWithHeader(2130968843, 2130969017);
+            SetContentWithHeader(Resource.Layout.income_details, Resource.Layout.v_app_header);
         }
     }
 }

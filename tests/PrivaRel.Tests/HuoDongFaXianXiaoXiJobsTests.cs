@@ -266,6 +266,7 @@ namespace PrivaRel.Tests
                 HostConsole.Answer("y");
                 await app.Run("TabFaXian.CategorieTabs.1.Recommends.0.ItemFocusCommand");
                 Assert.DoesNotContain((1001L, 1004L), app.Server.Store.Follows);
+                Assert.Equal(EnumRelationState.NONE, List<RelationListItemModel>(app, "TabFaXian.CategorieTabs.1.Recommends")[0].RelationState.Value);
             }
         }
 

@@ -155,18 +155,25 @@ namespace PrivaRel.Tests
         }
 
         [Fact]
-        public async Task VideoReportIsRefusedOnceTheOrderMovedOnThenSubmitted()
+        public async Task VideoReportWaitsForItsOrderAndIsRefusedOnceTheOrderMovedOnThenSubmitted()
         {
             await using var app = await SignIn();
             var order = app.Server.Store.NewOrder(WalletPayJobsTests.TestUser(app),
                 new OrderResponse { ActivityId = 318, Title = "帆布包 短视频", ArticleType = EnumArticleType.Video }, EnumOrderState.WAIT_USER_INIT_REPORT, 72);
             await app.Run("TabMine.EnterOrderViewCommand");
             await app.Run(Row(app, 318) + ".EditReportCommand");
+            order.UserId = 0;
             HostConsole.Answer(Video() + "," + Pictures(1));
             HostImportMedia.ForOrder(app.Current);
             await app.Host.Idle();
-            Assert.Equal("提交", app.Get("SubmitButton.Text"));
+            Assert.Contains("[toast] 订单不存在", Shown());
+            order.UserId = WalletPayJobsTests.TestUser(app).Id;
             app.Set("CommentContent", "帆布包开箱");
+            await app.Run("SubmitButton.ClickCommand");
+            Assert.Equal(EnumOrderState.WAIT_USER_INIT_REPORT, order.State);
+
+            await app.Run("RefreshCommand");
+            Assert.Equal("提交", app.Get("SubmitButton.Text"));
 
             order.MoveTo(EnumOrderState.CLOSED);
             await app.Run("SubmitButton.ClickCommand");

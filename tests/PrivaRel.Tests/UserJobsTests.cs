@@ -61,6 +61,9 @@ namespace PrivaRel.Tests
             var focus = Assert.IsType<FocusViewModel>(app.Current);
             await app.Run("PagerItems.0.ItemFocusCommand");
             Assert.Contains((user.Id, focus.PagerItems.Value[0].UserId), app.Server.Store.Follows);
+            HostConsole.Answer("y");
+            await app.Run("PagerItems.0.ItemFocusCommand");
+            Assert.Equal(EnumRelationState.NONE, focus.PagerItems.Value[0].RelationState.Value);
             await app.Run("FocusAllButton.ClickCommand");
             Assert.Equal(focus.PagerItems.Value.Count, app.Server.Store.Follows.Count(f => f.From == user.Id));
             Assert.IsType<MainViewModel>(app.Current);

@@ -1,6 +1,8 @@
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Cynovio.YanZhi.AppModel;
+using PrivaRel.Core.Controllers.Wallet;
 using PrivaRel.Core.ViewModels.Pay;
 using PrivaRel.Core.ViewModels.Wallet;
 using PrivaRel.Host;
@@ -69,6 +71,9 @@ namespace PrivaRel.Tests
 
             app.Set("WithdrawAmountStr", "50.456");
             Assert.Equal("50.45", withdraw.WithdrawAmountStr);
+            await Task.Delay(3500); // the fee is fetched after two quiet seconds; then its loop ends
+            Assert.Equal("2.00", withdraw.HandlingCharge.Value);
+            Assert.Null(typeof(WithdrawController).GetField("_TaskTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(withdraw.Controller));
             Assert.True(withdraw.SubmitButton.Enabled.Value);
             HostConsole.Answer("123456");
             HostConsole.Answer("123456");

@@ -104,9 +104,9 @@ namespace PrivaRel.Droid.Views
             };
         }
         /// <summary>
-        /// Assigns only the local parameter, so the caller's command is not replaced by this call.
+        /// Hands the caller a command that shows the dialog.
         /// </summary>
-        protected virtual void MakeDialog(IMvxCommand showCommand, int contentResId, bool isImg = false)
+        protected virtual void MakeDialog(out IMvxCommand showCommand, int contentResId, bool isImg = false)
         {
              showCommand = new MvxCommand(()=>{
                  new WithCloseBtnDialog(this, contentResId, BindingContext, isImg).Show();

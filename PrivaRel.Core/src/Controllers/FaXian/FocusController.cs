@@ -122,9 +122,9 @@ namespace PrivaRel.Core.Controllers.FaXian
 
                         if (!this.CanGetDataFromResultBaseWithToastErrorMessage(m_UnSub))
                             return;
-                        // After unfollowing, the state is set to SUBSCRIPTION, so the next tap
-                        // takes the follow branch and ends in FRIEND.
-                        this.ViewModel.Recommends.Value.First(x => x == item).RelationState.Value = EnumRelationState.SUBSCRIPTION;
+                        // Unfollowing FRIEND falls back to SUBSCRIPTION (they still follow the user),
+                        // and unfollowing SUBSCRIBE to NONE.
+                        this.ViewModel.Recommends.Value.First(x => x == item).RelationState.Value = item.RelationState.Value == EnumRelationState.FRIEND ? EnumRelationState.SUBSCRIPTION : EnumRelationState.NONE;
                         // The flag is true after following and false after unfollowing.
                         this.Messenger.Publish<FansMessage>(new FansMessage(this, false));
                         this.Dialog.Toast("取消关注成功", true);

@@ -83,9 +83,9 @@ namespace PrivaRel.Core.Controllers.User
                         if (!CanGetDataFromResultBaseWithToastErrorMessage(dataSource)) return;
 
                         // Following back a fan becomes FRIEND, so unfollowing FRIEND falls
-                        // back to SUBSCRIPTION, and unfollowing SUBSCRIBE also becomes SUBSCRIPTION here.
+                        // back to SUBSCRIPTION, and unfollowing SUBSCRIBE to NONE.
                         ViewModel.PagerItems.Value
-                            .First(x => x == item).RelationState.Value = EnumRelationState.SUBSCRIPTION;
+                            .First(x => x == item).RelationState.Value = item.RelationState.Value == EnumRelationState.FRIEND ? EnumRelationState.SUBSCRIPTION : EnumRelationState.NONE;
 
                         Messenger.Publish(new FansMessage(this, false));
                         Dialog.Toast("取消关注成功");

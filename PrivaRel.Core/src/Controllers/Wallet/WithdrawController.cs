@@ -191,12 +191,12 @@ namespace PrivaRel.Core.Controllers.Wallet
             _Time = 0;
 
             ViewModel.HandlingCharge.Value = "正在计算...";
-            // Only one loop runs at a time; later edits only reset _Time. A failed fetch ends the
-            // loop, so the next edit starts a new one.
+            // Only one loop runs at a time; later edits only reset _Time. The loop ends once a
+            // fetch is done, on a failed fetch, or when type 1 is chosen, so the next edit starts a new one.
             if (_TaskTimer != null) return;
             _TaskTimer = Task.Run(async () =>
             {
-                while (true)
+                while (_Time <= 2)
                 {
              
                     if (ViewModel.WithdrawType.Value != 1)
@@ -218,8 +218,9 @@ namespace PrivaRel.Core.Controllers.Wallet
                         }
                       continue;
                     }
+                    break;
                 }
-
+                _TaskTimer = null;
                
             });
 

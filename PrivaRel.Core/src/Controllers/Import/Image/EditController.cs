@@ -191,6 +191,8 @@ namespace PrivaRel.Core.Controllers.Import.Image
 
         protected async Task OnSubmit()
         {
+            // Nothing is sent before the order has loaded.
+            if (Order == null) return;
             if (!ValidateViewModelWithToastErrorMessage())
                 return;
 

@@ -177,6 +177,8 @@ namespace PrivaRel.Core.Controllers.Import.Video
 
 		protected async Task OnSubmit()
 		{
+			// Nothing is sent before the order has loaded.
+			if (Order == null) return;
 			// Entries other than the add tile are expected to carry a ProductModel in Data.
 			var productList = ViewModel.Products.Value.Where(x=>x.Progress.Value != 200).Select(x=>new GuideProductModel {
 				Link = (x.Data.Value as ProductModel).Link,
