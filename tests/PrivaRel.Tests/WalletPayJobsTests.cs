@@ -71,9 +71,12 @@ namespace PrivaRel.Tests
 
             app.Set("WithdrawAmountStr", "50.456");
             Assert.Equal("50.45", withdraw.WithdrawAmountStr);
-            await Task.Delay(3500); // the fee is fetched after two quiet seconds; then its loop ends
+            // The fee is fetched after two quiet seconds; then its loop ends.
+            var loop = typeof(WithdrawController).GetField("_TaskTimer", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (var i = 0; i < 100 && loop.GetValue(withdraw.Controller) != null; i++)
+                await Task.Delay(100);
+            Assert.Null(loop.GetValue(withdraw.Controller));
             Assert.Equal("2.00", withdraw.HandlingCharge.Value);
-            Assert.Null(typeof(WithdrawController).GetField("_TaskTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(withdraw.Controller));
             Assert.True(withdraw.SubmitButton.Enabled.Value);
             HostConsole.Answer("123456");
             HostConsole.Answer("123456");
